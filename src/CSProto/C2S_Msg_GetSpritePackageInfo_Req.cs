@@ -1,0 +1,15 @@
+using UnityEngine;
+using ProtoBuf;
+
+namespace CSProto
+{
+	/// <summary>
+	/// Empty request.
+	/// </summary>
+	[global::ProtoBuf.ProtoContract()]
+	public class C2S_Msg_GetSpritePackageInfo_Req
+	{
+		public C2S_Msg_GetSpritePackageInfo_Req() {}
+	}
+	  
+}

@@ -1,0 +1,9 @@
+using XLua;
+
+public class ElfData : DataBlockBase
+{
+    /// <summary>
+    /// Null means no value has been assigned yet.
+    /// </summary>
+    public int? spGid;
+}

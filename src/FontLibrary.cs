@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 字体库
+/// </summary>
+public class FontLibrary
+{
+}

@@ -1,0 +1,9 @@
+using System;
+
+public class ReflectHelper
+{
+    public static Type GetType(string typeName)
+    {
+        return Type.GetType(typeName);
+    }
+}

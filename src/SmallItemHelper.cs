@@ -1,0 +1,10 @@
+using UnityEngine;
+using XLua;
+
+
+/// <summary>
+/// Has no members.
+/// </summary>
+public class SmallItemHelper
+{
+}

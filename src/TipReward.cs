@@ -1,0 +1,12 @@
+///
+///奖励
+///
+public class TipReward
+{
+    public TipRewardType type;
+    public Item goods;
+
+    public TipReward()
+    {
+    }
+}
