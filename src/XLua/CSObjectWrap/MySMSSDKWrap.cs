@@ -3,6 +3,8 @@ using XLua;
 namespace XLua.CSObjectWrap
 {
     using Utils = XLua.Utils;
+    using LuaAPI = XLua.LuaDLL.Lua;
+    using RealStatePtr = System.IntPtr;
     /// <summary>
     /// Exposes MySMSSDK to Lua: two instance callbacks, four static calls and the static OnComplete
     /// handler. Every entry point catches C# exceptions and raises them as Lua errors that carry
@@ -50,7 +52,7 @@ namespace XLua.CSObjectWrap
 				// Lua passes the class table itself as the first value, so a top of 1 means the
 				// constructor got no arguments; any argument falls through to the
 				// invalid-arguments error.
-				if(LuaDLL.lua_gettop(L) == 1)
+				if(LuaAPI.lua_gettop(L) == 1)
 				{
 					MySMSSDK gen_ret = new MySMSSDK();
 					translator.Push(L, gen_ret);
@@ -60,9 +62,9 @@ namespace XLua.CSObjectWrap
 				
 			}
 			catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			}
-            return LuaDLL.luaL_error(L, "invalid arguments to MySMSSDK constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to MySMSSDK constructor!");
             
         }
         
@@ -95,7 +97,7 @@ namespace XLua.CSObjectWrap
                     
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -123,7 +125,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -143,7 +145,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -163,7 +165,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -194,7 +196,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -220,7 +222,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -249,7 +251,7 @@ namespace XLua.CSObjectWrap
                 translator.Push(L, MySMSSDK.OnComplete);
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -265,7 +267,7 @@ namespace XLua.CSObjectWrap
                 // ActionType and string in that order.
                 MySMSSDK.OnComplete = translator.GetDelegate<System.Action<bool, cn.SMSSDK.Unity.ActionType, string>>(L, 1);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }

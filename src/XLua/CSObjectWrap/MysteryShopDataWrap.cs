@@ -3,6 +3,8 @@ using XLua;
 namespace XLua.CSObjectWrap
 {
     using Utils = XLua.Utils;
+    using LuaAPI = XLua.LuaDLL.Lua;
+    using RealStatePtr = System.IntPtr;
     /// <summary>
     /// Exposes MysteryShopData to Lua: the Init and Sort instance methods and the read-write
     /// bComing flag; there are no static members.
@@ -48,7 +50,7 @@ namespace XLua.CSObjectWrap
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
 				// Only the no-argument form builds an instance; MysteryShopData(x) raises the
 				// invalid-arguments error.
-				if(LuaDLL.lua_gettop(L) == 1)
+				if(LuaAPI.lua_gettop(L) == 1)
 				{
 					MysteryShopData gen_ret = new MysteryShopData();
 					translator.Push(L, gen_ret);
@@ -58,9 +60,9 @@ namespace XLua.CSObjectWrap
 				
 			}
 			catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			}
-            return LuaDLL.luaL_error(L, "invalid arguments to MysteryShopData constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to MysteryShopData constructor!");
             
         }
         
@@ -96,7 +98,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -120,7 +122,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -149,7 +151,7 @@ namespace XLua.CSObjectWrap
                 MysteryShopData gen_to_be_invoked = (MysteryShopData)translator.FastGetCSObj(L, 1);
                 LuaAPI.lua_pushboolean(L, gen_to_be_invoked.bComing);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -165,7 +167,7 @@ namespace XLua.CSObjectWrap
                 // sets it to true.
                 gen_to_be_invoked.bComing = LuaAPI.lua_toboolean(L, 2);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }

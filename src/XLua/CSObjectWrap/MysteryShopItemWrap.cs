@@ -3,6 +3,8 @@ using XLua;
 namespace XLua.CSObjectWrap
 {
     using Utils = XLua.Utils;
+    using LuaAPI = XLua.LuaDLL.Lua;
+    using RealStatePtr = System.IntPtr;
     /// <summary>
     /// Exposes MysteryShopItem to Lua: two constructors, the static Create and GetCfg, GetDesLbid,
     /// the fields uid, bSoldOut, price and priceTicket that Lua can read and write, and desLbid,
@@ -54,7 +56,7 @@ namespace XLua.CSObjectWrap
             
 			try {
                 ObjectTranslator translator = ObjectTranslatorPool.Instance.Find(L);
-				if(LuaDLL.lua_gettop(L) == 1)
+				if(LuaAPI.lua_gettop(L) == 1)
 				{
 					MysteryShopItem gen_ret = new MysteryShopItem();
 					translator.Push(L, gen_ret);
@@ -65,7 +67,7 @@ namespace XLua.CSObjectWrap
 				// Constructors are chosen by argument count and Lua type. MysteryShopItem() uses
 				// the default constructor and MysteryShopItem(12) passes lbid 12.
 				// MysteryShopItem("12") fails because a numeric string is not LUA_TNUMBER.
-				if(LuaDLL.lua_gettop(L) == 2 && LuaTypes.LUA_TNUMBER == LuaAPI.lua_type(L, 2))
+				if(LuaAPI.lua_gettop(L) == 2 && LuaTypes.LUA_TNUMBER == LuaAPI.lua_type(L, 2))
 				{
 					int lbid = LuaAPI.xlua_tointeger(L, 2);
 					MysteryShopItem gen_ret = new MysteryShopItem(lbid);
@@ -76,9 +78,9 @@ namespace XLua.CSObjectWrap
 				
 			}
 			catch(System.Exception gen_e) {
-				return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+				return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
 			}
-            return LuaDLL.luaL_error(L, "invalid arguments to MysteryShopItem constructor!");
+            return LuaAPI.luaL_error(L, "invalid arguments to MysteryShopItem constructor!");
             
         }
         
@@ -116,7 +118,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -162,9 +164,9 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
-            return LuaDLL.luaL_error(L, "invalid arguments to MysteryShopItem.Create!");
+            return LuaAPI.luaL_error(L, "invalid arguments to MysteryShopItem.Create!");
         }
         
         [MonoPInvokeCallback(typeof(LuaDLL.lua_CSFunction))]
@@ -190,7 +192,7 @@ namespace XLua.CSObjectWrap
                 }
                 
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
         }
         
@@ -211,7 +213,7 @@ namespace XLua.CSObjectWrap
                 MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.desLbid);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -224,7 +226,7 @@ namespace XLua.CSObjectWrap
                 MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.uid);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -237,7 +239,7 @@ namespace XLua.CSObjectWrap
                 MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 LuaAPI.lua_pushboolean(L, gen_to_be_invoked.bSoldOut);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -250,7 +252,7 @@ namespace XLua.CSObjectWrap
                 MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.price);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -263,7 +265,7 @@ namespace XLua.CSObjectWrap
                 MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 LuaAPI.xlua_pushinteger(L, gen_to_be_invoked.priceTicket);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 1;
         }
@@ -277,7 +279,7 @@ namespace XLua.CSObjectWrap
 			    MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 gen_to_be_invoked.uid = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -291,7 +293,7 @@ namespace XLua.CSObjectWrap
                 // Only nil and false clear bSoldOut, so item.bSoldOut = 0 marks the item sold out.
                 gen_to_be_invoked.bSoldOut = LuaAPI.lua_toboolean(L, 2);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -304,7 +306,7 @@ namespace XLua.CSObjectWrap
 			    MysteryShopItem gen_to_be_invoked = (MysteryShopItem)translator.FastGetCSObj(L, 1);
                 gen_to_be_invoked.price = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
@@ -319,7 +321,7 @@ namespace XLua.CSObjectWrap
                 // check the Lua type of the new value.
                 gen_to_be_invoked.priceTicket = LuaAPI.xlua_tointeger(L, 2);
             } catch(System.Exception gen_e) {
-                return LuaDLL.luaL_error(L, "c# exception:" + gen_e);
+                return LuaAPI.luaL_error(L, "c# exception:" + gen_e);
             }
             return 0;
         }
