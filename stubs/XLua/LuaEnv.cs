@@ -40,8 +40,8 @@ namespace XLua
 		// Every C# function Lua sees is wrap(raw): a raw call that returns the error tag and a
 		// message is turned into a Lua error here, on the Lua side.
 		const string Bootstrap = @"
-local ERR, import_type, hotfix, gc, tostr, eq, call, search = ...
-local error, select, rawget, rawset, setmetatable = error, select, rawget, rawset, setmetatable
+local ERR, import_type, hotfix, gc, tostr, eq, call, search, log = ...
+local error, select, tostring, rawget, rawset, setmetatable = error, select, tostring, rawget, rawset, setmetatable
 local function chk(...)
 	if ... == ERR then error(select(2, ...), 2) end
 	return ...
@@ -49,7 +49,15 @@ end
 local function wrap(f)
 	return function(...) return chk(f(...)) end
 end
-import_type, hotfix, tostr, eq, call, search = wrap(import_type), wrap(hotfix), wrap(tostr), wrap(eq), wrap(call), wrap(search)
+import_type, hotfix, tostr, eq, call, search, log = wrap(import_type), wrap(hotfix), wrap(tostr), wrap(eq), wrap(call), wrap(search), wrap(log)
+
+print = function(...)
+	local s = {}
+	for i = 1, select('#', ...) do
+		s[i] = tostring((select(i, ...)))
+	end
+	log(table.concat(s, '\t'))
+end
 
 local function obj_meta(meta, methods, getters, setters, base, isdelegate)
 	local bindex = base and base.__index
@@ -146,7 +154,8 @@ return wrap, obj_meta, cls_meta, errfunc, getfield, setmetatable({}, { __mode = 
 			LuaAPI.lua_pushrawcsfunction(L, translator.ObjectEquals);
 			LuaAPI.lua_pushrawcsfunction(L, translator.CallDelegate);
 			LuaAPI.lua_pushrawcsfunction(L, SearchLoaders);
-			if (LuaAPI.lua_pcall(L, 8, 6, 0) != 0)
+			LuaAPI.lua_pushrawcsfunction(L, Print);
+			if (LuaAPI.lua_pcall(L, 9, 6, 0) != 0)
 			{
 				throw new LuaException(LuaAPI.lua_tostring(L, -1));
 			}
@@ -269,6 +278,13 @@ return wrap, obj_meta, cls_meta, errfunc, getfield, setmetatable({}, { __mode = 
 			}
 			LuaAPI.lua_pushstring(L, "\n\tno file in the C# loaders for '" + name + "'");
 			return 1;
+		}
+
+		// Lua's print goes to the game's log.
+		static int Print(IntPtr L)
+		{
+			UnityEngine.Debug.Log("[Lua] " + LuaAPI.lua_tostring(L, 1));
+			return 0;
 		}
 
 		internal void ReleaseRef(int reference)
