@@ -3,12 +3,9 @@ using System.Collections.Generic;
 
 using DG.Tweening;
 using UnityEngine;
-using UnityEngine.Selleno.ADS;
 
 using CSProto;
 
-using LocalMessage = GameUtility.LocalMessage;
-using Selleno.ADS;
 
 public class ADSUI :PopUIBase {
 

@@ -1,4 +1,3 @@
-using GameClient;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

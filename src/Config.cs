@@ -2,11 +2,6 @@ using System;
 using UnityEngine;
 
 
-public enum Channel
-{
-    official = 1,// 官方
-}
-
 [Serializable]
 public class AppConfig : Singleton<AppConfig>
 {

@@ -4,5 +4,9 @@
 public enum DragMoveType
 {
     MHorizontal, 
-    MVertical
+    MVertical,
+    // DragPanel and MDragScrollView name the same two axes so.
+    horizontal = MHorizontal,
+    vertical = MVertical,
+    Horizontal = MHorizontal,
 }

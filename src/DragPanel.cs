@@ -1,14 +1,6 @@
 using UnityEngine;
 using System;
 
-//拖动时移动的方向
-public enum DragMoveType
-{
-    horizontal,
-    vertical
-
-}
-
 /// <summary>
 /// 用于网格拖动式的动画.使用前需要在子物体设置一个带有UIGrid组件的物体，该物体代表拖动方向，根据1,2,3页位置，盒子移动,可用于滑动加载的需求.
 /// </summary>

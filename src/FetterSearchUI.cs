@@ -1,4 +1,3 @@
-using Preloader;
 using System;
 using System.Collections;
 using System.Collections.Generic;

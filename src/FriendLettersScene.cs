@@ -1,5 +1,4 @@
 using UnityEngine;
-using PLAYERPROTOCOL;
 using System.Collections;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using Sheets;
 
 [Serializable]
 public class GardenerData : DataBlockBase

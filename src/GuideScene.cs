@@ -1,7 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using PP.Fun;
-using PLAYERPROTOCOL;
 using DG.Tweening;
 
 /// <summary>

@@ -5,6 +5,7 @@
 public enum GuideType
 {
     None = 0,
+    Default = None,             // GuideModel sends nothing for it
     GuideToTravel = 1,          //引导去旅行
     GuideSpriteEgg = 3,         //引导精灵蛋
     GuideHaveFlower = 4,        //引导鲜花

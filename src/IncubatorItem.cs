@@ -1,4 +1,3 @@
-using Lib.Core;
 using System;
 using UnityEngine;
 

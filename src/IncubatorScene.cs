@@ -1,5 +1,4 @@
 using DG.Tweening;
-using IxneLix;
 using PP.Fun;
 using System;
 using System.Collections;

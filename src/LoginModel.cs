@@ -175,7 +175,7 @@ public class LoginModel
             }
             Singleton<PlayerData>.Instance.gardener.curExp = outData.GardExp;
             Singleton<PlayerData>.Instance.gardener.curLevel = outData.GardernLv;
-            Singleton<PlayerData>.Instance.dayNight.dayNightStatus = outData.bDaytime == true ? DayNightStatus.白天 : DayNightStatus.黑夜;
+            Singleton<PlayerData>.Instance.dayNight.dayNightStatus = outData.bDaytime == true ? DayNightStatus.Day : DayNightStatus.Night;
             Singleton<PlayerData>.Instance.dayNight.count = outData.WangCount;
             Singleton<PlayerData>.Instance.friend.visiteFrd = Singleton<PlayerData>.Instance.friend[(FriendType)outData.Friend];
             if (Singleton<PlayerData>.Instance.friend.visiteFrd != null)

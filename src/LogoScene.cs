@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using SprotoType;
 using UnityEngine;
 using UnityEngine.UI;
 using CSProto;

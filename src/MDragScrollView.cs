@@ -1,7 +1,6 @@
 using UnityEngine;
 using XLua;
 using System;
-using EnhancedUI.EnhancedScroller;
 using DG.Tweening;
 
 /// <summary>

@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using XLua;
 using DG.Tweening.Core;
-using EnhancedUI.EnhancedScroller;
-using Hotfix_LT.UI;
-using HotFix_UI;
 
 /// <summary>
 /// Same two-label split as MixedLabel, but the font size and overflow style are set in the

@@ -1,4 +1,3 @@
-using FairyGUI;
 using UnityEngine;
 
 [System.Serializable]

@@ -1,6 +1,5 @@
 using System.Collections;
 using DG.Tweening;
-using Hotfix_LT.Scene;
 using UnityEngine;
 
 public class OutdootSpComUICM : CommonUIBase

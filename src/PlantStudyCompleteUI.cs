@@ -1,9 +1,7 @@
-using protocol;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using SimpleJson;
 using Spine.Unity;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using EventSInfo;
 using System.Collections;
 using UnityEngine;
 using XLua;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using RapidGUI;
-using Hotfix_LT.UI;
 using System;
 
 public class SceneChangeAnimation {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Hotfix_LT.UI;
 using System;
 
 public class SceneChangeAnimation2 {

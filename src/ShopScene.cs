@@ -2,10 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CaldeRex.X3;
-using Juice2D;
 using XLua;
-using ClientDataModel;
 
 public class ShopScene : SceneBase
 {

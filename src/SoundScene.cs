@@ -470,9 +470,3 @@ public class SoundScene : SceneBase
 }
 
 
-//给一个控制分示方式的枚举
-public enum ShowType
-{
-    Normal,     //默认模式，显示所有
-    Like,       //喜欢，显示已经标记的
-}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Table;
 using XLua;
 
 //精灵碎片帮助

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using ZENRIREN.Fun;
+using PP.Fun;
 using UnityEngine;
 
 public class SpriteCompoundScene : SceneBase {

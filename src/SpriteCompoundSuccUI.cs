@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using Table;
 using XLua;
 using DG.Tweening;
 

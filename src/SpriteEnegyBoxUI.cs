@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System;
-using Table;
 using System.Collections.Generic;
 using XLua;
 

@@ -1,6 +1,5 @@
 using System.Collections;
 using DG.Tweening;
-using Logic;
 using UnityEngine;
 
 public class SpriteMenuUICM : CommonUIBase

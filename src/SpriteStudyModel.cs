@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using CSProto;
 using UnityEngine;
-using ZyGames.Framework.Common;
-using ZyGames.Framework.Event;
 
 /// <summary>
 /// Static model for the research lab: each request sends a packet and its reply updates the shared

@@ -1,7 +1,5 @@
 using System;
 using CSProto;
-using ZyGames.Framework.Common;
-using ZyGames.Framework.Event;
 
 /// <summary>
 /// Static model that fetches the player's play statistics and stores them in PlayerData.

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Sprites;
 using System.Collections;
-using T2.Load;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using T2;
 using UnityEngine;
 
 /// <summary>

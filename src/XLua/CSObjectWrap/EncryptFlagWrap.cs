@@ -1,17 +1,6 @@
 namespace XLua.CSObjectWrap {
     using LuaAPI = XLua.LuaDLL.Lua;
     using RealStatePtr = System.IntPtr;
-    using ElephantSDK;
-    using ElephantSDK.LitJson;
-    using ElephantSDK.SimpleJson2;
-    using ElephantSDK.myJson;
-    using ElephantSDK.SA.Common.Animation;
-    using ElephantSDK.SA.Common.Models;
-    using ElephantSDK.SA.Common.Pattern;
-    using ElephantSDK.SA.Notifications;
-    using Launcher;
-    using Launcher.DataReport;
-    using Purchaser;
     using System;
     using UnityEngine;
     using UnityEngine.Analytics;
@@ -37,7 +26,6 @@ namespace XLua.CSObjectWrap {
     using UnityEngine.Video;
     using XLua;
     using DG.Tweening;
-    using Purchasing;
     
     /// <summary>
     /// Exposes EncryptFlag to Lua as named values None, Int and Long plus a __CastFrom converter.

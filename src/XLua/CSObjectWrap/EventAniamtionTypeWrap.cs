@@ -1,6 +1,3 @@
-using AssemblyCSharp;
-using LuaInterface;
-using TalleVia.PPChannelSDK.Scripts.PayCommon;
 using System;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;

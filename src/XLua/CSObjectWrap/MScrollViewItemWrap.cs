@@ -1,5 +1,4 @@
 using System;
-using UI.Control;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;

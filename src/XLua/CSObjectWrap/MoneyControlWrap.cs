@@ -1,6 +1,4 @@
 using System;
-using Database;
-using UI.Util;
 using UnityEngine;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;

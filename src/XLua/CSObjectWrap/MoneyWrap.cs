@@ -1,5 +1,4 @@
 using System;
-using Database;
 using UnityEngine;
 using XLua;
 using LuaAPI = XLua.LuaDLL.Lua;

@@ -1,8 +1,3 @@
-using AssemblyCSharp;
-using Game;
-using LuaInterface;
-using Purchasing;
-using TalleVia.PPChannelSDK.Scripts.PayCommon;
 using System;
 using LuaAPI = XLua.LuaDLL.Lua;
 using RealStatePtr = System.IntPtr;
