@@ -183,10 +183,8 @@ namespace XLua {
                 return new UnityEngine.AudioClip.PCMSetPositionCallback(__Gen_Delegate_Imp9);
             }
             
-            // This branch matches Action<int, int, LotteryType>, with LotteryType resolved from
-            // the file's scope. The branch at 487 names CSProto.LotteryType explicitly. Because
-            // equality is exact, a request matches a branch only when it uses the very same
-            // LotteryType.
+            // This branch matches Action<int, int, LotteryType>. Because equality is exact, a
+            // request matches a branch only when it uses the very same LotteryType.
             if (type == typeof(System.Action<int, int, LotteryType>)) {
                 return new System.Action<int, int, LotteryType>(__Gen_Delegate_Imp10);
             }
@@ -530,8 +528,8 @@ namespace XLua {
                 return new System.Action<bool, string, TipReward>(__Gen_Delegate_Imp77);
             }
             
-            if (type == typeof(Action<bool, string, CSProto.LotteryType, int, int>)) {
-                return new Action<bool, string, CSProto.LotteryType, int, int>(__Gen_Delegate_Imp78);
+            if (type == typeof(Action<bool, string, LotteryType, int, int>)) {
+                return new Action<bool, string, LotteryType, int, int>(__Gen_Delegate_Imp78);
             }
             
             if (type == typeof(System.Action<bool, string, PlantFlowerItem>)) {

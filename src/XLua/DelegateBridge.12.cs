@@ -148,7 +148,7 @@ namespace XLua
             __Gen_Call(p0, p1, p2);
         }
 
-        public void __Gen_Delegate_Imp78(bool p0, string p1, CSProto.LotteryType p2, int p3, int p4)
+        public void __Gen_Delegate_Imp78(bool p0, string p1, LotteryType p2, int p3, int p4)
         {
             __Gen_Call(p0, p1, p2, p3, p4);
         }
@@ -493,7 +493,7 @@ namespace XLua
             __Gen_Call(p0, p1);
         }
 
-        public void __Gen_Delegate_Imp147(Spine.Unity.ISkeletonAnimation p0)
+        public void __Gen_Delegate_Imp147(Spine.Unity.SkeletonRenderer p0)
         {
             __Gen_Call(p0);
         }
@@ -503,12 +503,12 @@ namespace XLua
             __Gen_Call(p0);
         }
 
-        public void __Gen_Delegate_Imp149(Spine.Unity.MeshGeneratorBuffers p0)
+        public void __Gen_Delegate_Imp149(Spine.Unity.MeshGenerator p0)
         {
             __Gen_Call(p0);
         }
 
-        public void __Gen_Delegate_Imp150(Spine.Unity.SkeletonRendererInstruction p0)
+        public void __Gen_Delegate_Imp150(Spine.Unity.SkeletonRenderer p0)
         {
             __Gen_Call(p0);
         }

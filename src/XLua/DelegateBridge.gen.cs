@@ -419,7 +419,7 @@ namespace XLua
         /// <summary>
         /// Six arguments with no result.
         /// </summary>
-        public void __Gen_Delegate_Imp826(object p0, bool p1, object p2, CSProto.LotteryType p3, int p4, int p5)
+        public void __Gen_Delegate_Imp826(object p0, bool p1, object p2, LotteryType p3, int p4, int p5)
         {
             lock (luaEnv.luaEnvLock)
             {
