@@ -219,10 +219,6 @@ namespace XLua {
                 return new UICamera.VoidDelegate(__Gen_Delegate_Imp14);
             }
             
-            if (type == typeof(GameObjEvent)) {
-                return new GameObjEvent(__Gen_Delegate_Imp14);
-            }
-            
             if (type == typeof(System.Action<UnityEngine.Transform>)) {
                 return new System.Action<UnityEngine.Transform>(__Gen_Delegate_Imp15);
             }

@@ -137,10 +137,11 @@ namespace XLua
 		}
 
 		/// <summary>
-		/// Calls the function at errFunc + 1. On a Lua error the stack goes back below errFunc and
-		/// the error is thrown, since the generated callers restore the stack only on success.
+		/// Calls the function at errFunc + 1 and returns 0. On a Lua error the stack goes back below
+		/// errFunc and the error is thrown, since the generated callers restore the stack only on
+		/// success.
 		/// </summary>
-		public void PCall(IntPtr L, int nArgs, int nResults, int errFunc)
+		public int PCall(IntPtr L, int nArgs, int nResults, int errFunc)
 		{
 			if (LuaAPI.lua_pcall(L, nArgs, nResults, errFunc) != 0)
 			{
@@ -148,6 +149,7 @@ namespace XLua
 				LuaAPI.lua_settop(L, errFunc - 1);
 				throw new LuaException(error);
 			}
+			return 0;
 		}
 	}
 }

@@ -22,7 +22,6 @@ namespace XLua.CSObjectWrap
 			translator.DelayWrapLoader(typeof(InvStat.Identifier), InvStatIdentifierWrap.__Register);
 			translator.DelayWrapLoader(typeof(InvStat.Modifier), InvStatModifierWrap.__Register);
 			translator.DelayWrapLoader(typeof(InvStat), InvStatWrap.__Register);
-			translator.DelayWrapLoader(typeof(MinMaxRangeAttribute), MinMaxRangeAttributeWrap.__Register);
 			translator.DelayWrapLoader(typeof(NGUIDebug), NGUIDebugWrap.__Register);
 			translator.DelayWrapLoader(typeof(NGUIText.Alignment), NGUITextAlignmentWrap.__Register);
 			translator.DelayWrapLoader(typeof(NGUIText.SymbolStyle), NGUITextSymbolStyleWrap.__Register);
