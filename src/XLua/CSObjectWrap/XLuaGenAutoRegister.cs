@@ -142,8 +142,8 @@ namespace XLua
 {
 	public partial class ObjectTranslator
 	{
-		XLua.CSObjectWrap.XLua_Gen_Initer_Register__ s_gen_reg_dumb_obj = new XLua.CSObjectWrap.XLua_Gen_Initer_Register__();
-		IniterAdderUnityEngineVector2 s_IniterAdderUnityEngineVector2_dumb_obj = new IniterAdderUnityEngineVector2();
+		XLua.CSObjectWrap.XLua_Gen_Initer_Register__ m_registerTrigger = new XLua.CSObjectWrap.XLua_Gen_Initer_Register__();
+		IniterAdderUnityEngineVector2 m_initerAdderTrigger = new IniterAdderUnityEngineVector2();
 
 		private partial class IniterAdderUnityEngineVector2
 		{
