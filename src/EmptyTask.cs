@@ -11,6 +11,10 @@ public class EmptyTask : ILoadingTask
     public IEnumerator StartTask()
     {
         OnSetLoadingLb(LanguageModel.GetLabel(126));
+        string ip = null;
+        int port = 0;
+        if (NetConfig.GetHost(ref ip, ref port))
+            GlobalMonoSingleton<NetManager>.Instance.Connect(ip, port);
         // Reports 100 and ends without yielding, so this step finishes immediately.
         OnProgress(100);
         yield break;

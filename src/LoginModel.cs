@@ -204,7 +204,7 @@ public class LoginModel
             }
 
 
-            if (ret.OutDoorData.SignOption == SignOption.SignOption_NotOptioned)
+            if (ret.OutDoorData.SignOption == Proto_SignState.ToSign)
             {
                 Singleton<TimeLineEvent>.Instance.EvtSign();
             }

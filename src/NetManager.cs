@@ -63,6 +63,7 @@ public class NetManager : GlobalMonoSingleton<NetManager>
 
         m_netClient = new PPSocket();
         m_netClient.OnSocketStatusChange += NetworkChanged;
+        gameObject.AddComponent<SyncEventHelper>();
 
         NetDelayHandler.Init();
         NetNotifyHandler.Init();

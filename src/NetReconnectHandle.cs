@@ -18,19 +18,19 @@ public class NetReconnectHandle
 
     private static void NetworkChanged(SocketStatus state)
     {
-        if (state == SocketStatus.DISCONNECTED)
+        if (state == SocketStatus.Close)
         {
             OnSocketDisconnected();
         }
-        else if (state == SocketStatus.CONNECTED)
+        else if (state == SocketStatus.Connected)
         {
             OnSocketConnected();
         }
-        else if (state == SocketStatus.INVALID)
+        else if (state == SocketStatus.Connect_Fail)
         {
             OnSocketInvalid();
         }
-        else if (state == SocketStatus.ERROR)
+        else if (state == SocketStatus.Socket_Error)
         {
             OnSocketErr();
         }

@@ -17,9 +17,12 @@ public class NetTask : ILoadingTask
     {
         OnSetLoadingLb(LanguageModel.GetLabel(126));
         OnProgress(90);
-        GlobalMonoSingleton<GlobalCoroutine>.Instance.PlayCoroutine(RequestPublicNote(() =>
+        GlobalMonoSingleton<GlobalCoroutine>.Instance.PlayCoroutine(RequestGateSvr(() =>
         {
-            OnProgress(100);
+            GlobalMonoSingleton<GlobalCoroutine>.Instance.PlayCoroutine(RequestPublicNote(() =>
+            {
+                OnProgress(100);
+            }));
         }));
         yield break;
     }

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using PP.Framework.Net;
+using PP.Network.Core;
 
 public class PPPackage
 {

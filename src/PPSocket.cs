@@ -24,7 +24,7 @@ public class PPSocket
 
     public SocketStatus SocketStatus
     {
-        get => this.m_tcp == null ? SocketStatus.kDisconnected : this.m_tcp.SocketStatus;
+        get => this.m_tcp == null ? SocketStatus.Close : this.m_tcp.SocketStatus;
     }
 
     public void Clear()
@@ -45,7 +45,7 @@ public class PPSocket
     public void Connect(string ip, int port)
     {
         // Only a fully connected socket is skipped. Any other state rebuilds the connection.
-        if (this.SocketStatus == SocketStatus.kConnected)
+        if (this.SocketStatus == SocketStatus.Connected)
             return;
         this.m_ip = ip;
         this.m_port = port;

@@ -1,4 +1,5 @@
 using PP.Framework.Net;
+using PP.Network.Core;
 using System;
 
 public class PPStickPackage : IPackage

@@ -88,6 +88,13 @@ namespace PP.Network.Core
 			Array.Copy(valueBytes, 0, bytes, offset, 2);
 		}
 
+		public static byte[] GetNetBytes(ushort value)
+		{
+			byte[] bytes = new byte[2];
+			WriteUShort (0, value, bytes);
+			return bytes;
+		}
+
 		public static void WriteBytes(byte[] src, int srcStart, byte[] target, int len)
 		{
 			DelegateBridge __Hotfix0_WriteBytes = BytesHelper.__Hotfix0_WriteBytes;
