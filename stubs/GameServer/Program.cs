@@ -1,9 +1,9 @@
-// Stand-in for the game server: runs GameServerHost until the process is stopped.
+// The game-server stand-in: starts the server and waits.
 using System.Threading;
 
-static class Program
+public static class Program
 {
-    static void Main(string[] args)
+    public static void Main(string[] args)
     {
         GameServerHost.Start();
         Thread.Sleep(Timeout.Infinite);
