@@ -1,4 +1,4 @@
-// Stand-in for Unity's WWW: real requests over file:// and http:// (HttpClient) on a background task, yieldable from a coroutine.
+// Stand-in for Unity's WWW: real requests over file:// (or a plain file path) and http:// (HttpClient) on a background task, yieldable from a coroutine.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,9 +30,10 @@ namespace UnityEngine
         {
             try
             {
-                if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
+                bool plainPath = !url.Contains("://") && Path.IsPathRooted(url);
+                if (plainPath || url.StartsWith("file://", StringComparison.OrdinalIgnoreCase))
                 {
-                    string path = Uri.UnescapeDataString(url.Substring(7));
+                    string path = plainPath ? url : Uri.UnescapeDataString(url.Substring(7));
                     if (File.Exists(path)) m_bytes = await File.ReadAllBytesAsync(path);
                     else m_error = "Couldn't open file " + path;
                     return;

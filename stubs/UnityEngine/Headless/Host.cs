@@ -20,8 +20,12 @@ namespace UnityEngine.Headless
         internal static float RealTime { get { return (float)s_clock.Elapsed.TotalSeconds; } }
 
         // Points the stand-in at the game's folders: Resources, StreamingAssets, and a folder for data the game writes.
+        // A second call starts over: the objects of the last run are destroyed.
         public static void Setup(string resourcesPath, string streamingAssetsPath, string dataFolder)
         {
+            foreach (var go in Roots()) go.DestroyNow();
+            s_destroys.Clear();
+            Resources.Reset();
             Resources.s_root = resourcesPath;
             Application.s_streamingAssetsPath = streamingAssetsPath;
             Application.s_dataPath = System.IO.Path.GetDirectoryName(resourcesPath);
@@ -188,7 +192,9 @@ namespace UnityEngine.Headless
 
         internal static void DestroyTree(GameObject go)
         {
-            if (go.activeInHierarchy) ActivationChanged(go, false);
+            bool was = go.activeInHierarchy;
+            go.m_destroyed = true;
+            if (was) ActivationChanged(go, false);
             MarkDestroyed(go);
             var p = go.transform.m_parent;
             if (p != null) p.m_children.Remove(go.transform);

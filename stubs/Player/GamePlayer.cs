@@ -1,0 +1,149 @@
+// The start: plays the Unity host's part headless. Boots GameStart as the first scene would, runs frames in real time, and plays taps, typing, drags and keys.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Threading;
+using UnityEngine;
+using UnityEngine.Headless;
+
+public class GamePlayer
+{
+    public string RepoRoot { get; private set; }
+    public string DataFolder { get; private set; }
+
+    // The repo root is the first folder above the program with Game.sln in it.
+    static string FindRepoRoot()
+    {
+        for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
+            if (File.Exists(Path.Combine(dir.FullName, "Game.sln"))) return dir.FullName;
+        throw new DirectoryNotFoundException("no Game.sln above " + AppContext.BaseDirectory);
+    }
+
+    public void Boot()
+    {
+        RepoRoot = FindRepoRoot();
+        DataFolder = Path.Combine(Path.GetTempPath(), "game-player-" + Guid.NewGuid().ToString("N"));
+        Host.Setup(Path.Combine(RepoRoot, "src", "Resources"), Path.Combine(RepoRoot, "src", "StreamingAssets"), DataFolder);
+        new GameObject("GameStart").AddComponent<GameStart>();
+        Frame();
+    }
+
+    public bool Quit { get { return Host.QuitRequested; } }
+
+    float FrameTime { get { return Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 30f; } }
+
+    void Frame() { Host.Frame(FrameTime); }
+
+    // Runs frames for the given seconds of real time, at the game's frame rate.
+    public void Wait(float seconds)
+    {
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        double next = 0;
+        while (clock.Elapsed.TotalSeconds < seconds && !Quit)
+        {
+            Frame();
+            next += FrameTime;
+            double sleep = next - clock.Elapsed.TotalSeconds;
+            if (sleep > 0) Thread.Sleep(TimeSpan.FromSeconds(sleep));
+        }
+    }
+
+    static string PathOf(Transform t)
+    {
+        return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
+    }
+
+    // The active node at a full path, or else the first active node whose path ends with it.
+    public GameObject Find(string path)
+    {
+        path = path.Trim('/');
+        GameObject found = null;
+        foreach (var root in Host.Roots())
+            Walk(root.transform, t =>
+            {
+                if (found != null) return;
+                string p = PathOf(t);
+                if (p == path || p.EndsWith("/" + path)) found = t.gameObject;
+            });
+        if (found == null) throw new ArgumentException("no active node " + path);
+        return found;
+    }
+
+    static void Walk(Transform t, Action<Transform> visit)
+    {
+        if (!t.gameObject.activeInHierarchy) return;
+        visit(t);
+        for (int i = 0; i < t.childCount; i++) Walk(t.GetChild(i), visit);
+    }
+
+    static bool TakesTap(GameObject go)
+    {
+        foreach (var c in go.GetComponents<MonoBehaviour>())
+            if (c != null && (c.GetType().GetMethod("OnClick", Flags) != null || c.GetType().GetMethod("OnPress", Flags) != null)) return true;
+        return false;
+    }
+
+    const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+
+    // The current scene, the open windows, and each active node that shows text or takes a tap.
+    public string Show()
+    {
+        var sb = new StringBuilder();
+        var scenes = UnityEngine.Object.FindObjectOfType<SceneManager>();
+        sb.AppendLine("scene: " + (scenes != null ? scenes.GetCurSceneName() : ""));
+        var windows = UnityEngine.Object.FindObjectOfType<WindowManager>();
+        var open = new List<string>();
+        if (windows != null)
+            foreach (WindowDef w in Enum.GetValues(typeof(WindowDef)))
+                if (w != WindowDef.None && windows.IsWindowOpen(w.ToString())) open.Add(w.ToString());
+        sb.AppendLine("windows: " + string.Join(", ", open));
+        foreach (var root in Host.Roots())
+            Walk(root.transform, t =>
+            {
+                var label = t.GetComponent<UILabel>();
+                var input = t.GetComponent<UIInput>();
+                bool tap = TakesTap(t.gameObject);
+                if (label == null && input == null && !tap) return;
+                sb.Append(PathOf(t));
+                if (input != null) sb.Append(" = \"").Append(input.value).Append('"');
+                else if (label != null) sb.Append(": \"").Append(label.text).Append('"');
+                if (tap) sb.Append(" [tap]");
+                sb.AppendLine();
+            });
+        return sb.ToString();
+    }
+
+    public void Tap(string path)
+    {
+        GameObject go = Find(path);
+        UICamera.Notify(go, "OnPress", true);
+        UICamera.Notify(go, "OnPress", false);
+        UICamera.Notify(go, "OnClick", null);
+        Frame();
+    }
+
+    public void Type(string path, string text)
+    {
+        UIInput input = Find(path).GetComponent<UIInput>();
+        if (input == null) throw new ArgumentException(path + " takes no text");
+        input.value = text;
+        input.Submit();
+        Frame();
+    }
+
+    public void Drag(string path, float dx, float dy)
+    {
+        GameObject go = Find(path);
+        UICamera.Notify(go, "OnDragStart", null);
+        UICamera.Notify(go, "OnDrag", new Vector2(dx, dy));
+        UICamera.Notify(go, "OnDragEnd", null);
+        Frame();
+    }
+
+    public void Key(string name)
+    {
+        Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), name, true));
+        Frame();
+    }
+}
