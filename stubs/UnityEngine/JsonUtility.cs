@@ -37,7 +37,10 @@ namespace UnityEngine.Headless
         internal static readonly JsonDocumentOptions Options = new JsonDocumentOptions { AllowTrailingCommas = true, CommentHandling = JsonCommentHandling.Skip };
 
         // The fields Unity serializes: public or [SerializeField], not static, const, readonly or [NonSerialized].
-        internal static IEnumerable<FieldInfo> Fields(Type type)
+        internal static IEnumerable<FieldInfo> Fields(Type type) { return Fields(type, false); }
+
+        // With objects, also the references to Unity objects that Instantiate copies (JsonUtility skips those).
+        internal static IEnumerable<FieldInfo> Fields(Type type, bool objects)
         {
             var chain = new List<Type>();
             for (Type t = type; t != null && t != typeof(object) && t != typeof(MonoBehaviour) && t != typeof(Object); t = t.BaseType) chain.Insert(0, t);
@@ -45,18 +48,21 @@ namespace UnityEngine.Headless
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (f.IsInitOnly || f.IsNotSerialized) continue;
-                    if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
-                    if (!Serializable(f.FieldType)) continue;
+                    // The engine's own components keep their state in auto-properties, as Unity's keep it in serialized fields.
+                    bool engine = objects && t.Assembly == typeof(Object).Assembly && f.Name.EndsWith("k__BackingField");
+                    if (!f.IsPublic && !engine && !f.IsDefined(typeof(SerializeField), true)) continue;
+                    if (!Serializable(f.FieldType, objects)) continue;
                     yield return f;
                 }
         }
 
-        static bool Serializable(Type t)
+        static bool Serializable(Type t, bool objects)
         {
             if (t.IsPrimitive || t.IsEnum || t == typeof(string)) return true;
-            if (t.IsArray) return t.GetArrayRank() == 1 && Serializable(t.GetElementType());
-            if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && Serializable(t.GetGenericArguments()[0]);
-            if (typeof(Object).IsAssignableFrom(t) || typeof(Delegate).IsAssignableFrom(t)) return false;
+            if (t.IsArray) return t.GetArrayRank() == 1 && Serializable(t.GetElementType(), objects);
+            if (t.IsGenericType) return t.GetGenericTypeDefinition() == typeof(List<>) && Serializable(t.GetGenericArguments()[0], objects);
+            if (typeof(Object).IsAssignableFrom(t)) return objects;
+            if (typeof(Delegate).IsAssignableFrom(t)) return false;
             return t.IsSerializable || (t.IsValueType && t.Namespace == "UnityEngine");
         }
 

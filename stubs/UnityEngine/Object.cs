@@ -115,15 +115,11 @@ namespace UnityEngine
             return original is GameObject ? go : (Object)map[original];
         }
 
-        // Copies the serialized state of a component; references into the copied tree point at the copies.
+        // Copies the serialized fields of a component, as Unity does; references into the copied tree point at the copies.
         static void CopyFields(Component src, Component dst, Dictionary<object, object> map)
         {
-            for (Type t = src.GetType(); t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != null; t = t.BaseType)
-                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    if (f.IsNotSerialized && !f.IsPublic) continue;
-                    f.SetValue(dst, CopyValue(f.GetValue(src), map));
-                }
+            foreach (var f in Headless.Json.Fields(src.GetType(), true))
+                f.SetValue(dst, CopyValue(f.GetValue(src), map));
             if (src is Behaviour b) ((Behaviour)dst).m_enabled = b.m_enabled;
         }
 
@@ -132,7 +128,7 @@ namespace UnityEngine
             if (v == null) return null;
             if (v is Object o) return map.TryGetValue(o, out var m) ? m : v;
             Type t = v.GetType();
-            if (t.IsPrimitive || t.IsEnum || v is string || v is Delegate) return v;
+            if (t.IsValueType || v is string || v is Delegate) return v;
             if (v is Array a)
             {
                 var na = Array.CreateInstance(t.GetElementType(), a.Length);
@@ -146,11 +142,10 @@ namespace UnityEngine
                 foreach (var e in src) nl.Add(CopyValue(e, map));
                 return nl;
             }
-            if (t.IsValueType || !t.IsSerializable) return v;
             if (map.TryGetValue(v, out var done)) return done;
             object copy = Activator.CreateInstance(t, true);
-            map[v] = copy;
-            foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+            if (!t.IsValueType) map[v] = copy;
+            foreach (var f in Headless.Json.Fields(t, true))
                 f.SetValue(copy, CopyValue(f.GetValue(v), map));
             return copy;
         }

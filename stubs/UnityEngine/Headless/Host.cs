@@ -50,17 +50,17 @@ namespace UnityEngine.Headless
             while (Time.fixedTime + Time.fixedDeltaTime <= Time.time)
             {
                 Time.fixedTime += Time.fixedDeltaTime;
-                ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Call(mb, "FixedUpdate"); });
+                ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Magic(mb, "FixedUpdate"); });
                 RunCoroutines(Fixed);
             }
             ForEachBehaviour(mb =>
             {
-                if (mb.m_enabled && !mb.m_started) { mb.m_started = true; Call(mb, "Start"); }
+                if (mb.m_enabled && !mb.m_started) { mb.m_started = true; Magic(mb, "Start"); }
             });
-            ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Call(mb, "Update"); });
+            ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Magic(mb, "Update"); });
             ForEachBehaviour(RunInvokes);
             RunCoroutines(AfterUpdate);
-            ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Call(mb, "LateUpdate"); });
+            ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Magic(mb, "LateUpdate"); });
             RunCoroutines(EndOfFrame);
             foreach (var d in s_destroys.ToArray())
                 if (d.at <= Time.time)
@@ -134,6 +134,13 @@ namespace UnityEngine.Headless
             return true;
         }
 
+        // The loop's magic methods take no arguments: an Update(float) of the game's own is not one.
+        static void Magic(MonoBehaviour mb, string name)
+        {
+            MethodInfo m = FindMethod(mb.GetType(), name);
+            if (m != null && m.GetParameters().Length == 0) Call(mb, name);
+        }
+
         internal static bool Send(GameObject go, string name, object value)
         {
             if (!go.activeInHierarchy) return false;
@@ -147,20 +154,20 @@ namespace UnityEngine.Headless
         {
             if (mb.m_awoken) return;
             mb.m_awoken = true;
-            Call(mb, "Awake");
+            Magic(mb, "Awake");
         }
 
         internal static void ComponentAdded(Component c)
         {
             if (!(c is MonoBehaviour mb) || !c.gameObject.activeInHierarchy) return;
             Awake(mb);
-            if (mb.m_enabled && Object.IsAlive(mb) && mb.gameObject.activeInHierarchy) Call(mb, "OnEnable");
+            if (mb.m_enabled && Object.IsAlive(mb) && mb.gameObject.activeInHierarchy) Magic(mb, "OnEnable");
         }
 
         internal static void EnabledChanged(Behaviour b, bool enabled)
         {
             if (!(b is MonoBehaviour mb) || !mb.m_awoken || !b.gameObject.activeInHierarchy) return;
-            Call(mb, enabled ? "OnEnable" : "OnDisable");
+            Magic(mb, enabled ? "OnEnable" : "OnDisable");
         }
 
         // A tree became active or inactive in the hierarchy: Awake/OnEnable or OnDisable, parents first.
@@ -173,11 +180,11 @@ namespace UnityEngine.Headless
                 if (active)
                 {
                     Awake(mb);
-                    if (mb.m_enabled && Object.IsAlive(mb) && go.activeInHierarchy) Call(mb, "OnEnable");
+                    if (mb.m_enabled && Object.IsAlive(mb) && go.activeInHierarchy) Magic(mb, "OnEnable");
                 }
                 else
                 {
-                    if (mb.m_awoken && mb.m_enabled) Call(mb, "OnDisable");
+                    if (mb.m_awoken && mb.m_enabled) Magic(mb, "OnDisable");
                     foreach (var co in mb.m_coroutines.ToArray()) co.Stop();
                 }
             }
@@ -208,7 +215,7 @@ namespace UnityEngine.Headless
             {
                 if (c is MonoBehaviour mb)
                 {
-                    if (mb.m_awoken) Call(mb, "OnDestroy");
+                    if (mb.m_awoken) Magic(mb, "OnDestroy");
                     mb.m_invokes.Clear();
                     foreach (var co in mb.m_coroutines.ToArray()) co.Stop();
                 }
@@ -222,8 +229,8 @@ namespace UnityEngine.Headless
         {
             if (c is MonoBehaviour mb)
             {
-                if (mb.m_awoken && mb.m_enabled && c.gameObject.activeInHierarchy) Call(mb, "OnDisable");
-                if (mb.m_awoken) Call(mb, "OnDestroy");
+                if (mb.m_awoken && mb.m_enabled && c.gameObject.activeInHierarchy) Magic(mb, "OnDisable");
+                if (mb.m_awoken) Magic(mb, "OnDestroy");
                 mb.m_invokes.Clear();
                 foreach (var co in mb.m_coroutines.ToArray()) co.Stop();
             }
@@ -236,7 +243,7 @@ namespace UnityEngine.Headless
         {
             if (QuitRequested) return;
             QuitRequested = true;
-            ForEachBehaviour(mb => Call(mb, "OnApplicationQuit"));
+            ForEachBehaviour(mb => Magic(mb, "OnApplicationQuit"));
         }
     }
 }
