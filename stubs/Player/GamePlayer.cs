@@ -20,8 +20,12 @@ public class GamePlayer
         throw new DirectoryNotFoundException("no Game.sln above " + AppContext.BaseDirectory);
     }
 
+    static GameServerHost s_server;
+
     public void Boot()
     {
+        // The game-server stand-in, once for the process.
+        if (s_server == null) s_server = GameServerHost.Start();
         RepoRoot = FindRepoRoot();
         DataFolder = Path.Combine(Path.GetTempPath(), "game-player-" + Guid.NewGuid().ToString("N"));
         Host.Setup(Path.Combine(RepoRoot, "src", "Resources"), Path.Combine(RepoRoot, "src", "StreamingAssets"), DataFolder);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using PP.Framework.Net;
 using PP.Util;
@@ -5,6 +6,78 @@ using Xunit;
 
 public class NetTests
 {
+    static GamePlayer s_player;
+
+    static NetManager Net
+    {
+        get { return GlobalMonoSingleton<NetManager>.Instance; }
+    }
+
+    // The game booted once for these tests; its start connects to the stand-in.
+    static GamePlayer Player()
+    {
+        if (s_player == null)
+        {
+            s_player = new GamePlayer();
+            s_player.Boot();
+            s_player.Wait(2f);
+        }
+        return s_player;
+    }
+
+    // LoginModel.Login, and what its handler hands on to OnLoginOver.
+    static bool? Login(string account)
+    {
+        bool? result = null;
+        Action<bool, string> onLogin = (succ, err) => result = succ;
+        LoginModel.OnLoginOver += onLogin;
+        LoginModel.Login(account, "secret1");
+        Player().Wait(1f);
+        LoginModel.OnLoginOver -= onLogin;
+        return result;
+    }
+
+    [Fact]
+    public void LoginThroughNetManagerGetsTheStandInsReply()
+    {
+        Player();
+        Assert.Equal(SocketStatus.Connected, Net.socketStatus);
+        Assert.True(Login("nettest01"));
+    }
+
+    [Fact]
+    public void ReconnectsAfterTheStandInDropsTheConnection()
+    {
+        Player();
+        GameServerHost server = GameServerHost.Start(7100, 7180);
+        try
+        {
+            Net.Disconnect();
+            Player().Wait(0.2f);
+            Net.Connect("127.0.0.1", 7100);
+            Player().Wait(0.5f);
+            Assert.Equal(SocketStatus.Connected, Net.socketStatus);
+
+            server.Stop();
+            Player().Wait(0.5f);
+            Assert.NotEqual(SocketStatus.Connected, Net.socketStatus);
+
+            server = GameServerHost.Start(7100, 7180);
+            Net.Reconnect();
+            Player().Wait(0.5f);
+            Assert.Equal(SocketStatus.Connected, Net.socketStatus);
+            Assert.True(Login("nettest02"));
+        }
+        finally
+        {
+            server.Stop();
+            Net.Disconnect();
+            Player().Wait(0.2f);
+            Net.Connect("127.0.0.1", 7000);
+            Player().Wait(0.5f);
+        }
+    }
+
     static byte[] Frame(ushort cmd, byte[] body)
     {
         PPPackage pkg = new PPPackage();
