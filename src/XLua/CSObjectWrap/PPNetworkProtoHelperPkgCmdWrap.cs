@@ -1,5 +1,5 @@
 using System;
-using PP.Network.ProtoHelper;
+using static PP.Network.ProtoHelper;
 using LuaAPI = XLua.LuaDLL.Lua;
 
 namespace XLua.CSObjectWrap
