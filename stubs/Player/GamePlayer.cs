@@ -77,14 +77,15 @@ public class GamePlayer
         for (int i = 0; i < t.childCount; i++) Walk(t.GetChild(i), visit);
     }
 
+    // A node takes a tap when one of its components has an OnClick or OnPress method (of its own or inherited).
     static bool TakesTap(GameObject go)
     {
         foreach (var c in go.GetComponents<MonoBehaviour>())
-            if (c != null && (c.GetType().GetMethod("OnClick", Flags) != null || c.GetType().GetMethod("OnPress", Flags) != null)) return true;
+            for (Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (var m in t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (m.Name == "OnClick" || m.Name == "OnPress") return true;
         return false;
     }
-
-    const System.Reflection.BindingFlags Flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
 
     // The current scene, the open windows, and each active node that shows text or takes a tap.
     public string Show()
