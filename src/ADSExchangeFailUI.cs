@@ -59,7 +59,7 @@ public class ADSExchangeFailUI:PopUIBase
     void AdsCallback(AdsRlt rlt)
     {
         // Success needs no message here; the reward is not handled in this popup.
-        if (rlt != AdsRlt.Success)
+        if (rlt != AdsRlt.Succ)
         {
             MessageBoxHelper.HandeAdsCallback(rlt);
         }

@@ -234,7 +234,7 @@ public class ADSUI :PopUIBase {
     {
         MessageBoxParam param = new MessageBoxParam();
         param.type = MessageBoxType.MB_Ok;
-        if ( rlt == AdsRlt.SUCCEED)
+        if ( rlt == AdsRlt.Succ)
         {
             param.content = LanguageModel.GetLabel(346);
             // The cast yields null when the current scene is not an OutdoorScene, so the refresh

@@ -35,8 +35,8 @@ public class AdsModel
         SDKMain.PlayAds((rlt) =>
          {
              // A finished ad is not reported to the caller yet. The callback waits for the server
-             // reply, which turns it into Finish or Error.
-             if (rlt == AdsRlt.Finish)
+             // reply, which turns it into Succ or Failed.
+             if (rlt == AdsRlt.Succ)
              {
                  FinishLookAdsReq();
              }
@@ -80,7 +80,7 @@ public class AdsModel
         {
             // The listeners run on success and on failure. OnFinishLookAdsRet goes first, then the
             // ad caller's callback.
-            m_adsCallback(ret.bSucc ? AdsRlt.Finish : AdsRlt.Error);
+            m_adsCallback(ret.bSucc ? AdsRlt.Succ : AdsRlt.Failed);
         }
     }
 

@@ -10,6 +10,7 @@ public class AiBeiPayProxy : IPayProxy
 
     public void Init(System.Collections.Generic.List<string> warseIDs)
     {
+        m_ajc = new AndroidJavaObject("com.pelsalia.aibeipay.AiBeiPay", APP_ID);
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ public partial class JsonObject
     /// <summary>
     /// The parser is shared too, and every Load and LoadBinary call goes through m_parser_lock.
     /// </summary>
-    private static TinyJSON.Parser m_parser;
+    private static TinyJSON.Parser m_parser = new TinyJSON.Parser();
     private static System.Object m_printer_lock = new System.Object();
     private static System.Object m_pretty_printer_lock = new System.Object();
     private static System.Object m_parser_lock = new System.Object();
@@ -105,6 +105,12 @@ public partial class JsonObject
     public JsonObject(long i)
     {
         m_tiny_node = JsonNode.NewLong(i);
+    }
+
+    [Hotfix]
+    public JsonObject(string str)
+    {
+        MergeFrom(str);
     }
 
     //

@@ -152,7 +152,7 @@ public class MessageBoxHelper
     {
         // A successful ad shows nothing. Every value not matched below, including any added later,
         // falls through to the generic label 295.
-        if (rlt == AdsRlt.Ok)
+        if (rlt == AdsRlt.Succ)
         {
         }
         else if (rlt == AdsRlt.Skip)

@@ -11,6 +11,7 @@ public class SDKMain
         InitAds();
         InitLogin();
         IAPMaster.Init();
+        LocalNotificationModel.Init();
     }
 
     static protected void InitAds()

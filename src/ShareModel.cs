@@ -56,7 +56,7 @@ public class ShareModel
     static void ShareCallback(ShareStatus status)
     {
 
-        if (status == ShareStatus.Success)
+        if (status == ShareStatus.Succ)
         {
             ShareMsgReq();
         }

@@ -101,7 +101,7 @@ public class VideoNoticeUI : PopUIBase
 
         // Only failures are reported here; a successful result produces no message from this
         // popup.
-        if (rlt != AdsRlt.Success)
+        if (rlt != AdsRlt.Succ)
         {
             MessageBoxHelper.HandeAdsCallback(rlt);
         }

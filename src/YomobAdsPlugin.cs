@@ -59,7 +59,7 @@ public abstract class YomobAdsPlugin : AdsSDKPluginBase
         TGSDK.AdCloseCallback = (ret, str, award) =>
         {
             Debug.LogFormat("广告关闭:{0} {1} award:{2}", ret, str, award);
-            AdsOver(award ? AdsRlt.Success:AdsRlt.Failed);
+            AdsOver(award ? AdsRlt.Succ:AdsRlt.Failed);
         };
         // If the scene cannot show an ad yet, the caller gets Failed at once instead of waiting.
         if(TGSDK.CouldShowAd(AdsSceneID))
