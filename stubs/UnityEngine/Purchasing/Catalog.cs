@@ -252,3 +252,6 @@ namespace UnityEngine.Purchasing
         }
     }
 }
+
+// Only imported, by some XLua wrappers.
+namespace UnityEngine.Purchasing.Security { internal static class Namespace { } }
