@@ -21,14 +21,14 @@ public class IOSShare : MonoBehaviour
     #region public method
 
     /// <summary>
-    /// Stores the callback for the native success or cancel message. The text and texture
-    /// parameters go unused here.
+    /// Stores the callback for the native success or cancel message, then opens the native share.
     /// </summary>
     public static void DoShare(string text, Texture2D texture = null
         , Action<ShareStatus> shareCallback = null)
     {
         IOSShare.m_onShareCallback = shareCallback;
         UnityEngine.Debug.Log("NativeShare");
+        NativeShare.Share(text, texture);
     }
 
     #endregion

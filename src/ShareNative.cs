@@ -14,6 +14,8 @@ public class ShareNative
     {
 #if UNITY_ANDROID && !UNITY_EDITOR
         AndroidShare.DoShare(msgTitle, msgText, url, imgPath, shareCallback);
+#else
+        IOSShare.DoShare(msgText, texture, shareCallback);
 #endif
     }
 

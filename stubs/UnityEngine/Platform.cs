@@ -5,11 +5,22 @@ namespace UnityEngine
 {
     public class AndroidJavaObject : IDisposable
     {
-        public AndroidJavaObject(string className, params object[] args) { this.className = className; }
+        public AndroidJavaObject(string className, params object[] args)
+        {
+            this.className = className;
+            // A Java class that a C# class of the same full name stands in for (stubs/Sdk) takes the calls.
+            Type standIn = Headless.ViewLoader.FindType(className);
+            if (standIn != null && standIn.FullName == className) m_standIn = Activator.CreateInstance(standIn, args);
+        }
         protected AndroidJavaObject() { }
+        object m_standIn;
         public string className { get; private set; }
         static Exception NoJava(string name) { return new AndroidJavaException("java.lang.ClassNotFoundException: " + name + " (no Java VM off Android)"); }
-        public void Call(string methodName, params object[] args) { throw NoJava(className); }
+        public void Call(string methodName, params object[] args)
+        {
+            if (m_standIn == null) throw NoJava(className);
+            m_standIn.GetType().GetMethod(methodName).Invoke(m_standIn, args);
+        }
         public T Call<T>(string methodName, params object[] args) { throw NoJava(className); }
         public void CallStatic(string methodName, params object[] args) { throw NoJava(className); }
         public T CallStatic<T>(string methodName, params object[] args) { throw NoJava(className); }
