@@ -56,6 +56,7 @@ namespace UnityEngine.UDP
     // No store is reachable headless: it starts, lists nothing, and every purchase ends unpaid.
     public class StoreService
     {
+        public static string StoreName { get { return null; } }
         public static void Initialize(IInitListener listener, AppInfo appInfo = null) { listener.OnInitialized(new UserInfo { Channel = "headless" }); }
         public static void Purchase(string productId, string developerPayload, string extra, IPurchaseListener listener)
         {
@@ -138,8 +139,8 @@ namespace UnityEngine.ChannelPurchase
     {
         readonly IPurchaseListener m_listener;
         public PurchaseForwardCallback(IPurchaseListener listener) { m_listener = listener; }
-        public void onPurchaseFinished(string transactionId, AndroidJavaObject purchaseInfo) { m_listener.OnPurchaseFailed("unpaid: " + transactionId, new PurchaseInfo()); }
-        public void onReceiptValidated(string transactionId, AndroidJavaObject purchaseInfo) { m_listener.OnPurchaseFailed("unpaid: " + transactionId, new PurchaseInfo()); }
-        public void onPurchaseConfirmed(string transactionId, string gameOrderId) { m_listener.OnPurchaseFailed("unpaid: " + transactionId, new PurchaseInfo { gameOrderId = gameOrderId }); }
+        public void onPurchaseFinished(int transactionId, AndroidJavaObject purchaseInfo) { m_listener.OnPurchaseFailed("unpaid: " + transactionId, new PurchaseInfo()); }
+        public void onReceiptValidated(int transactionId, AndroidJavaObject purchaseInfo) { m_listener.OnPurchaseFailed("unpaid: " + transactionId, new PurchaseInfo()); }
+        public void onPurchaseConfirmed(int transactionId, string gameOrderId) { m_listener.OnPurchaseFailed("unpaid: " + transactionId, new PurchaseInfo { gameOrderId = gameOrderId }); }
     }
 }
