@@ -90,7 +90,7 @@ public class ShareModel
     public static void Save2LocalPhotoRlt(SaveImageStatus status)
     {
         string content = string.Empty;
-        if (status == SaveImageStatus.Success)
+        if (status == SaveImageStatus.Succ)
         {
             content = LanguageModel.GetLabel(231);//保存成功
         }
