@@ -23,12 +23,24 @@ namespace Together
         private static bool m_showing;
         private static TGSDKRunner m_runner;
 
+        // The object that brings the callbacks; made again when a new start has destroyed it.
+        private static TGSDKRunner Runner
+        {
+            get
+            {
+                if (m_runner == null)
+                {
+                    m_runner = new GameObject("TGSDK").AddComponent<TGSDKRunner>();
+                    UnityEngine.Object.DontDestroyOnLoad(m_runner.gameObject);
+                }
+                return m_runner;
+            }
+        }
+
         public static void Initialize(string appId)
         {
             IsInit = true;
-            m_runner = new GameObject("TGSDK").AddComponent<TGSDKRunner>();
-            UnityEngine.Object.DontDestroyOnLoad(m_runner.gameObject);
-            m_runner.StartCoroutine(Later(0f, () =>
+            Runner.StartCoroutine(Later(0f, () =>
             {
                 if (SDKInitFinishedCallback != null)
                     SDKInitFinishedCallback("TGSDK init finished: " + appId);
@@ -37,7 +49,7 @@ namespace Together
 
         public static void PreloadAd()
         {
-            m_runner.StartCoroutine(Later(0f, () =>
+            Runner.StartCoroutine(Later(0f, () =>
             {
                 m_adReady = true;
                 if (PreloadAdSuccessCallback != null)
@@ -54,7 +66,7 @@ namespace Together
         {
             if (!CouldShowAd(sceneId))
             {
-                m_runner.StartCoroutine(Later(0f, () =>
+                Runner.StartCoroutine(Later(0f, () =>
                 {
                     if (AdShowFailedCallback != null)
                         AdShowFailedCallback(sceneId, "rewarded video", "no ad ready");
@@ -62,12 +74,12 @@ namespace Together
                 return;
             }
             m_showing = true;
-            m_runner.StartCoroutine(Later(0f, () =>
+            Runner.StartCoroutine(Later(0f, () =>
             {
                 if (AdShowSuccessCallback != null)
                     AdShowSuccessCallback(sceneId, "rewarded video");
             }));
-            m_runner.StartCoroutine(Later(AdSeconds, () =>
+            Runner.StartCoroutine(Later(AdSeconds, () =>
             {
                 m_showing = false;
                 if (AdCloseCallback != null)

@@ -1,40 +1,34 @@
 using Xunit;
 
 // The SDK layer from the start: the store, the rewarded ad and the share, each through the game's own model.
-[Collection("Game")]
 public class SdkTests
 {
-    static GamePlayer s_player;
-
-    static GamePlayer Player()
+    static GamePlayer Boot()
     {
-        if (s_player == null)
-        {
-            s_player = new GamePlayer();
-            s_player.Boot();
-            s_player.Wait(3);
-        }
-        return s_player;
+        var player = new GamePlayer();
+        player.Boot();
+        player.Wait(3f);
+        return player;
     }
 
     [Fact]
     public void APaymentIsRefused()
     {
-        GamePlayer player = Player();
+        GamePlayer player = Boot();
         bool? paid = null;
         PayModel.DoPay(PayModel.GetPayShowList()[0].index, succ => paid = succ);
-        player.Wait(2);
+        player.Wait(2f);
         Assert.True(paid == false);
     }
 
     [Fact]
     public void ARewardedAdIsWatchedToItsEndAndReported()
     {
-        GamePlayer player = Player();
+        GamePlayer player = Boot();
         int watched = Singleton<PlayerData>.Instance.adsData.todayCount;
         AdsRlt? rlt = null;
         AdsModel.DoPlayAds(r => rlt = r);
-        player.Wait(4);
+        player.Wait(4f);
         // Succ comes only with the server's FinishLookAds reply, which also counts the ad.
         Assert.Equal(AdsRlt.Succ, rlt);
         Assert.Equal(watched + 1, Singleton<PlayerData>.Instance.adsData.todayCount);
@@ -43,9 +37,9 @@ public class SdkTests
     [Fact]
     public void AShareReachesTheServerAndIsAcknowledged()
     {
-        GamePlayer player = Player();
+        GamePlayer player = Boot();
         ShareModel.DoShare(new UnityEngine.Texture2D(4, 4), "shot.png");
-        player.Wait(2);
+        player.Wait(2f);
         Assert.Contains(LanguageModel.GetLabel(111), player.Show());
     }
 }
