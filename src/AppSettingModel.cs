@@ -39,7 +39,7 @@ public class AppSettingModel
     /// Every setting here reads and writes the player's setting data directly. Changes persist only
     /// through Save.
     /// </summary>
-    static PlayerAppSetting AppSetting
+    static AppSettingData AppSetting
     {
         get
         {

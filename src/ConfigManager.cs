@@ -63,7 +63,7 @@ public class ConfigManager
         if (isEncode)
         {
             // Table files are stored encoded. The decoded text is what CsvFileHelper parses.
-            data = DesHelper.Decode(data, "YOUR_DES_KEY");
+            data = DesHelper.Decode(data, DesHelper.CLientDesKey);
         }
         configItem config = CsvFileHelper.Parse2Config(data, fileName);
         string name = "cfg_" + Path.GetFileNameWithoutExtension(config.name);

@@ -116,9 +116,9 @@ public class FadeInOutMono : MonoBehaviour
     public void SetFadeType(FadeType type)
     {
         m_fadeType = type;
-        // Setting fadeType resets alpha to the start of that fade, 0 for FI and 1 otherwise,
+        // Setting fadeType resets alpha to the start of that fade, 0 for In and 1 otherwise,
         // without starting it.
-        alpha = m_fadeType == FadeType.FI ? 0 : 1;
+        alpha = m_fadeType == FadeType.In ? 0 : 1;
     }
 
     void Update()
@@ -132,12 +132,12 @@ public class FadeInOutMono : MonoBehaviour
         {
             // For example with fadeInTime 0.25, at 0.1 s f is 0.4, giving alpha 0.4 when fading in
             // and 0.6 when fading out.
-            alpha = fadeType == FadeType.FI ? f : 1 - f;
+            alpha = fadeType == FadeType.In ? f : 1 - f;
 
         }
         else
         {
-            alpha = fadeType == FadeType.FI ? 1 : 0;
+            alpha = fadeType == FadeType.In ? 1 : 0;
 
             // The component disables itself and resets the timer before onComplete, so the
             // callback may call Play again.

@@ -166,10 +166,10 @@ public class GameConfig
     }
 
     /// <summary>
-    /// Common is read with the same group-and-key pair as every other table. A shared value still
-    /// needs both an index and a key.
+    /// Common is read with the same group-and-key pair as every other table. Its shared values sit
+    /// in row (1, 1), which a call without arguments reads.
     /// </summary>
-    public static cfg_Common Common(int index, int key)
+    public static cfg_Common Common(int index = 1, int key = 1)
     {
         return (cfg_Common)ConfigManager.GetRecordByIndex(typeof(cfg_Common), index, key);
     }
@@ -1003,7 +1003,7 @@ public class GameConfig
         return ConfigManager.GetRecordCount(typeof(cfg_TouchWords));
     }
 
-    public static int TouchWords_Num(int index)
+    public static int TouchWords_Num(int index = 1)
     {
         return ConfigManager.GetRecordNum(typeof(cfg_TouchWords), index);
     }

@@ -1,0 +1,22 @@
+/// <summary>
+/// Label ids of the LanguageLabel table used by the fetter screens; TABLEID_FETTER_a_b is
+/// 600000 + a * 100 + b.
+/// </summary>
+public enum TableID
+{
+    TABLEID_FETTER_1 = 600001,
+    TABLEID_FETTER_4 = 600004,
+    TABLEID_FETTER_5_2 = 600502,
+    TABLEID_FETTER_5_3 = 600503,
+    TABLEID_FETTER_5_4 = 600504,
+    TABLEID_FETTER_5_5 = 600505,
+    TABLEID_FETTER_5_6 = 600506,
+    TABLEID_FETTER_6_4 = 600604,
+    TABLEID_FETTER_6_20 = 600620,
+    TABLEID_FETTER_6_21 = 600621,
+    TABLEID_FETTER_6_24 = 600624,
+    TABLEID_FETTER_6_27 = 600627,
+    TABLEID_FETTER_6_28 = 600628,
+    TABLEID_FETTER_6_29 = 600629,
+    TABLEID_FETTER_6_31 = 600631,
+}

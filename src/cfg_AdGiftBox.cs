@@ -1,0 +1,4 @@
+public class cfg_AdGiftBox
+{
+	public readonly int  GiftBoxPrice;
+}

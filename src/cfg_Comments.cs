@@ -1,0 +1,4 @@
+public class cfg_Comments
+{
+	public readonly int  commentsShowMin;
+}

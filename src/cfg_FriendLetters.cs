@@ -1,0 +1,4 @@
+public class cfg_FriendLetters
+{
+	public readonly int  ContentLbid;
+}

@@ -1,0 +1,4 @@
+public class cfg_FriendModeState
+{
+	public readonly int[]  MoodLbids;
+}

@@ -1,0 +1,5 @@
+public class cfg_FriendRelationTitle
+{
+	public readonly int  minlockLiking;
+	public readonly int  unlockNameID;
+}

@@ -1,0 +1,4 @@
+public class cfg_FriendsConst
+{
+	public readonly int  value;
+}

@@ -1,0 +1,5 @@
+public class cfg_GamePlayTips
+{
+	public readonly int  id;
+	public readonly int  TipsLb;
+}

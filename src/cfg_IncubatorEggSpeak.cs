@@ -1,0 +1,4 @@
+public class cfg_IncubatorEggSpeak
+{
+	public readonly int  SpeakLbid;
+}

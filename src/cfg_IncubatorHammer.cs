@@ -1,0 +1,4 @@
+public class cfg_IncubatorHammer
+{
+	public readonly int  Damage;
+}

@@ -1,0 +1,4 @@
+public class cfg_LocalNotifications
+{
+	public readonly int  message;
+}

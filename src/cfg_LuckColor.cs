@@ -1,0 +1,4 @@
+public class cfg_LuckColor
+{
+	public readonly int  LuckColorLb;
+}

@@ -1,0 +1,4 @@
+public class cfg_LuckConstellation
+{
+	public readonly int  LuckConstLb;
+}

@@ -1,0 +1,4 @@
+public class cfg_Manune
+{
+	public readonly int  AddTime;
+}

@@ -1,0 +1,4 @@
+public class cfg_MapTravelCommon
+{
+	public readonly int  OptionDelayTime;
+}

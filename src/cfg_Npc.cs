@@ -1,0 +1,5 @@
+public class cfg_Npc
+{
+	public readonly int  NameLbid;
+	public readonly int  CharactorLbid;
+}

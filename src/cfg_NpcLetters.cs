@@ -1,0 +1,4 @@
+public class cfg_NpcLetters
+{
+	public readonly int  ContentLbid;
+}

@@ -1,0 +1,5 @@
+public class cfg_Shop
+{
+	public readonly int  Gid;
+	public readonly int  Price;
+}
