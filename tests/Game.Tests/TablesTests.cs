@@ -1,0 +1,51 @@
+using Xunit;
+
+// The shipped tables, labels and shield words, read through the game's own readers.
+[Collection("Game")]
+public class TablesTests
+{
+    static GamePlayer s_player;
+
+    static void Boot()
+    {
+        if (s_player == null)
+        {
+            s_player = new GamePlayer();
+            s_player.Boot();
+        }
+    }
+
+    [Fact]
+    public void GameConfigReadsRowsOfTheShippedTables()
+    {
+        Boot();
+        Assert.Equal(1, GameConfig.GamePlayTips_Num(1));
+        Assert.Equal(1001, GamePlayTipsModel.RandomTips());
+        Assert.Equal(3, GameConfig.Common().UnLockFlResearLv);
+    }
+
+    [Fact]
+    public void LanguageModelGivesALabelAndReportsAMissingOne()
+    {
+        Boot();
+        LanguageType shown = LanguageModel.languageType;
+        try
+        {
+            LanguageModel.LoadLanguage(LanguageType.YW, true);
+            Assert.Equal("Loading...", LanguageModel.GetLabel(126));
+            Assert.Equal("err id:7 not found!", LanguageModel.GetLabel(7));
+        }
+        finally
+        {
+            LanguageModel.LoadLanguage(shown, true);
+        }
+    }
+
+    [Fact]
+    public void ShieldWordMasksAListedWord()
+    {
+        Boot();
+        Assert.Equal("a **** b", ShieldWord.CheckSW("a fuck b"));
+        Assert.False(ShieldWord.CheckName("admin7"));
+    }
+}
