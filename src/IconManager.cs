@@ -149,7 +149,8 @@ public class IconManager
     public static string GetItemIconName(int gid)
     {
         ItemType type = ItemModel.GetTypeByGid(gid);
-        if (type == ItemType.SmallItem)
+        // Small item gids are below 100000, so their type is None (as SmallItem.cs sets it).
+        if (type == ItemType.None)
         {
             // Small items take their enum member name from the gid itself.
             SmallItemType iType = (SmallItemType)gid;
