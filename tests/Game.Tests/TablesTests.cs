@@ -1,18 +1,11 @@
 using Xunit;
 
 // The shipped tables, labels and shield words, read through the game's own readers.
-[Collection("Game")]
 public class TablesTests
 {
-    static GamePlayer s_player;
-
     static void Boot()
     {
-        if (s_player == null)
-        {
-            s_player = new GamePlayer();
-            s_player.Boot();
-        }
+        new GamePlayer().Boot();
     }
 
     [Fact]
