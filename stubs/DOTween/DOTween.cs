@@ -33,7 +33,7 @@ namespace DG.Tweening
             {
                 s_driver = new GameObject("[DOTween]");
                 Object.DontDestroyOnLoad(s_driver);
-                s_driver.AddComponent<DOTweenDriver>();
+                s_driver.AddComponent<Core.DOTweenComponent>();
             }
             s_tweens.Add(t);
             return t;
@@ -117,7 +117,12 @@ namespace DG.Tweening
         }
     }
 
-    class DOTweenDriver : MonoBehaviour
+}
+
+namespace DG.Tweening.Core
+{
+    // The hidden object's component that advances the tweens.
+    public class DOTweenComponent : MonoBehaviour
     {
         void Update()
         {

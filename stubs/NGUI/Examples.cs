@@ -104,7 +104,9 @@ public class UIColorPicker : MonoBehaviour
 
     public static Color Sample(float x, float y)
     {
-        return Color.HSVToRGB(Mathf.Clamp01(x), 1f, Mathf.Clamp01(y));
+        float h = Mathf.Clamp01(x) * 6f;
+        float v = Mathf.Clamp01(y);
+        return new Color(Mathf.Clamp01(Mathf.Abs(h - 3f) - 1f) * v, Mathf.Clamp01(2f - Mathf.Abs(h - 2f)) * v, Mathf.Clamp01(2f - Mathf.Abs(h - 4f)) * v, 1f);
     }
 
     public void Select(Vector2 pos)
@@ -115,8 +117,16 @@ public class UIColorPicker : MonoBehaviour
 
     public Vector2 Select(Color c)
     {
-        float h, s, v;
-        Color.RGBToHSV(c, out h, out s, out v);
+        float v = Mathf.Max(c.r, Mathf.Max(c.g, c.b));
+        float d = v - Mathf.Min(c.r, Mathf.Min(c.g, c.b));
+        float h = 0f;
+        if (d > 0f)
+        {
+            if (v == c.r) h = (c.g - c.b) / d;
+            else if (v == c.g) h = 2f + (c.b - c.r) / d;
+            else h = 4f + (c.r - c.g) / d;
+            h = (h / 6f + 1f) % 1f;
+        }
         value = c;
         Changed();
         return new Vector2(h, v);

@@ -115,11 +115,12 @@ namespace Spine.Unity.Playables
 {
     public delegate void SpineEventDelegate(TrackEntry trackEntry, Event e);
 
+    // A timeline track of Spine animations; there is no timeline headless, so its mixer is the null playable.
     public class SpineAnimationStateTrack
     {
         public UnityEngine.Playables.Playable CreateTrackMixer(UnityEngine.Playables.PlayableGraph graph, GameObject go, int inputCount)
         {
-            return UnityEngine.Playables.Playable.Create(graph, inputCount);
+            return UnityEngine.Playables.Playable.Null;
         }
     }
 }
