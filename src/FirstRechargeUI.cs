@@ -40,19 +40,19 @@ public class FirstRechargeUI : PopUIBase
     {
         base.Refresh();
         FirstChargeItem firstChargeItem = FirstChargeModel.GetFirstChargeItem();
-        Text text = base.transform.ExChild("award/ticket/count").ExLabel();
+        UILabel text = base.transform.ExChild("award/ticket/count").ExLabel();
         string str = firstChargeItem.ticketCount.ToString();
         text.text = str;
         // The VIP time is passed as a parameter to a localized label, while the other counts are
         // written as raw text.
         base.transform.ExChild("award/vip/count").ExSetLocalLabelParam(firstChargeItem.vipTime.ToString());
-        Text text2 = base.transform.ExChild("award/seed/count").ExLabel();
+        UILabel text2 = base.transform.ExChild("award/seed/count").ExLabel();
         str = firstChargeItem.seedCount.ToString();
         text2.text = str;
-        Text text3 = base.transform.ExChild("award/manure/count").ExLabel();
+        UILabel text3 = base.transform.ExChild("award/manure/count").ExLabel();
         str = firstChargeItem.manureCount.ToString();
         text3.text = str;
-        Text text4 = base.transform.ExChild("award/egg/count").ExLabel();
+        UILabel text4 = base.transform.ExChild("award/egg/count").ExLabel();
         str = firstChargeItem.eggCount.ToString();
         text4.text = str;
     }

@@ -4,13 +4,25 @@ using UnityEngine;
 
 namespace Spine.Unity
 {
-    public delegate void UpdateBonesDelegate(SkeletonRenderer renderer);
-    public delegate void MeshGeneratorDelegate(MeshGenerator generator);
+    public delegate void UpdateBonesDelegate(ISkeletonAnimation animated);
+    public delegate void MeshGeneratorDelegate(MeshGeneratorBuffers buffers);
+
+    public interface ISkeletonAnimation
+    {
+    }
+
+    public class MeshGeneratorBuffers
+    {
+    }
+
+    public class SkeletonRendererInstruction
+    {
+    }
 
     public class SkeletonRenderer : MonoBehaviour
     {
         public delegate void SkeletonRendererDelegate(SkeletonRenderer skeletonRenderer);
-        public delegate void InstructionDelegate(SkeletonRenderer skeletonRenderer);
+        public delegate void InstructionDelegate(SkeletonRendererInstruction instruction);
 
         [System.NonSerialized] Skeleton m_skeleton;
 
@@ -27,7 +39,7 @@ namespace Spine.Unity
         }
     }
 
-    public class SkeletonAnimation : SkeletonRenderer
+    public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation
     {
         [SerializeField] protected string _animationName;
         public bool loop;
