@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
+[RequireComponent(typeof(UILabel))]
 public class TypewriterEffect : MonoBehaviour
 {
     public static TypewriterEffect current;

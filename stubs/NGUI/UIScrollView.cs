@@ -2,6 +2,7 @@
 // or told to, and reports drags.
 using UnityEngine;
 
+[RequireComponent(typeof(UIPanel))]
 public class UIScrollView : MonoBehaviour
 {
     public enum Movement
