@@ -104,9 +104,14 @@ public class UICamera : MonoBehaviour
         get { return GetComponent<Camera>(); }
     }
 
+    // Until a notification names one, the first UI camera's camera is the current one.
     void OnEnable()
     {
         list.Add(this);
+        if (currentCamera == null)
+        {
+            currentCamera = cachedCamera;
+        }
     }
 
     void OnDisable()

@@ -118,7 +118,7 @@ public class UIWidget : UIRect
     public virtual Texture mainTexture
     {
         get { return mMat != null ? mMat.mainTexture : null; }
-        set { }
+        set { throw new System.NotImplementedException(GetType() + " has no main texture of its own"); }
     }
 
     public bool hasBoxCollider
