@@ -4,25 +4,13 @@ using UnityEngine;
 
 namespace Spine.Unity
 {
-    public delegate void UpdateBonesDelegate(ISkeletonAnimation animated);
-    public delegate void MeshGeneratorDelegate(MeshGeneratorBuffers buffers);
-
-    public interface ISkeletonAnimation
-    {
-    }
-
-    public class MeshGeneratorBuffers
-    {
-    }
-
-    public class SkeletonRendererInstruction
-    {
-    }
+    public delegate void UpdateBonesDelegate(SkeletonRenderer renderer);
+    public delegate void MeshGeneratorDelegate(MeshGenerator generator);
 
     public class SkeletonRenderer : MonoBehaviour
     {
         public delegate void SkeletonRendererDelegate(SkeletonRenderer skeletonRenderer);
-        public delegate void InstructionDelegate(SkeletonRendererInstruction instruction);
+        public delegate void InstructionDelegate(SkeletonRenderer skeletonRenderer);
 
         [System.NonSerialized] Skeleton m_skeleton;
 
@@ -39,7 +27,7 @@ namespace Spine.Unity
         }
     }
 
-    public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation
+    public class SkeletonAnimation : SkeletonRenderer
     {
         [SerializeField] protected string _animationName;
         public bool loop;
