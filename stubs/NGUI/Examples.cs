@@ -13,7 +13,6 @@ public class UITextList : MonoBehaviour
     }
 
     public UILabel textLabel;
-    public Style style = Style.Text;
 
     List<string> mParagraphs = new List<string>();
 

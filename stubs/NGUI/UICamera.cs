@@ -95,7 +95,6 @@ public class UICamera : MonoBehaviour
 
     static MouseOrTouch mTouch = new MouseOrTouch();
 
-    public EventType eventType = EventType.UI_3D;
     public LayerMask eventReceiverMask = -1;
     public float rangeDistance = -1f;
 

@@ -10,8 +10,6 @@ public class UIEventListener : MonoBehaviour
     public delegate void ObjectDelegate(GameObject go, GameObject obj);
     public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 
-    public object parameter;
-
     public VoidDelegate onClick;
     public BoolDelegate onPress;
     public VoidDelegate onDragStart;

@@ -14,12 +14,11 @@ public class UIPanel : UIRect
     public delegate void OnClippingMoved(UIPanel panel);
     public delegate Material OnCreateMaterial(UIWidget widget, Material mat);
 
-    public OnClippingMoved onClipMove;
-
     [SerializeField] float mAlpha = 1f;
     [SerializeField] int mDepth = 0;
     [SerializeField] int mSortingOrder = 0;
     [SerializeField] UIDrawCall.Clipping mClipping = UIDrawCall.Clipping.None;
+    // Center (x, y) and size (z, w) of the clipping rectangle, before the clip offset.
     [SerializeField] Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
     [SerializeField] Vector2 mClipOffset = Vector2.zero;
 
@@ -47,24 +46,10 @@ public class UIPanel : UIRect
         set { mClipping = value; }
     }
 
-    // Center (x, y) and size (z, w) of the clipping rectangle, before the clip offset.
-    public Vector4 baseClipRegion
-    {
-        get { return mClipRange; }
-        set { mClipRange = value; }
-    }
-
     public Vector2 clipOffset
     {
         get { return mClipOffset; }
-        set
-        {
-            mClipOffset = value;
-            if (onClipMove != null)
-            {
-                onClipMove(this);
-            }
-        }
+        set { mClipOffset = value; }
     }
 
     // The visible rectangle in the panel's space; an unclipped panel sees the whole screen.

@@ -29,7 +29,6 @@ public abstract class UITweener : MonoBehaviour
     public bool ignoreTimeScale = true;
     public float delay = 0f;
     public float duration = 1f;
-    public int tweenGroup = 0;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     bool mStarted = false;
@@ -44,12 +43,6 @@ public abstract class UITweener : MonoBehaviour
             float amount = duration > 0f ? 1f / duration : 1000f;
             return mAmountPerDelta < 0f ? -amount : amount;
         }
-    }
-
-    public float tweenFactor
-    {
-        get { return mFactor; }
-        set { mFactor = Mathf.Clamp01(value); }
     }
 
     protected virtual void Start()
