@@ -47,27 +47,23 @@ namespace DG.Tweening
 
         public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration, bool snapping = false)
         {
-            return To(target, duration, true, () =>
-            {
-                float from = target.localPosition.x;
-                return p =>
-                {
-                    Vector3 v = target.localPosition;
-                    v.x = Snap(from + (endValue - from) * p, snapping);
-                    target.localPosition = v;
-                };
-            });
+            return DOLocalMoveAxis(target, 0, endValue, duration, snapping);
         }
 
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration, bool snapping = false)
         {
+            return DOLocalMoveAxis(target, 1, endValue, duration, snapping);
+        }
+
+        static Tweener DOLocalMoveAxis(Transform target, int axis, float endValue, float duration, bool snapping)
+        {
             return To(target, duration, true, () =>
             {
-                float from = target.localPosition.y;
+                float from = target.localPosition[axis];
                 return p =>
                 {
                     Vector3 v = target.localPosition;
-                    v.y = Snap(from + (endValue - from) * p, snapping);
+                    v[axis] = Snap(from + (endValue - from) * p, snapping);
                     target.localPosition = v;
                 };
             });

@@ -39,13 +39,19 @@ public class UIGrid : MonoBehaviour
 
     public List<Transform> GetChildList()
     {
+        return ChildList(transform, hideInactive, sorting, onCustomSort);
+    }
+
+    // The children of t (the active ones only, with hideInactive), in the order sorting gives.
+    internal static List<Transform> ChildList(Transform t, bool hideInactive, Sorting sorting, System.Comparison<Transform> onCustomSort)
+    {
         List<Transform> list = new List<Transform>();
-        for (int i = 0; i < transform.childCount; ++i)
+        for (int i = 0; i < t.childCount; ++i)
         {
-            Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeSelf)
+            Transform child = t.GetChild(i);
+            if (!hideInactive || child.gameObject.activeSelf)
             {
-                list.Add(t);
+                list.Add(child);
             }
         }
         switch (sorting)

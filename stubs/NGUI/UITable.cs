@@ -37,23 +37,8 @@ public class UITable : MonoBehaviour
 
     public List<Transform> GetChildList()
     {
-        List<Transform> list = new List<Transform>();
-        for (int i = 0; i < transform.childCount; ++i)
-        {
-            Transform t = transform.GetChild(i);
-            if (!hideInactive || t.gameObject.activeSelf)
-            {
-                list.Add(t);
-            }
-        }
-        switch (sorting)
-        {
-            case Sorting.Alphabetic: list.Sort((a, b) => string.CompareOrdinal(a.name, b.name)); break;
-            case Sorting.Horizontal: list.Sort((a, b) => a.localPosition.x.CompareTo(b.localPosition.x)); break;
-            case Sorting.Vertical: list.Sort((a, b) => b.localPosition.y.CompareTo(a.localPosition.y)); break;
-            case Sorting.Custom: if (onCustomSort != null) list.Sort(onCustomSort); break;
-        }
-        return list;
+        // The two Sorting enums have the same members in the same order.
+        return UIGrid.ChildList(transform, hideInactive, (UIGrid.Sorting)sorting, onCustomSort);
     }
 
     // With no column count, all children go in one row.
