@@ -85,6 +85,10 @@ local function cls_meta(cls, meta, getters, setters)
 	meta.__index = function(t, k)
 		local g = getters[k]
 		if g ~= nil then return g() end
+		local fqn = rawget(t, '.fqn')
+		local nested = fqn and import_type(fqn .. '.' .. k)
+		if nested ~= nil then rawset(t, k, nested) end
+		return nested
 	end
 	meta.__newindex = function(t, k, v)
 		local s = setters[k]
@@ -99,7 +103,8 @@ ns_meta.__index = function(t, k)
 	local fqn = rawget(t, '.fqn')
 	fqn = fqn and (fqn .. '.' .. k) or k
 	local v = import_type(fqn)
-	if v == nil then v = setmetatable({ ['.fqn'] = fqn }, ns_meta) end
+	if v == nil then v = setmetatable({}, ns_meta) end
+	rawset(v, '.fqn', fqn)
 	rawset(t, k, v)
 	return v
 end

@@ -509,6 +509,7 @@ namespace XLua
 			return 1;
 		}
 
+		// A.B.C is type A.B.C, else the nested type A.B+C, and so on.
 		static Type FindType(string name)
 		{
 			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -519,7 +520,8 @@ namespace XLua
 					return type;
 				}
 			}
-			return null;
+			int dot = name.LastIndexOf('.');
+			return dot < 0 ? null : FindType(name.Substring(0, dot) + "+" + name.Substring(dot + 1));
 		}
 
 		// xlua.hotfix(CS.T, 'Method', fn): T's __HotfixN_Method fields (N for each overload;
