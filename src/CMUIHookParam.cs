@@ -9,4 +9,5 @@ using UnityEngine.Events;
 public class CMUIHookParam
 {
     public string uicmType;
+    public Transform posNode;
 }

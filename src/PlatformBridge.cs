@@ -9,6 +9,8 @@ using UnityEngine;
 /// </summary>
 public partial class PlatformBridge : MonoBehaviour
 {
+    static GameObject m_gameObject;
+
     #region public property
 
     /// <summary>

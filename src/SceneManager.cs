@@ -20,6 +20,7 @@ public class SceneManager : GlobalMonoSingleton<SceneManager>
     private System.Action m_onLoadSceneComplete;
 
     private Hashtable m_param;
+    private ObjectPoolDic<string, GameObject> m_lruDic;
 
     public SceneManager()
     {

@@ -8,6 +8,7 @@ public partial class UIRootMgr
 	public const string UI_ROOT_PATH = "Prefab/pop_ui_root.prefab";
 
 	static UIRoot m_uiRoot;
+	static Dictionary<string, GameObject> m_lruDic;
 	public static UIRoot uiRoot
 	{
 		get {
