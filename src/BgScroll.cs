@@ -30,7 +30,7 @@ public class BgScroll : MonoBehaviour
 		if (!(bg1 == null) && !(bg2 == null))
 		{
 			float num = speed * Time.deltaTime;
-			if (type == BgScrollType.Horizontal)
+			if (type == BgScrollType.Horizon)
 			{
 				bg1.localPosition += new Vector3(num, 0f, 0f);
 			}
@@ -44,7 +44,7 @@ public class BgScroll : MonoBehaviour
 
 	private void Restrict()
 	{
-		if (type == BgScrollType.Horizontal)
+		if (type == BgScrollType.Horizon)
 		{
 			// The trailing copy sits behind the direction of travel: for speed 100, it sits one
 			// width to the left.

@@ -54,7 +54,7 @@ public class DoingLotteryUI : PopUIBase
         {
             transform.ExChild("page2").ExSetIconLimit(SpriteHelper.GetSpriteEggIcon(gid));
         }
-        else if(ItemModel.GetTypeByGid(gid) == ItemType.CostItem)
+        else if(ItemModel.GetTypeByGid(gid) == ItemType.None)
         {
             transform.ExChild("page2").ExSetIconLimit(gid);
         }

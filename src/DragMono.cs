@@ -285,7 +285,7 @@ public class DragMono : MonoBehaviour
 
     private void Move(Vector3 move)
     {
-        if (m_dragType == DragType.None)
+        if (m_dragType == DragType.Both)
         {
         }
         else if (m_dragType == DragType.Horizon)

@@ -106,7 +106,7 @@ public class DragMovePagePanel : MonoBehaviour
         m_dragMovePageGrid.enabled = false;
 
         // One page step equals one grid cell, so the grid's cell size must match the page size.
-        m_pageOffset = m_movementType == DragMovePageType.DragMovePageHorizontal ?
+        m_pageOffset = m_movementType == DragMovePageType.Horizon ?
             new Vector3(m_dragMovePageGrid.cellWidth, 0) : new Vector3(0, m_dragMovePageGrid.cellHeight);
 
         if (m_prePageBtn != null)
@@ -139,7 +139,7 @@ public class DragMovePagePanel : MonoBehaviour
 
     public virtual void OnDrag(Vector2 delta)
     {
-        if (m_movementType == DragMovePageType.DragMovePageHorizontal)
+        if (m_movementType == DragMovePageType.Horizon)
         {
             m_targetPos += new Vector3(delta.x, 0);
             // Only the last frame's delta is kept, so a slow drag that ends in a pause snaps to
@@ -215,7 +215,7 @@ public class DragMovePagePanel : MonoBehaviour
 
         // Horizontal pages advance in negative x and vertical pages in positive y, matching the
         // sign flip in GetRealPage.
-        m_targetPos =  m_movementType == DragMovePageType.DragMovePageHorizontal ? -m_currentPage * m_pageOffset :
+        m_targetPos =  m_movementType == DragMovePageType.Horizon ? -m_currentPage * m_pageOffset :
            m_currentPage * m_pageOffset;
     }
 
@@ -228,7 +228,7 @@ public class DragMovePagePanel : MonoBehaviour
     {
         float page = 0;
         
-        if (m_movementType == DragMovePageType.DragMovePageHorizontal)
+        if (m_movementType == DragMovePageType.Horizon)
         {
             page = m_targetPos.x / m_pageOffset.x;
         }
@@ -252,7 +252,7 @@ public class DragMovePagePanel : MonoBehaviour
 
         // Horizontal positions are negative for later pages, so the value is negated; the cast
         // truncates an already whole float.
-        int realPage = m_movementType == DragMovePageType.DragMovePageHorizontal ? (int)-page : (int)page;
+        int realPage = m_movementType == DragMovePageType.Horizon ? (int)-page : (int)page;
 
         if (realPage < 0)
         {
@@ -324,7 +324,7 @@ public class DragMovePagePanel : MonoBehaviour
         m_currentPage = index;
         SetBtnActive();
 
-        moveTransform.localPosition =  m_movementType == DragMovePageType.DragMovePageHorizontal ? 
+        moveTransform.localPosition =  m_movementType == DragMovePageType.Horizon ? 
             new Vector3(-m_pageOffset.x * m_currentPage, 0, 0) : new Vector3(0, m_pageOffset.y * m_currentPage, 0);
         m_targetPos = moveTransform.localPosition;
 

@@ -124,7 +124,7 @@ public class DragMovePagePanelDync : DragMovePagePanel
 
         if (m_curPageTrans != null)
         {
-            if (m_movementType == DragMovePageType.DragMovePageHorizontal)
+            if (m_movementType == DragMovePageType.Horizon)
             {
                 // The current container has left the view, so the buffer should be rotated ahead
                 // of the drag direction.
@@ -161,7 +161,7 @@ public class DragMovePagePanelDync : DragMovePagePanel
             // Containers are laid out from the current page onward, with the first at the current
             // page's position.
             int showIndex = m_currentPage + i;
-            if (m_movementType == DragMovePageType.DragMovePageHorizontal)
+            if (m_movementType == DragMovePageType.Horizon)
             {
                 pageItem.localPosition = m_pageOffset * showIndex;
             }
@@ -274,7 +274,7 @@ public class DragMovePagePanelDync : DragMovePagePanel
 
     protected virtual void SortPage()
     {
-        if (m_movementType == DragMovePageType.DragMovePageHorizontal)
+        if (m_movementType == DragMovePageType.Horizon)
         {
             pageItems.Sort((Transform a, Transform b) =>
             {

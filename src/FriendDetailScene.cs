@@ -271,9 +271,9 @@ public class FriendDetailScene : SceneBase
     {
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Common/click");
 
-        // NULL means no origin was recorded, so navigation falls back to the scene manager's
+        // None means no origin was recorded, so navigation falls back to the scene manager's
         // history.
-        if (m_closeToScene == SceneType.NULL) {
+        if (m_closeToScene == SceneType.None) {
             GlobalMonoSingleton<SceneManager>.Instance.LoadLastScene ();
         } else {
             GlobalMonoSingleton<SceneManager>.Instance.LoadScene (m_closeToScene);

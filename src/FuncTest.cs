@@ -289,9 +289,9 @@ public class FuncTest : MonoBehaviour
             LetterNPCType npctype;
             for (int i = 0; i < 10; i++)
             {
-                // The + 1 on the upper bound makes FromBenbenyugg selectable, which implies that
+                // The + 1 on the upper bound makes QuanJi selectable, which implies that
                 // RandomInt excludes its upper bound.
-                type = (FriendType)RandomUtil.RandomInt((int)FriendType.FromGround, (int)FriendType.FromBenbenyugg + 1);
+                type = (FriendType)RandomUtil.RandomInt((int)FriendType.ChaCha, (int)FriendType.QuanJi + 1);
                 num = GameConfig.FriendLetters_Num((int)type);
                 index = RandomUtil.RandomIntClo(1, num);
                 var f = LetterItem.Create(type, index);
@@ -299,7 +299,7 @@ public class FuncTest : MonoBehaviour
             }
             for (int i = 0; i < 10; i++)
             {
-                npctype = (LetterNPCType)RandomUtil.RandomInt((int)LetterNPCType.From_ShaoNian, (int)LetterNPCType.From_Professor + 1);
+                npctype = (LetterNPCType)RandomUtil.RandomInt((int)LetterNPCType.Diao, (int)LetterNPCType.Zhushu + 1);
                 num = GameConfig.NpcLetters_Num((int)npctype);
                 index = RandomUtil.RandomIntClo(1, num);
                 var f = LetterItem.Create(npctype, index);

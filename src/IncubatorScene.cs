@@ -1344,9 +1344,9 @@ public class IncubatorScene : SceneBase
 
 	IEnumerator OnClick_close_btn(Hashtable param)
 	{
-		// Default means no return target was recorded, so the scene manager's own history is used
+		// None means no return target was recorded, so the scene manager's own history is used
 		// instead.
-		if (m_closeToScene == SceneType.Default)
+		if (m_closeToScene == SceneType.None)
 		{
 			GlobalMonoSingleton<SceneManager>.Instance.LoadLastScene();
 		}

@@ -128,46 +128,46 @@ public class ItemModel{
             CurrencyModel.AddTicket(count);
         }
 
-        else if (gid == (int)SmallItemType.SeedCount)    ///100
+        else if (gid == (int)SmallItemType.Seed)    ///100
         {
             PlantModel.AddSeedNum(count);
         }
 
-        else if (gid == (int)SmallItemType.NormalManure) ///150
+        else if (gid == (int)SmallItemType.Manure1) ///150
         {
             PlantModel.AddManureNum(0, count);
         }
 
-        else if (gid == (int)SmallItemType.AdvancedManure) ///151
+        else if (gid == (int)SmallItemType.Manure2) ///151
         {
             PlantModel.AddManureNum(1, count);
         }
 
-        else if (gid == (int)SmallItemType.SuperManure) ///152
+        else if (gid == (int)SmallItemType.Manure3) ///152
         {
             PlantModel.AddManureNum(2, count);
         }
 
-        else if (gid == (int)SmallItemType.NormalHammer) ///200
+        else if (gid == (int)SmallItemType.Hammer0) ///200
         {
             Singleton<PlayerData>.Instance.incubatorData.hammerCount[(int)HammerType.Plain] += count;
         }
 
-        else if (gid == (int)SmallItemType.AdvancedHammer) ///201
+        else if (gid == (int)SmallItemType.Hammer1) ///201
         {
             Singleton<PlayerData>.Instance.incubatorData.hammerCount[(int)HammerType.Silver] += count;
         }
 
-        else if (gid == (int)SmallItemType.SuperHammer) ///202
+        else if (gid == (int)SmallItemType.Hammer2) ///202
         {
             Singleton<PlayerData>.Instance.incubatorData.hammerCount[(int)HammerType.Gold] += count;
         }
 
-        else if (gid == (int)SmallItemType.Color) ///300
+        else if (gid == (int)SmallItemType.RandomEgg) ///300
         {
         }
 
-        else if (gid == (int)SmallItemType.VipCard) ///2000
+        else if (gid == (int)SmallItemType.Vip) ///2000
         {
             if (UserModel.IsVipForever())
                 return;
@@ -178,7 +178,7 @@ public class ItemModel{
                 Singleton<PlayerData>.Instance.user.vipTime += count;
         }
 
-        else if (gid == (int)SmallItemType.AutoHarvest) ///2001
+        else if (gid == (int)SmallItemType.AutoHaveMoney) ///2001
         {
             Singleton<PlayerData>.Instance.user.autoHarvest = true;
         }
@@ -199,7 +199,7 @@ public class ItemModel{
     }
 
     public static bool IsItemVipForever(Item item){
-        return item.gid == (int)SmallItemType.VipCard && UserModel.IsVipCountForever(item.count);
+        return item.gid == (int)SmallItemType.Vip && UserModel.IsVipCountForever(item.count);
     }
 
 

@@ -1,5 +1,5 @@
 /// <summary>
-/// Values are explicit, and 7 and 12 to 14 are unassigned, so PlantFlower is 15.
+/// Values are explicit (a gid's kind is gid / 100000), and 12 to 14 are unassigned, so PlantFlower is 15.
 /// </summary>
 [System.Serializable]
 public enum ItemType
@@ -12,6 +12,7 @@ public enum ItemType
 
     Specialty = 5,      //特产 道具 post-card
     Diary = 6,   //日记
+    Fish = 7,    //sign-in goods that are not reported as the reward (SignModel)
     Sprite = 8,   //精灵 
     Plant = 9,      //种子
     Sound = 10,      //音效

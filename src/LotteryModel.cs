@@ -125,7 +125,7 @@ public class LotteryModel
         // 获取道具类型
         ItemType type = ItemModel.GetTypeByGid(gid);
 
-        if (type == ItemType.SmallItem)
+        if (type == ItemType.None)
         {
             return ItemModel.GetSmallItemNameLbid((SmallItemType)gid);
         }

@@ -97,9 +97,9 @@ public class MenuUICM : CommonUIBase
 
         BetterTransform friendNode = GetNode("friend_btn");
         active = false;
-        // Walks every friend type from Elfin up to but not including Max. Each friend with
+        // Walks every friend type from ChaCha up to but not including Max. Each friend with
         // plotLevel 3 needs chapters 1, 2 and 3 in hasReadLevel; any one missing turns the dot on.
-        for (int i =(int)FriendType.Elfin; i < (int)FriendType.Max; ++i)
+        for (int i =(int)FriendType.ChaCha; i < (int)FriendType.Max; ++i)
         {
             FriendItem item = PlayerData.Instance.friend.GetFriend((FriendType)i);
             int level = item.plotLevel;

@@ -784,7 +784,7 @@ public class OutdoorScene : SceneBase
             return;
         }
         FriendPos pos = FriendModel.GetVisitFrdPos();
-        if (FriendPos.Outdoor2 == pos ||
+        if (FriendPos.Outdoor0 == pos ||
                        FriendPos.Outdoor1 == pos)
         {
             m_friendNode.gameObject.SetActive(true);

@@ -115,7 +115,7 @@ public class PlantStudyModel
             // flowers, the remaining slots keep whatever Clear left them with.
             Singleton<PlayerData>.Instance.plantStudyData.Clear();
             Singleton<PlayerData>.Instance.plantStudyData.state =
-                (ret.bResearching ? PlantStudyState.Processing : PlantStudyState.NoProcess);
+                (ret.bResearching ? PlantStudyState.Processing : PlantStudyState.ToStart);
             List<Proto_GoodsItem> flowerList = ret.Flowers;
             if (flowerList != null)
             {

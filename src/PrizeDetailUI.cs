@@ -105,7 +105,7 @@ public class PrizeDetailUI : PopUIBase
         {
             icon.ExSetIconLimit(SpriteHelper.GetSpriteEggIcon(gid));
         }
-        else if(t == ItemType.Diamond)
+        else if(t == ItemType.None)
         {
             icon.ExSetIconLimit(gid);
         }

@@ -249,9 +249,9 @@ public class SignUI : PopUIBase
     public void RefreshBottom()
     {
         TabGroup tabGroup = transform.ExChild("bottom", true).ExChild("tab", true).ExComponet<TabGroup>();
-        if(SignModel.GetSignState() == SignState.NotSign)
+        if(SignModel.GetSignState() == SignState.ToSign)
         {
-            tabGroup.SetTab((int)SignState.NotSign);
+            tabGroup.SetTab((int)SignState.ToSign);
         }
         else if(SignModel.GetSignState() == SignState.Signed)
         {
@@ -279,9 +279,9 @@ public class SignUI : PopUIBase
     {
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Common/click", true, false);
 
-        // The server request is sent only in the NotSign state; otherwise label 305 is shown and
+        // The server request is sent only in the ToSign state; otherwise label 305 is shown and
         // nothing is sent.
-        if (SignModel.GetSignState() == SignState.NotSign)
+        if (SignModel.GetSignState() == SignState.ToSign)
         {
             SignModel.SendSignReq();
         }
@@ -300,7 +300,7 @@ public class SignUI : PopUIBase
 
     IEnumerator OnClick_select()
     {
-        if(SignModel.GetSignState() == SignState.NotSign)
+        if(SignModel.GetSignState() == SignState.ToSign)
         {
             SignModel.SendSignReq();
         }
