@@ -13,9 +13,10 @@ public partial class BombEffectPool
 
 	private List<Transform> m_free = new List<Transform>();
 
+	private GameObject m_temp;
+
 	/// <summary>
-	/// m_temp is declared in the other part of this partial class; it is loaded once here and
-	/// cloned by every Get.
+	/// m_temp is loaded once here and cloned by every Get.
 	/// </summary>
 	public BombEffectPool()
 	{

@@ -15,6 +15,8 @@ public partial class BulletPool
 
 	private List<Transform> m_free = new List<Transform>();
 
+	private GameObject m_temp;
+
 	public BulletPool()
 	{
 	}

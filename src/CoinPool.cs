@@ -13,8 +13,10 @@ public partial class CoinPool
 
 	private List<Transform> m_free = new List<Transform>();
 
+	private GameObject m_temp;
+
 	/// <summary>
-	/// m_temp comes from the other part of this partial class and is loaded once for all Gets.
+	/// m_temp is loaded once for all Gets.
 	/// </summary>
 	public CoinPool()
 	{

@@ -15,6 +15,8 @@ public partial class FighterManager
     /// </summary>
     public Transform curFighter;
 
+    private GameObject m_temp;
+
     /// <summary>
     /// 选择飞机
     /// </summary>

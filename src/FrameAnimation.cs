@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -18,6 +19,10 @@ public partial class FrameAnimation : MonoBehaviour
     //UITexture
     [SerializeField]
     UITexture m_uiTexture;
+
+    // the frames, shown in order
+    [SerializeField]
+    List<Texture> m_texs;
 
     //时间流逝计数
     float m_timeCount;

@@ -13,8 +13,10 @@ public partial class LandEffectPool
 
 	private List<Transform> m_free = new List<Transform>();
 
+	private GameObject m_temp;
+
 	/// <summary>
-	/// Loads the template once; m_temp is declared in the other part of this partial class.
+	/// Loads the template once.
 	/// </summary>
 	public LandEffectPool()
 	{

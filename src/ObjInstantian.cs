@@ -7,6 +7,7 @@ using Object = UnityEngine.Object;
 public partial class ObjInstantian {
     private Transform m_curParent;  // 当前parent
     private List<Transform> m_itemList = new List<Transform>();  //当前实例化的对象集合
+    private GameObject m_tempObj;  // the hidden template the items are cloned from
 
     public ObjInstantian() {
 
@@ -35,7 +36,6 @@ public partial class ObjInstantian {
         m_itemList[0].ExSetActive(false);
 
         m_curParent = parent;
-        // m_tempObj is declared in another part of this partial class.
         m_tempObj = m_itemList[0].gameObject;
     }
 
