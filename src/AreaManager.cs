@@ -43,7 +43,7 @@ public class AreaManager : Singleton<AreaManager> {
 	/// </summary>
 	public List<AreaObj> GetAreas(int flags) {
 		List<AreaObj> ret = new List<AreaObj>();
-		List<SpriteAreaType> typeList = AreaHelper.Flags2Enums(flags);
+		SpriteAreaType[] typeList = AreaHelper.Flags2Enums(flags);
 		foreach (var type in typeList) {
 			if(m_spDic.ContainsKey(type)) {
 				List<AreaObj> list = m_spDic[type];

@@ -30,7 +30,7 @@ public class FriendIntroUI : PopUIBase
         // Nothing here guards against GetFriend returning null for the given type.
         FriendItem entity = Singleton<PlayerData>.Instance.friend.GetFriend(friendType);
 
-        transform.ExChild("icon").ExSetIcon(friendType.GetFriendHeadIcon());
+        transform.ExChild("icon").ExSetIcon(FriendHelper.GetFriendHeadIcon(friendType));
         transform.ExChild("name").ExSetLocalLabel(entity.nameLbid);
         transform.ExChild("intro").ExSetLocalLabel(entity.introLbid);
     }

@@ -37,10 +37,10 @@ public class FriendLetterUI : PopUIBase
     {
         base.Refresh();
 
-        transform.ExChild("title").ExSetLocalLabel(m_friendType.GetFriendCfg().LetterTitle);
+        transform.ExChild("title").ExSetLocalLabel(FriendHelper.GetFriendCfg(m_friendType).LetterTitle);
         // The letter body is a template; the player's name fills its first parameter.
-        transform.ExChild("body").ExSetLocalLabel(m_friendType.GetFriendCfg().LetterBody).ExSetLocalLabelParam(new [] { RoleModel.GetName() });
-        transform.ExChild("end").ExSetLocalLabel(m_friendType.GetFriendCfg().NameLbId);
+        transform.ExChild("body").ExSetLocalLabel(FriendHelper.GetFriendCfg(m_friendType).LetterBody).ExSetLocalLabelParam(new [] { RoleModel.GetName() });
+        transform.ExChild("end").ExSetLocalLabel(FriendHelper.GetFriendCfg(m_friendType).NameLbId);
     }
 
     /// <summary>

@@ -30,7 +30,7 @@ public class GainPlantGiftUI : PopUIBase
     {
         this.transform.ExLocalLabel().RefreshParam(item.nameLbid);
         if (item is SpriteItem)
-            this.transform.ExChild("icon").ExSetIcon(item.gid.GetSpriteEggIcon());
+            this.transform.ExChild("icon").ExSetIcon(SpriteHelper.GetSpriteEggIcon(item.gid));
         else
             this.transform.ExChild("icon").ExSetIcon(item.gid);
 

@@ -35,7 +35,7 @@ public class GainSpriteUI : PopUIBase
         var sp = SpriteModel.GetSpriteByGid(m_curSpGid);
         transform.ExChild("tips_lb").ExSetLocalLabelParam(sp.nameLbid);
         // Shows the level 1 icon of the creature.
-        transform.ExChild("sprite_root").ExSetIconLimit(sp.gid.GetSpriteLvIcon(1));
+        transform.ExChild("sprite_root").ExSetIconLimit(SpriteHelper.GetSpriteLvIcon(sp.gid, 1));
     }
 
     IEnumerator OnClick_ok_btn(Hashtable param)

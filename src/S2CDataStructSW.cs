@@ -187,8 +187,8 @@ public static class S2CDataStructSW
                         }
                         else if (postCard.Type == Proto_PostcardType.MapTravel)
                         {
-                            var MapTTPostcardItem = MapTTPostcardItem.Create((int)postCard.Uid, (MapTTType)postCard.Theme, postCard.plotIdx, postCard.Friend.ToFriendType());
-                            Singleton<TimeLineEvent>.Instance.EvtGainPostcard(MapTTPostcardItem);
+                            var mapTTPostCardItem = MapTTPostcardItem.Create((int)postCard.Uid, (MapTTType)postCard.Theme, postCard.plotIdx, postCard.Friend.ToFriendType());
+                            Singleton<TimeLineEvent>.Instance.EvtGainPostcard(mapTTPostCardItem);
                         }
                     }
                     break;
@@ -372,7 +372,7 @@ public static class S2CDataStructSW
     /// </summary>
     public static MapTTEventItem ToMapTTItem(this Proto_MapTravelEvent item, MapTTType type, int theme)
     {
-        var time = item.Time.DateTime2Timestamp();
+        var time = TimeUtil.DateTime2Timestamp(item.Time);
         var itemData = MapTTEventItem.Create(type, theme, item.Event.ToMapTTEventType(), time, item.EventIndex, item.bPostcard, item.FriendType.ToFriendType());
         itemData.select = item.answer;
 
