@@ -58,6 +58,7 @@ namespace XLua.CSObjectWrap
 			translator.DelayWrapLoader(typeof(MoneyUICM), MoneyUICMWrap.__Register);
 			translator.DelayWrapLoader(typeof(SelectionType), SelectionTypeWrap.__Register);
 			translator.DelayWrapLoader(typeof(AchieveDetailUI), AchieveDetailUIWrap.__Register);
+			translator.DelayWrapLoader(typeof(FriendPlotUI), FriendPlotUIWrap.__Register);
 		}
 
 	/// <summary>
