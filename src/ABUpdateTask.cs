@@ -51,7 +51,7 @@ public class ABUpdateTask : ILoadingTask
         if (string.IsNullOrEmpty(www.error))
         {
             var resJson = new JsonObject(www.text);
-            resVersion = resJson[ApkForceUpdateMgr.APKVersion];
+            resVersion = resJson.GetString(ApkForceUpdateMgr.APKVersion, null);
             // With no entry for the installed APK version, the default URL is kept; otherwise the
             // version text in the URL is swapped.
             resUrl = resVersion == null ? ABUpdateMgr.ResURL : resUrl.Replace(ApkForceUpdateMgr.APKVersion, resVersion);
@@ -68,7 +68,7 @@ public class ABUpdateTask : ILoadingTask
                     var resJson2 = new JsonObject(www.text);
 
                     json = resJson2 as JsonObject;
-                    md5 = json != null ? json[resVersion] : string.Empty;
+                    md5 = json != null ? json.GetString(resVersion) : string.Empty;
                 }
                 catch (System.Exception e)
                 {

@@ -91,6 +91,14 @@ public class ApkForceUpdateMgr
     }
 
 
+    /// <summary>
+    /// 当前apk版本号
+    /// </summary>
+    public static string APKVersion
+    {
+        get { return Singleton<AppConfig>.Instance.versionName; }
+    }
+
     public static string RequestURL
     {
         get

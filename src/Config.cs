@@ -14,6 +14,7 @@ public class AppConfig : Singleton<AppConfig>
 
     public NetGatePattern netPattern = NetGatePattern.LocalTest;
     public bool enableGate = true;//启用Gate验证
+    public string baseUrl;              // HTTP根地址 不为空时替代NetConfig按netPattern选的地址
     public ResPattern resPattern;       // 资源加载模式
     public LanguageType defualtLanguage = LanguageType.ZW; //默认语言
     public bool enableCharge = true;
@@ -58,6 +59,7 @@ public class AppConfig : Singleton<AppConfig>
 		var configName = _classAttribute + ".data";
 		var fileData = StreamingAssetsLoader.LoadText(configName);
 		JsonUtility.FromJsonOverwrite(fileData, this);
+		NetConfig.SetCustomUrl(baseUrl);
 	}
 
 	/// <summary>

@@ -36,6 +36,22 @@ namespace PP.ABHotUpdate
         private static string m_svrResInfoMD5;
         static string m_resDownUrl;
 
+        /// <summary>
+        /// 资源服务器地址
+        /// </summary>
+        public static string ABHost
+        {
+            get { return NetConfig.GetBaseUrl(); }
+        }
+
+        /// <summary>
+        /// 当前apk版本的资源下载地址 其中的apk版本号可换成资源版本号
+        /// </summary>
+        public static string ResURL
+        {
+            get { return ABHost + "Res/" + ApkForceUpdateMgr.APKVersion + "/"; }
+        }
+
         public static void Clear()
         {
             ABMainThreadEventProxy.KillCoroutine(m_checkUpdateCo);

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using UnityEngine;
-namespace ZENRIREN.ABHotUpdate
+namespace PP.ABHotUpdate
 {
     //热更新相关配置
     public class ABConfig

@@ -1,4 +1,4 @@
-namespace ZENRIREN.ABHotUpdate
+namespace PP.ABHotUpdate
 {
     //跟平台相关的类
     public class Platform

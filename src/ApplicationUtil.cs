@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class ApplicationUtil : Singleton<ApplicationUtil>
+{
+    public void Quit()
+    {
+        Application.Quit();
+    }
+}

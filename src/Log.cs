@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Log
+{
+    public static void Info(string msg)
+    {
+        Debug.Log(msg);
+    }
+}
