@@ -50,18 +50,21 @@ public class GameServerHost
     /// </summary>
     private Dictionary<string, Func<string, string>> m_httpHandlers;
 
-    private GameServerHost(int tcpPort)
+    private GameServerHost(int tcpPort, int httpPort)
     {
         m_tcpPort = tcpPort;
         m_httpHandlers = new Dictionary<string, Func<string, string>>
         {
             { "Common/GetVaildServer", body => "{\"IpAdress\":\"127.0.0.1\",\"Port\":" + m_tcpPort + "}" },
+            { "Version/GetVersionInfo", body => UpdateSite.VersionInfo(body, "http://127.0.0.1:" + httpPort + "/api/") },
+            { "Common/GetNotice", UpdateSite.Notice },
+            { "official/guestlogin", UpdateSite.GuestLogin },
         };
     }
 
     public static GameServerHost Start(int tcpPort = 7000, int httpPort = 7080)
     {
-        GameServerHost host = new GameServerHost(tcpPort);
+        GameServerHost host = new GameServerHost(tcpPort, httpPort);
         host.m_listener = new TcpListener(IPAddress.Loopback, tcpPort);
         host.m_listener.Start();
         host.m_http = new HttpListener();
@@ -246,8 +249,11 @@ public class GameServerHost
                 byte[] reply = new byte[0];
                 if (m_httpHandlers.TryGetValue(path, out handler))
                     reply = Encoding.UTF8.GetBytes(handler(body));
-                else
+                else if (!UpdateSite.Files.TryGetValue(path, out reply))
+                {
+                    reply = new byte[0];
                     context.Response.StatusCode = 404;
+                }
                 Console.WriteLine("[GameServer] http {0} {1}", path, context.Response.StatusCode);
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
                 context.Response.Close();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's asset types: text assets, blank placeholders for art (textures, sprites, audio, materials, fonts), asset bundles.
+// Stand-in for Unity's asset types: text assets, blank placeholders for art (textures, sprites, audio, materials, fonts).
 using System;
 using System.Collections.Generic;
 
@@ -207,29 +207,6 @@ namespace UnityEngine
         public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; }
         public void RecalculateBounds() { }
         public void MarkDynamic() { }
-    }
-
-    // Asset bundles: the surface the hot-update code calls; none are built here, so none load.
-    public class AssetBundle : Object
-    {
-        readonly Dictionary<string, Object> m_assets = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
-        public static AssetBundle LoadFromFile(string path) { return System.IO.File.Exists(path) ? new AssetBundle { name = System.IO.Path.GetFileName(path) } : null; }
-        public static AssetBundle LoadFromFile(string path, uint crc) { return LoadFromFile(path); }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path) { return new AssetBundleCreateRequest { assetBundle = LoadFromFile(path) }; }
-        public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc) { return LoadFromFileAsync(path); }
-        public static AssetBundle LoadFromMemory(byte[] binary) { return new AssetBundle(); }
-        public static void UnloadAllAssetBundles(bool unloadAllObjects) { }
-        public bool isStreamedSceneAssetBundle { get { return false; } }
-        public bool Contains(string name) { return m_assets.ContainsKey(name); }
-        public string[] GetAllAssetNames() { return new List<string>(m_assets.Keys).ToArray(); }
-        public Object LoadAsset(string name) { return m_assets.TryGetValue(name, out var o) ? o : null; }
-        public Object LoadAsset(string name, Type type) { var o = LoadAsset(name); return o != null && type.IsInstanceOfType(o) ? o : null; }
-        public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name) as T; }
-        public AssetBundleRequest LoadAssetAsync(string name) { return new AssetBundleRequest { asset = LoadAsset(name) }; }
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest { asset = LoadAsset(name, type) }; }
-        public AssetBundleRequest LoadAssetAsync<T>(string name) { return new AssetBundleRequest { asset = LoadAsset(name, typeof(T)) }; }
-        public Object[] LoadAllAssets() { return new List<Object>(m_assets.Values).ToArray(); }
-        public void Unload(bool unloadAllLoadedObjects) { m_assets.Clear(); }
     }
 
     public class AsyncOperation : YieldInstruction

@@ -29,7 +29,7 @@ namespace UnityEngine
             return s_index;
         }
 
-        static Type AssetType(string file)
+        internal static Type AssetType(string file)
         {
             switch (Path.GetExtension(file).ToLowerInvariant())
             {

@@ -28,6 +28,7 @@ namespace PP.ABHotUpdate
             m_lock = new object();
             m_saveQueue = new Queue<SaveInfo>();
             m_thread = new Thread(SaveProcess);
+            m_thread.IsBackground = true;       //不阻止进程退出
             if (!m_running)
             {
                 m_running = true;
