@@ -56,7 +56,7 @@ public class ShareModel
     static void ShareCallback(ShareStatus status)
     {
 
-        if (status == ShareStatus.Success)
+        if (status == ShareStatus.Succ)
         {
             ShareMsgReq();
         }
@@ -90,7 +90,7 @@ public class ShareModel
     public static void Save2LocalPhotoRlt(SaveImageStatus status)
     {
         string content = string.Empty;
-        if (status == SaveImageStatus.Success)
+        if (status == SaveImageStatus.Succ)
         {
             content = LanguageModel.GetLabel(231);//保存成功
         }
