@@ -59,7 +59,6 @@ public class AppConfig : Singleton<AppConfig>
 		var configName = _classAttribute + ".data";
 		var fileData = StreamingAssetsLoader.LoadText(configName);
 		JsonUtility.FromJsonOverwrite(fileData, this);
-		NetConfig.SetCustomUrl(baseUrl);
 	}
 
 	/// <summary>

@@ -14,6 +14,12 @@ public class NetConfig
     public const string OutTestUrl = "http://203.0.113.20/api/";
     private static string m_customUrl = null;
 
+    static NetConfig()
+    {
+        // 配置的根地址
+        SetCustomUrl(AppConfig.Instance.baseUrl);
+    }
+
     public static void SetCustomUrl(string url)
     {
         m_customUrl = url;
