@@ -26,7 +26,7 @@ public class BlueBirdAnimation : MonoBehaviour
     {
         m_tab.SetTab("fly_in");
         bStart = false;
-        m_tab.ExChild("fly_in").ExComponet<TabGroup>().SetTab(0);
+        m_tab.transform.ExChild("fly_in").ExComponet<TabGroup>().SetTab(0);
     }
 
     /// <summary>
@@ -37,19 +37,19 @@ public class BlueBirdAnimation : MonoBehaviour
     {
         //进入1阶段
         //飞进来
-        m_tab.ExChild("fly_in").ExComponet<TabGroup>().SetTab(0);
+        m_tab.transform.ExChild("fly_in").ExComponet<TabGroup>().SetTab(0);
         m_tab.SetTab("fly_in");
-        m_tab.ExChild("fly_in").ExComponet<FramePosAnimation> ().startPlay = true;
-        while (m_tab.ExChild("fly_in").ExComponet<FramePosAnimation> ().startPlay)
+        m_tab.transform.ExChild("fly_in").ExComponet<FramePosAnimation> ().startPlay = true;
+        while (m_tab.transform.ExChild("fly_in").ExComponet<FramePosAnimation> ().startPlay)
         {
             yield return new WaitForSeconds(0.2f);
         }
 
         //0.2s后进入idle1
-        m_tab.ExChild("wait_1").ExComponet<TabGroup>().SetTab(0);
+        m_tab.transform.ExChild("wait_1").ExComponet<TabGroup>().SetTab(0);
         m_tab.SetTab("wait_1");
-        m_tab.ExChild("wait_1").ExComponet<FramePosAnimation>().startPlay = true;
-        while (m_tab.ExChild("wait_1").ExComponet<FramePosAnimation>().startPlay)
+        m_tab.transform.ExChild("wait_1").ExComponet<FramePosAnimation>().startPlay = true;
+        while (m_tab.transform.ExChild("wait_1").ExComponet<FramePosAnimation>().startPlay)
         {
             yield return new WaitForSeconds(0.2f);
         }
@@ -81,23 +81,23 @@ public class BlueBirdAnimation : MonoBehaviour
     {
         //进入2阶段
         //飞到2
-        while (m_tab.ExChild("wait_1").ExComponet<FramePosAnimation>().startPlay)
+        while (m_tab.transform.ExChild("wait_1").ExComponet<FramePosAnimation>().startPlay)
         {
             yield return new WaitForEndOfFrame();
         }
-        m_tab.ExChild("jump").ExComponet<TabGroup>().SetTab(0);
+        m_tab.transform.ExChild("jump").ExComponet<TabGroup>().SetTab(0);
         m_tab.SetTab("jump");
-        m_tab.ExChild("jump").ExComponet<FramePosAnimation>().startPlay = true;
-        while (m_tab.ExChild("jump").ExComponet<FramePosAnimation>().startPlay)
+        m_tab.transform.ExChild("jump").ExComponet<FramePosAnimation>().startPlay = true;
+        while (m_tab.transform.ExChild("jump").ExComponet<FramePosAnimation>().startPlay)
         {
             yield return new WaitForEndOfFrame();
         }
 
         //0.2s后进入idle2
-        m_tab.ExChild("wait_2").ExComponet<TabGroup>().SetTab(0);
+        m_tab.transform.ExChild("wait_2").ExComponet<TabGroup>().SetTab(0);
         m_tab.SetTab("wait_2");
-        m_tab.ExChild("wait_2").ExComponet<FramePosAnimation>().startPlay = true;
-        while (m_tab.ExChild("wait_2").ExComponet<FramePosAnimation>().startPlay)
+        m_tab.transform.ExChild("wait_2").ExComponet<FramePosAnimation>().startPlay = true;
+        while (m_tab.transform.ExChild("wait_2").ExComponet<FramePosAnimation>().startPlay)
         {
             yield return new WaitForSeconds(0.2f);
         }
@@ -121,15 +121,15 @@ public class BlueBirdAnimation : MonoBehaviour
     /// <returns></returns>
     IEnumerator FlyOutAnimation()
     {
-        while (m_tab.ExChild("wait_2").ExComponet<FramePosAnimation>().startPlay)
+        while (m_tab.transform.ExChild("wait_2").ExComponet<FramePosAnimation>().startPlay)
         {
             yield return new WaitForEndOfFrame();
         }
 
         //进入3阶段
-        m_tab.ExChild("fly_out").ExComponet<TabGroup>().SetTab(0);
+        m_tab.transform.ExChild("fly_out").ExComponet<TabGroup>().SetTab(0);
         m_tab.SetTab("fly_out");
-        m_tab.ExChild("fly_out").ExComponet<FramePosAnimation>().startPlay = true;
+        m_tab.transform.ExChild("fly_out").ExComponet<FramePosAnimation>().startPlay = true;
         // Fixed wait for the fly_out animation; the flags are reset only after it, so taps during
         // this time do not restart the cycle.
         yield return new WaitForSeconds(3f);

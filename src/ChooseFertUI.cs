@@ -46,7 +46,7 @@ public class ChooseFertUI : PopUIBase
     {
         base.Open(param);
 
-        PlayOpenMusic();
+        PlayOpenMusic(true);
 
         // Handlers are added on every Open and removed in Close, so each Open must be paired with
         // a Close or a handler fires twice.

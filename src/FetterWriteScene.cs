@@ -51,7 +51,7 @@ public class FetterWriteScene : SceneBase
         //妫€婊ゆ晫鎰?
         string name = RoleModel.ClearName(transform.ExChild("rename_input_root").ExComponet<UIInput>().value);
         // 鑾峰彇杈撳叆鐨勪俊
-        string mailContent = FetterModel.GetMailContent(transform.ExChild("rename_input_root").ExComponet<UIInput>().value);
+        FetterModel.GetMailContent(transform.ExChild("rename_input_root").ExComponet<UIInput>().value);
         // 鍙戦€丯SSetFetterMailReq
         if (!string.IsNullOrEmpty(name))
             FetterModel.SaveMailReq(Singleton<PlayerData>.Instance.fetterData.findItem.RoleId);

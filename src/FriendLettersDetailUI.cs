@@ -57,7 +57,7 @@ public class FriendLettersDetailUI : PopUIBase
         transform.ExChild("head_clip").ExSetTab(0).ExSetTab((int)type);
         head.ExChild("name").ExSetLocalLabel(FriendModel.GetFrdNameLbid(type));
         head.ExChild("count").ExSetLocalLabelParam(new string[] { list.Count.ToString() });
-        head.ExChild("des_mixed_lb").ExComponet<MixedLb>().SetID(FriendModel.GetFrdLetterLbid(type));
+        head.ExChild("des_mixed_lb").ExComponet<MixedLabel>().SetID(FriendModel.GetFrdLetterLbid(type));
 
 
         Refresh_letters_scroll_view(list);
@@ -73,7 +73,7 @@ public class FriendLettersDetailUI : PopUIBase
         transform.ExChild("head_clip").ExSetTab(1).ExSetTab((int)type);
         head.ExChild("name").ExSetLocalLabel(NPCModel.GetNPCNameLbid(type));
         head.ExChild("count").ExSetLocalLabelParam(new string[] { list.Count.ToString() });
-        head.ExChild("des_mixed_lb").ExComponet<MixedLb>().SetID(NPCModel.GetNPCCharactorLbid(type));
+        head.ExChild("des_mixed_lb").ExComponet<MixedLabel>().SetID(NPCModel.GetNPCCharactorLbid(type));
 
         Refresh_letters_scroll_view(list);
     }

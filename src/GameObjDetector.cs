@@ -1,6 +1,9 @@
 using UnityEngine;
 
 public partial class GameObjDetector : MonoBehaviour {
+    public System.Action<GameObject> OnStartCallBack;
+    public System.Action<GameObject> OnDestroyCallBack;
+
     private void Start()
     {
         if (OnStartCallBack != null)

@@ -56,7 +56,7 @@ public class HammerSelectUI : PopUIBase
             // tapped.
             bool bMask = count == 0;
             tran.GetChild("mask_root").active = bMask;
-            tran.GetComponent<BoxCollider2D>().enabled = !bMask;
+            tran.GetComponet<BoxCollider2D>().enabled = !bMask;
         }
     }
 

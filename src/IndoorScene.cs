@@ -225,7 +225,7 @@ public class IndoorScene : SceneBase {
 
     public void OpenLugageDesk(LuggageDeskTabType type = LuggageDeskTabType.Luggage)
     {
-        GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon();
+        GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon("click");
         GlobalMonoSingleton<WindowManager>.Instance.OpenWindowAsync<LuggageDeskUI>(WindowDef.LuggageDeskUI, (ui) =>
         {
             // While the character is away, the window is forced to the Desk tab and the tabs are
@@ -287,7 +287,7 @@ public class IndoorScene : SceneBase {
 
     public void PutFoodNoticeBtn()
     {
-        GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon();
+        GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon("click");
 
         var mb = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow(WindowDef.MessageBoxUI) as MessageBoxUI;
         var text = string.Empty;

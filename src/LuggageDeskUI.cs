@@ -6,6 +6,8 @@ public class LuggageDeskUI : PopUIBase
 {
     [SerializeField]
     private Transform m_luggageOkBtn;
+    [SerializeField]
+    private Transform m_packMoveRoot;
 
     private float m_move;
 

@@ -32,14 +32,14 @@ public class MoneyControl : MonoBehaviour {
     /// </summary>
     public void Init(bool bLuck,int index)
     {
-        this.ExSetActive(true);
-        this.ExComponet<TabGroup>().SetTab(bLuck ? 1 : 0);
+        transform.ExSetActive(true);
+        transform.ExComponet<TabGroup>().SetTab(bLuck ? 1 : 0);
 
         m_index = index;
         name = index.ToString();
         m_haveFlower = false;
         GetComponent<BoxCollider2D>().enabled = true;
-        this.ExPlayAllITweenForward();
+        transform.ExPlayAllITweenForward();
         transform.localPosition = m_defaultPos;
         GetComponent<UIWidget>().alpha = 1f;
     }
@@ -62,7 +62,7 @@ public class MoneyControl : MonoBehaviour {
     public void HaveFlowerAnimation(bool luck)
     {
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("OutdoorScene/have_flower", true, false);
-        this.ExStopAllITween();
+        transform.ExStopAllITween();
         GetComponent<BoxCollider2D>().enabled = false;
         if (luck)
         {
@@ -97,7 +97,7 @@ public class MoneyControl : MonoBehaviour {
             {
                 // Removes the added TweenAlpha so the next Init starts with a fresh one.
                 Destroy(alpha);
-                this.ExSetActive(false);
+                transform.ExSetActive(false);
             });
     }
 }

@@ -49,7 +49,7 @@ public class MsgMonoBase : MonoBehaviour
     /// 解析要取得的Trans
     /// </summary>
     /// <param name="needs"></param>
-    protected virtual void ParserNeedTrans(string[] needs)
+    protected virtual void ParserNeedTrans(params string[] needs)
     {
         if(needs == null || needs.Length == 0)
         {
@@ -100,7 +100,7 @@ public class MsgMonoBase : MonoBehaviour
     /// <param name="data"></param>
     /// <param name="index"></param>
     /// <returns></returns>
-    public virtual int GetParamInt(string data, int index)
+    public virtual int GetParamInt(string data, int index = 0)
     {
         OnEventHandle.GetParams(data, ref m_paramList);
         // Throws if the name has fewer bracketed parts than index + 1 or the part is not an

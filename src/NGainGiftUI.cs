@@ -17,6 +17,7 @@ public class NGainGiftUI : PopUIBase
 	Transform confirmTran;
 	List<Item> itemList = new List<Item>();
 	Transform giftTran;
+	GameObject giftTemp;
 	Transform ribbonEff;
 
 	float blank = 350;

@@ -15,6 +15,7 @@ public class PhotoDetailUI : PopUIBase
     /// </summary>
     public Action OnDeleteEvent; //移除事件
     PostcardItem m_postCard;
+    GameObject m_photoObj;
 
     public override void Init( )
     {
@@ -200,7 +201,7 @@ public class PhotoDetailUI : PopUIBase
             case PostcardType.Normal:
                 {
                     NormalPostcardItem normalItem = ( NormalPostcardItem)card;
-                    if ( normalItem.frdType == NormalPostcardItem.FindType.Me)
+                    if ( normalItem.frdType == FriendType.None)
                     {
                         markTab.SetTab(1);
                     }
@@ -213,7 +214,7 @@ public class PhotoDetailUI : PopUIBase
             case PostcardType.Area:
                 {
                     AreaPostcardItem areaItem = (AreaPostcardItem)card;
-                    if ( areaItem.frdType == NormalPostcardItem.FindType.Me)
+                    if ( areaItem.frdType == FriendType.None)
                     {
                         markTab.SetTab(2);
                     }
@@ -241,7 +242,7 @@ public class PhotoDetailUI : PopUIBase
             case PostcardType.MapTT:
                 {
                     MapTTPostcardItem map_ttItem = (MapTTPostcardItem)card;
-                    if (map_ttItem.friendType == NormalPostcardItem.FindType.Me)
+                    if (map_ttItem.friendType == FriendType.None)
                     {
                         markTab.SetTab(1);
                     }

@@ -20,6 +20,10 @@ public class PhotoScene : SceneBase
 
     private List<PostcardItem> m_curPostcardBuf;
 
+    public Transform DeleteBtn;
+
+    public Transform PageNumLabel;
+
     /// <summary>
     /// All three panels share the same page-change and fill callbacks. They tell panels apart only
     /// through m_type, so m_curPostcardBuf must hold the list for the visible panel whenever one of

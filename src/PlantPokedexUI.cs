@@ -77,7 +77,7 @@ public class PlantPokedexUI : PopUIBase
 
 		// Always lays out 20 slots whatever the item count; slots past the data keep the
 		// placeholder look set below.
-		m_objIns_scroll_view.Instantiate(20, out m_items_scroll_view);
+		m_objIns_scroll_view.Instantiate(20, ref m_items_scroll_view);
 		for (int i = 0, imax = m_items_scroll_view.Count; i < imax; i += 1)
 		{
 			Transform trans = m_items_scroll_view[i];
@@ -123,7 +123,7 @@ public class PlantPokedexUI : PopUIBase
 
 		// Status starts as Child and level as Bad before the lookup fills in the best stage
 		// reached.
-		PokedexModel.GetPlantMaxStatus(data.kind, out status, out level);
+		PokedexModel.GetPlantMaxStatus(data.kind, ref status, ref level);
 		if (status == PlantStatus.Child)
 		{
 			trans.ExChild("icon").ExSetIcon(PlantIconHelper.GetChildIcon(data.gid));

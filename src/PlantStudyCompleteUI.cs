@@ -15,6 +15,7 @@ public class PlantStudyCompleteUI : PopUIBase
     Transform bg;
     List<Item> itemList = new List<Item>();
     Transform giftTran;
+    GameObject giftTemp;
     Transform ribbonEff;
     Coroutine giftTween;
 
@@ -31,17 +32,17 @@ public class PlantStudyCompleteUI : PopUIBase
 		base.Init();
 	    ParserNeedTrans("gift_sp", "title", "gift_detail", "gift_tran", "RibbonEff", "gift_box", "open_btn", "rev_btn",
 	        "bg_1");
-        gift = GetNode("gift_box") as Transform;
+        gift = (Transform)GetNode("gift_box");
 	    // Kept as the box's layout position; not read again in this class.
 	    giftStartPosition = gift.localPosition;
 	    giftTab = gift.ExComponet<TabGroup>();
-        titleTran = GetNode("title") as Transform;
-	    giftTran = GetNode("gift_tran") as Transform;
+        titleTran = (Transform)GetNode("title");
+	    giftTran = (Transform)GetNode("gift_tran");
 	    giftTemp = transform.ExChild("gift_detail", true).gameObject;
-	    ribbonEff = GetNode("RibbonEff") as Transform;
-	    openBtn = GetNode("open_btn") as Transform;
-	    revBtn = GetNode("rev_btn") as Transform;
-	    bg = GetNode("bg1") as Transform;
+	    ribbonEff = (Transform)GetNode("RibbonEff");
+	    openBtn = (Transform)GetNode("open_btn");
+	    revBtn = (Transform)GetNode("rev_btn");
+	    bg = (Transform)GetNode("bg1");
 	}
 	public override void Open(object[] param)
 	{

@@ -92,7 +92,7 @@ public class MessageBoxUI:PopUIBase
         this.onCloseEvent += param.onCloseEvent;
     }
 
-    public void Refresh(string title, string content, MessageBoxType type, bool bClickBGClose = true)
+    public void Refresh(string title, string content, MessageBoxType type = MessageBoxType.MB_Ok, bool bClickBGClose = true)
     {
         if (string.IsNullOrEmpty(title))
         {

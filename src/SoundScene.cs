@@ -222,7 +222,7 @@ public class SoundScene : SceneBase
         // out the delete button.
         if (m_nowSelect != null)
         {
-            m_nowSelect.transform.GetFirstTransByName("select_bg").gameObject.SetActive(false);
+            m_nowSelect.transform.ExChild("select_bg").gameObject.SetActive(false);
             m_nowSelect = null;
 
             RefreshBtnActive();
@@ -301,7 +301,7 @@ public class SoundScene : SceneBase
 
     private void ConfirmDelete()
     {
-        int gid = GetParamInt(m_nowSelect.name);
+        int gid = GetParamInt(m_nowSelect.name, 1);
 
         SoundModel.SendRemoveSound(gid);
     }
@@ -357,10 +357,10 @@ public class SoundScene : SceneBase
 
             if (m_nowSelect != null)
             {
-                m_nowSelect.transform.GetFirstTransByName("select_bg").gameObject.SetActive(false);
+                m_nowSelect.transform.ExChild("select_bg").gameObject.SetActive(false);
             }
             m_nowSelect = trans;
-            m_nowSelect.transform.GetFirstTransByName("select_bg").gameObject.SetActive(true);
+            m_nowSelect.transform.ExChild("select_bg").gameObject.SetActive(true);
 
             GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon("click");
 
@@ -405,7 +405,7 @@ public class SoundScene : SceneBase
         Transform trans = param["transform"] as Transform;
 
         // The gid is read from the parent item's name, where ExSetAllParam placed it.
-        int gid = UtilTools.GetParamInt(trans.parent.name);
+        int gid = UtilTools.GetParamInt(trans.parent.name, 1);
 
         SoundItem soundItem = SoundModel.GetSoundByGid(gid);
 

@@ -62,7 +62,7 @@ public class SpriteCompoundSuccUI : PopUIBase
         gid = (int)param[0];
         lv = (int)param[1];
         UnityEngine.Transform lowNode = this.transform.ExChild("sprite").ExChild("icon").ExSetIconLimit(SpriteHelper.GetSpriteLvIcon(gid, lv));
-        lowNode.gameObject.ExSetActive(true);
+        lowNode.ExSetActive(true);
         float time = 0.4f;
         bool boo = false;
         Vector3 middle = new Vector3(0.6f,0.6f,0.6f);

@@ -235,7 +235,7 @@ public class SpritePackageUICM : CommonUIBase
 		});
 		// The bg tab index is lv - 1, so lv 1 selects tab 0.
 		trans.ExChild("bg", true).ExComponet<TabGroup>().SetTab(lv - 1);
-		trans.ExChild("icon", true).ExSetIconLimit(SpriteHelper.GetSpriteLvIcon(gid, lv), new object[0]);
+		trans.ExChild("icon", true).ExSetIconLimit(SpriteHelper.GetSpriteLvIcon(gid, lv));
 		trans.ExChild("lb", true).ExComponet<UILabel>().text = count.ToString();
 	}
 

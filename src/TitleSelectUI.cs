@@ -21,7 +21,7 @@ public class TitleSelectUI : PopUIBase
 		this.m_sv_title_scroll_view = base.transform.ExChild("title_scroll_view").ExComponet<UIScrollView>();
 		this.m_grid_title_scroll_view = this.m_sv_title_scroll_view.transform.ExComponet<UIGrid>();
 		this.m_objIns_title_scroll_view = new ObjInstantian();
-		this.m_objIns_title_scroll_view.Init(this.m_grid_title_scroll_view.transform, null, false);
+		this.m_objIns_title_scroll_view.Init(this.m_grid_title_scroll_view.transform, null);
 		this.m_items_title_scroll_view = new List<Transform>();
 	}
 

@@ -473,7 +473,7 @@ public class UtilTools
 		return result;
 	}
 
-	public static int GetParamInt(string data, int index)
+	public static int GetParamInt(string data, int index = 0)
 	{
 		MatchCollection matchCollection = regex.Matches(data);
 		Match match = matchCollection[index];
