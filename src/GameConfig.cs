@@ -2,12 +2,31 @@ using UnityEngine;
 
 /// <summary>
 /// Static facade over ConfigManager. Every design table gets the same three accessors: a record by
-/// group and key, the number of groups, and the number of records in one group. The class holds no
+/// group and key, the number of groups, and the number of records in one group. The accessors hold no
 /// state, so each call goes straight to ConfigManager and reflects whatever it has loaded at that
-/// moment.
+/// moment. Apart from them it keeps the gate and log servers that LoginScene's patch check fetches.
 /// </summary>
 public class GameConfig
 {
+    // LoginScene asks the gate JSP for the servers only when this is on.
+    public const bool ENABLE_GAME_PATCH = false;
+
+    public static string GATE_SVR_HOST;
+    public static int GATE_SVR_PORT;
+    public static string LOG_SVR_HOST;
+    public static int LOG_SVR_PORT;
+
+    /// <summary>
+    /// Keeps the gate and log servers in PlayerPrefs.
+    /// </summary>
+    public static void LoadGateSvrToDB()
+    {
+        PlayerPrefs.SetString("GATE_SVR_HOST", GATE_SVR_HOST);
+        PlayerPrefs.SetInt("GATE_SVR_PORT", GATE_SVR_PORT);
+        PlayerPrefs.SetString("LOG_SVR_HOST", LOG_SVR_HOST);
+        PlayerPrefs.SetInt("LOG_SVR_PORT", LOG_SVR_PORT);
+    }
+
     /// <summary>
     /// The type passed to ConfigManager and the type in the cast must name the same table. If a
     /// copied block changes only one of them, the compiler accepts it, but the cast fails at run

@@ -195,7 +195,7 @@ public class GuideScene : SceneBase
                         {
                             transform.FunShake();
                         });
-                        GuideModel.CreateRoleReq(RoleModel.GetName());
+                        GuideModel.CreateRoleReq(RoleModel.GetName(), Singleton<PlayerData>.Instance.role.bMan);
                     });
                 };
             });

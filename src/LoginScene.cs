@@ -285,7 +285,7 @@ public class LoginScene : SceneBase
 		bool traffic = true;
 		if (GameConfig.ENABLE_GAME_PATCH)
 		{
-			string version = Singleton<AppConfig>.Instance.versionCode.ToString();
+			string version = Singleton<AppConfig>.Instance.gameVersion.ToString();
 			string channel = Singleton<AppConfig>.Instance.channel.ToString();
 			string androidTest = GlobalMonoSingleton<DecompressAssetBundle>.Instance.GetDir();
 			string url = "http://gate.example/GetGateUrlTest.jsp?" + 
@@ -304,16 +304,16 @@ public class LoginScene : SceneBase
 				}
 				else
 				{
-					JsonObject jsObj = JsonConvert.Import(www.text);
+					JsonObject jsObj = new JsonObject(www.text);
 					if (jsObj != null)
 					{
-						GameConfig.GATE_SVR_HOST  = jsObj["gateUrl"];
-						GameConfig.GATE_SVR_PORT  = jsObj["gatePort"];
-						GameConfig.LOG_SVR_HOST   = jsObj["logUrl"];
-						GameConfig.LOG_SVR_PORT   = jsObj["logPort"];
+						GameConfig.GATE_SVR_HOST  = jsObj["gateUrl"].str;
+						GameConfig.GATE_SVR_PORT  = jsObj["gatePort"].i;
+						GameConfig.LOG_SVR_HOST   = jsObj["logUrl"].str;
+						GameConfig.LOG_SVR_PORT   = jsObj["logPort"].i;
 						GameConfig.LoadGateSvrToDB();
 
-						if (jsObj["traffic"] == "0")
+						if (jsObj["traffic"].str == "0")
 						{
 							// 服务器维护中
 							text = LanguageModel.GetLabel(368); 

@@ -4,6 +4,7 @@
 [System.Serializable]
 public enum RoleStatus
 {
+    Error = -1, //无效状态
     Travel = 0, 
     Eat  = 1, 
     Read = 2,

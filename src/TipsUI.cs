@@ -46,7 +46,7 @@ public class TipsUI : PopUIBase
 	public void SetTipsType(TipsType type)
 	{
 		Transform transform = this.m_tabGroup.SetTab((int)type);
-		this.PlayPopAnimation(transform, null);
+		this.PlayPopAnimation(transform);
 		// The meet-friend tab skips this because RefreshMeetFriend fills its names itself.
 		if (type != TipsType.MeetFriend)
 		{
@@ -88,10 +88,7 @@ public class TipsUI : PopUIBase
 	{
 		TitleItem titleItem = TitleItem.Create(gid);
 		Transform curTabTransform = this.m_tabGroup.curTabTransform;
-		curTabTransform.ExSetLocalLabelParam(new object[]
-		{
-			titleItem.nameLbid
-		});
+		curTabTransform.ExSetLocalLabelParam(titleItem.nameLbid);
 	}
 
 	/// <summary>
@@ -111,7 +108,7 @@ public class TipsUI : PopUIBase
 		transform.ExSetTab((int)type);
 		Transform transform2 = this.m_tabGroup.curTabTransform.ExChild("content_lb_root");
 		Transform transform3 = transform2.ExChild("lb_1");
-		object[] param = new string[]
+		string[] param = new string[]
 		{
 			text,
 			friendName

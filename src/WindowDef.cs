@@ -109,10 +109,11 @@ public enum WindowDef
     FetterChoosePhotoUI,    //羁绊选择头像界面
     FetterSearchUI,         //羁绊查找界面
     FetterLettersDetailUI,
+    FetterLetterUI,
     /// <summary>
-    /// This is the last member, value 97; new windows added below it keep all earlier values
+    /// This is the last member, value 98; new windows added below it keep all earlier values
     /// unchanged.
     /// </summary>
-    FetterLetterUI,
+    LoginNoteUI,            //登录公告界面
 
 }
