@@ -33,6 +33,14 @@ public class GamePlayer
         Frame();
     }
 
+    // Ends the run: the server stand-in stops (dropping the game's connection) and the data folder goes.
+    public void Stop()
+    {
+        s_server.Stop();
+        s_server = null;
+        Directory.Delete(DataFolder, true);
+    }
+
     public bool Quit { get { return Host.QuitRequested; } }
 
     float FrameTime { get { return Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 30f; } }
