@@ -5,17 +5,50 @@ using Xunit;
 
 public class UpdateTests
 {
-    static GamePlayer s_player;
-
-    static GamePlayer Player()
+    static GamePlayer Boot()
     {
-        if (s_player == null)
+        GamePlayer player = new GamePlayer();
+        player.Boot();
+        player.Wait(1f);
+        return player;
+    }
+
+    static void CheckVersion(string version, bool update)
+    {
+        GamePlayer player = Boot();
+        try
         {
-            s_player = new GamePlayer();
-            s_player.Boot();
-            s_player.Wait(1f);
+            bool succ = false, saved = false;
+            bool? needUpdate = null;
+            Singleton<AppConfig>.Instance.versionName = version;
+            ApkForceUpdateMgr.CheckApkForceUpdate((s, err, need) => { succ = s; needUpdate = need; });
+            player.Wait(1f);
+            if (needUpdate == true)
+            {
+                ApkForceUpdateMgr.ProcessDown((err, p) => { }, () => saved = true);
+                player.Wait(2.5f);
+            }
+            Assert.True(succ);
+            Assert.Equal(update, needUpdate);
+            Assert.Equal(update, saved);
+            Assert.Equal(update, File.Exists(Path.Combine(ApkForceUpdateMgr.ApkBufFloder, "game.apk")));
         }
-        return s_player;
+        finally
+        {
+            player.Stop();
+        }
+    }
+
+    // ABUpdateTask as LoadingScene runs it; gives the progress it reached.
+    static int RunABUpdate(GamePlayer player, float seconds)
+    {
+        int progress = 0;
+        ABUpdateTask task = new ABUpdateTask { OnSkipTask = () => { }, OnProgress = p => progress = p, OnSetLoadingLb = s => { } };
+        GlobalMonoSingleton<GlobalCoroutine>.Instance.PlayCoroutine(task.StartTask());
+        for (float t = 0; t < seconds && progress < 100; t += 0.2f)
+            player.Wait(0.2f);
+        task.LoadOver();
+        return progress;
     }
 
     static string BundlePath
@@ -23,77 +56,55 @@ public class UpdateTests
         get { return Path.Combine(ABConfig.GetCurPlatformABDownRootPath(), "shieldingword.ab"); }
     }
 
-    // ABUpdateTask as LoadingScene runs it, from an empty download folder; gives the progress it reached.
-    static int RunABUpdate(float seconds)
+    [Fact]
+    public void VersionCheckWithoutUpdate()
     {
-        Player();
-        if (Directory.Exists(ABConfig.GetCurPlatformABDownRootPath()))
-            Directory.Delete(ABConfig.GetCurPlatformABDownRootPath(), true);
-        int progress = 0;
-        ABUpdateTask task = new ABUpdateTask { OnSkipTask = () => { }, OnProgress = p => progress = p, OnSetLoadingLb = s => { } };
-        GlobalMonoSingleton<GlobalCoroutine>.Instance.PlayCoroutine(task.StartTask());
-        for (float t = 0; t < seconds && progress < 100; t += 0.2f)
-            Player().Wait(0.2f);
-        task.LoadOver();
-        return progress;
+        FreshGame.Run(() => CheckVersion("1.0.0", false));
     }
 
-    [Theory]
-    [InlineData("1.0.0", false)]
-    [InlineData("0.9.0", true)]
-    public void VersionCheckAsksForAnUpdateOnlyBelowTheReleasedVersion(string version, bool update)
+    [Fact]
+    public void VersionCheckWithUpdateDownloadsThePackage()
     {
-        AppConfig config = Singleton<AppConfig>.Instance;
-        string shipped = config.versionName;
-        bool succ = false, saved = false;
-        bool? needUpdate = null;
-        Player();
-        config.versionName = version;
-        try
-        {
-            ApkForceUpdateMgr.CheckApkForceUpdate((s, err, need) => { succ = s; needUpdate = need; });
-            Player().Wait(1f);
-            if (needUpdate == true)
-            {
-                ApkForceUpdateMgr.ProcessDown((err, p) => { }, () => saved = true);
-                Player().Wait(2.5f);
-            }
-        }
-        finally
-        {
-            config.versionName = shipped;
-        }
-        Assert.True(succ);
-        Assert.Equal(update, needUpdate);
-        Assert.Equal(update, saved);
-        Assert.Equal(update, File.Exists(Path.Combine(ApkForceUpdateMgr.ApkBufFloder, "game.apk")));
+        FreshGame.Run(() => CheckVersion("0.9.0", true));
     }
 
     [Fact]
     public void BundleIsDownloadedAndAnAssetLoadedFromIt()
     {
-        Assert.Equal(100, RunABUpdate(10f));
-        Assert.True(File.Exists(BundlePath));
-        TextAsset words = ResourcesMgr.LoadAsset<TextAsset>("ShieldingWord/shield_word.txt");
-        Assert.NotNull(words);
-        Assert.True(ABManager.IsAssetLoaded("shieldingword/shield_word.txt"));
+        FreshGame.Run(() =>
+        {
+            GamePlayer player = Boot();
+            try
+            {
+                Assert.Equal(100, RunABUpdate(player, 10f));
+                Assert.True(File.Exists(BundlePath));
+                Assert.NotNull(ResourcesMgr.LoadAsset<TextAsset>("ShieldingWord/shield_word.txt"));
+                Assert.True(ABManager.IsAssetLoaded("shieldingword/shield_word.txt"));
+            }
+            finally
+            {
+                player.Stop();
+            }
+        });
     }
 
     [Fact]
     public void BundleWithWrongMd5IsRefused()
     {
-        string path = "Res/" + UpdateSite.ResVersion + "/shieldingword.ab";
-        byte[] good = UpdateSite.Files[path];
-        UpdateSite.Files[path] = new byte[] { 1, 2, 3 };
-        try
+        FreshGame.Run(() =>
         {
-            Assert.True(RunABUpdate(3f) < 100);
-        }
-        finally
-        {
-            ABUpdateMgr.Clear();
-            UpdateSite.Files[path] = good;
-        }
-        Assert.False(File.Exists(BundlePath));
+            GamePlayer player = Boot();
+            try
+            {
+                UpdateSite.Files["Res/" + UpdateSite.ResVersion + "/shieldingword.ab"] = new byte[] { 1, 2, 3 };
+                Assert.True(RunABUpdate(player, 3f) < 100);
+                Assert.False(File.Exists(BundlePath));
+            }
+            finally
+            {
+                ABUpdateMgr.Clear();
+                player.Stop();
+            }
+        });
     }
 }
