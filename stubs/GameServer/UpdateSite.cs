@@ -102,11 +102,11 @@ public static class UpdateSite
     }
 
     /// <summary>
-    /// The notice: not under maintenance, no notice text.
+    /// The notice: not under maintenance, one line of notice text.
     /// </summary>
     public static string Notice(string body)
     {
-        return "{\"IsMaintain\":false,\"ContactQQ\":\"\",\"Data\":\"\"}";
+        return "{\"IsMaintain\":false,\"ContactQQ\":\"\",\"Data\":\"Notice: the servers here are stand-ins on this machine.\"}";
     }
 
     /// <summary>
