@@ -1,7 +1,6 @@
 using System;
 using Object = UnityEngine.Object;
 using UnityEngine;
-using UnityEngine.Networking;
 using XLua;
 
 [Hotfix]

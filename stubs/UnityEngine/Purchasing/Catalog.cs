@@ -253,5 +253,3 @@ namespace UnityEngine.Purchasing
     }
 }
 
-// Only imported, by some XLua wrappers.
-namespace UnityEngine.Purchasing.Security { internal static class Namespace { } }
