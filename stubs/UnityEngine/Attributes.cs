@@ -55,7 +55,3 @@ namespace UnityEngine
     }
 }
 
-namespace UnityEngine.Scripting
-{
-    [AttributeUsage(AttributeTargets.All)] public class PreserveAttribute : Attribute { }
-}

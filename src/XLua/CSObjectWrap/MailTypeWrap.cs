@@ -7,7 +7,6 @@ namespace XLua.CSObjectWrap {
     using UnityEngine.Playables;
     using UnityEngine.Purchasing;
     using UnityEngine.Purchasing.Default;
-    using UnityEngine.Scripting;
     using UnityEngine.SceneManagement;
     using UnityEngine.U2D;
     using UnityEngine.UI;
