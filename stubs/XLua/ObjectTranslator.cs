@@ -512,7 +512,8 @@ namespace XLua
 		// A.B.C is type A.B.C, else the nested type A.B+C, and so on.
 		static Type FindType(string name)
 		{
-			foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+			// The assemblies of this runtime's own load context: a host may load several copies of the game.
+			foreach (var assembly in System.Runtime.Loader.AssemblyLoadContext.GetLoadContext(typeof(ObjectTranslator).Assembly).Assemblies)
 			{
 				Type type = assembly.GetType(name);
 				if (type != null)

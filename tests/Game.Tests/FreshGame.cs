@@ -7,6 +7,7 @@ using System.Runtime.Loader;
 
 // Runs a test body in a fresh copy of the game's assemblies, as a new process would: the game's static
 // constructors bind to the first NetManager they meet, so each booted game needs its own statics.
+// The body is a lambda that captures nothing; it runs in the copy of this test assembly in that context.
 public static class FreshGame
 {
     class Context : AssemblyLoadContext
@@ -21,16 +22,39 @@ public static class FreshGame
         }
     }
 
-    // The body is a lambda that captures nothing; it runs in its own context, in the copy of this test assembly there.
     public static void Run(Action body)
     {
-        var context = new Context();
-        Assembly tests = context.LoadFromAssemblyPath(typeof(FreshGame).Assembly.Location);
-        MethodBase method = tests.ManifestModule.ResolveMethod(body.Method.MetadataToken);
+        Invoke(body.Method, false);
+    }
+
+    // Boots the game (GamePlayer.Boot), runs the body with its player, and stops it.
+    public static void Play(Action<GamePlayer> body)
+    {
+        Invoke(body.Method, true);
+    }
+
+    static void Invoke(MethodInfo lambda, bool play)
+    {
+        Assembly tests = new Context().LoadFromAssemblyPath(typeof(FreshGame).Assembly.Location);
+        MethodBase method = tests.ManifestModule.ResolveMethod(lambda.MetadataToken);
         object target = method.IsStatic ? null : RuntimeHelpers.GetUninitializedObject(method.DeclaringType);
         try
         {
-            method.Invoke(target, null);
+            if (!play)
+            {
+                method.Invoke(target, null);
+                return;
+            }
+            object player = Activator.CreateInstance(method.GetParameters()[0].ParameterType);
+            player.GetType().GetMethod("Boot").Invoke(player, null);
+            try
+            {
+                method.Invoke(target, new[] { player });
+            }
+            finally
+            {
+                player.GetType().GetMethod("Stop").Invoke(player, null);
+            }
         }
         catch (TargetInvocationException e)
         {

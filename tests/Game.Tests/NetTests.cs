@@ -6,33 +6,19 @@ using Xunit;
 
 public class NetTests
 {
-    static GamePlayer s_player;
-
     static NetManager Net
     {
         get { return GlobalMonoSingleton<NetManager>.Instance; }
     }
 
-    // The game booted once for these tests; its start connects to the stand-in.
-    static GamePlayer Player()
-    {
-        if (s_player == null)
-        {
-            s_player = new GamePlayer();
-            s_player.Boot();
-            s_player.Wait(2f);
-        }
-        return s_player;
-    }
-
     // LoginModel.Login, and what its handler hands on to OnLoginOver.
-    static bool? Login(string account)
+    static bool? Login(GamePlayer player, string account)
     {
         bool? result = null;
         Action<bool, string> onLogin = (succ, err) => result = succ;
         LoginModel.OnLoginOver += onLogin;
         LoginModel.Login(account, "secret1");
-        Player().Wait(1f);
+        player.Wait(1f);
         LoginModel.OnLoginOver -= onLogin;
         return result;
     }
@@ -40,42 +26,44 @@ public class NetTests
     [Fact]
     public void LoginThroughNetManagerGetsTheStandInsReply()
     {
-        Player();
-        Assert.Equal(SocketStatus.Connected, Net.socketStatus);
-        Assert.True(Login("nettest01"));
+        FreshGame.Play(player =>
+        {
+            player.Wait(2f);
+            Assert.Equal(SocketStatus.Connected, Net.socketStatus);
+            Assert.True(Login(player, "nettest01"));
+        });
     }
 
     [Fact]
     public void ReconnectsAfterTheStandInDropsTheConnection()
     {
-        Player();
-        GameServerHost server = GameServerHost.Start(7100, 7180);
-        try
+        FreshGame.Play(player =>
         {
-            Net.Disconnect();
-            Player().Wait(0.2f);
-            Net.Connect("127.0.0.1", 7100);
-            Player().Wait(0.5f);
-            Assert.Equal(SocketStatus.Connected, Net.socketStatus);
+            player.Wait(2f);
+            GameServerHost server = GameServerHost.Start(7100, 7180);
+            try
+            {
+                Net.Disconnect();
+                player.Wait(0.2f);
+                Net.Connect("127.0.0.1", 7100);
+                player.Wait(0.5f);
+                Assert.Equal(SocketStatus.Connected, Net.socketStatus);
 
-            server.Stop();
-            Player().Wait(0.5f);
-            Assert.NotEqual(SocketStatus.Connected, Net.socketStatus);
+                server.Stop();
+                player.Wait(0.5f);
+                Assert.NotEqual(SocketStatus.Connected, Net.socketStatus);
 
-            server = GameServerHost.Start(7100, 7180);
-            Net.Reconnect();
-            Player().Wait(0.5f);
-            Assert.Equal(SocketStatus.Connected, Net.socketStatus);
-            Assert.True(Login("nettest02"));
-        }
-        finally
-        {
-            server.Stop();
-            Net.Disconnect();
-            Player().Wait(0.2f);
-            Net.Connect("127.0.0.1", 7000);
-            Player().Wait(0.5f);
-        }
+                server = GameServerHost.Start(7100, 7180);
+                Net.Reconnect();
+                player.Wait(0.5f);
+                Assert.Equal(SocketStatus.Connected, Net.socketStatus);
+                Assert.True(Login(player, "nettest02"));
+            }
+            finally
+            {
+                server.Stop();
+            }
+        });
     }
 
     static byte[] Frame(ushort cmd, byte[] body)

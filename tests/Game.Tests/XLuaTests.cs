@@ -12,39 +12,39 @@ public class XLuaTests
     [Fact]
     public void LuaCallsWrappedStaticAndInstanceMethods()
     {
-        Env.DoString(@"
-            encoded = CS.DesHelper.Encode('garden', CS.DesHelper.CLientDesKey)
-            local package = CS.PP.Network.Core.NetPackage()
-            package:Init(321, 'abc')
-            cmd, frame = package.head.cmd, package:ToBytes()");
+        FreshGame.Play(player =>
+        {
+            Env.DoString(@"
+                encoded = CS.DesHelper.Encode('garden', CS.DesHelper.CLientDesKey)
+                local package = CS.PP.Network.Core.NetPackage()
+                package:Init(321, 'abc')
+                cmd, frame = package.head.cmd, package:ToBytes()");
 
-        Assert.Equal(DesHelper.Encode("garden", DesHelper.CLientDesKey), Env.Global.Get<string>("encoded"));
-        Assert.Equal(321, Env.Global.Get<int>("cmd"));
-        Assert.Equal(new byte[] { 0, 3, 1, 65, 97, 98, 99 }, Env.Global.Get<byte[]>("frame"));
+            Assert.Equal(DesHelper.Encode("garden", DesHelper.CLientDesKey), Env.Global.Get<string>("encoded"));
+            Assert.Equal(321, Env.Global.Get<int>("cmd"));
+            Assert.Equal(new byte[] { 0, 3, 1, 65, 97, 98, 99 }, Env.Global.Get<byte[]>("frame"));
+        });
     }
 
     [Fact]
     public void LuaFunctionRunsAsDelegate()
     {
-        Env.DoString("function AddUp(a, b) return a + b end");
-
-        var addUp = Env.Global.Get<Func<double, double, double>>("AddUp");
-
-        Assert.Equal(5.5, addUp(2, 3.5));
+        FreshGame.Play(player =>
+        {
+            Env.DoString("function AddUp(a, b) return a + b end");
+            var addUp = Env.Global.Get<Func<double, double, double>>("AddUp");
+            Assert.Equal(5.5, addUp(2, 3.5));
+        });
     }
 
     [Fact]
     public void HotfixReplacesMethodBody()
     {
-        Env.DoString("xlua.hotfix(CS.NPCModel, 'GetNPCNameLbid', function(npc) return npc == CS.LetterNPCType.Huli and 4004 or 0 end)");
-        try
+        FreshGame.Play(player =>
         {
+            Env.DoString("xlua.hotfix(CS.NPCModel, 'GetNPCNameLbid', function(npc) return npc == CS.LetterNPCType.Huli and 4004 or 0 end)");
             Assert.Equal(4004, NPCModel.GetNPCNameLbid(LetterNPCType.Huli));
             Assert.Equal(0, NPCModel.GetNPCNameLbid(LetterNPCType.Xiong));
-        }
-        finally
-        {
-            Env.DoString("xlua.hotfix(CS.NPCModel, 'GetNPCNameLbid', nil)");
-        }
+        });
     }
 }
