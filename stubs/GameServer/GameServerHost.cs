@@ -28,6 +28,8 @@ public class GameServerHost
         public bool bMan;
         public int Money;
         public int Ticket;
+        // The garden GetRoleBaseInfo sends: a new one is empty, its gardener at level 1 on day 1.
+        public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 
