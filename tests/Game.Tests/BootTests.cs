@@ -9,12 +9,22 @@ public class BootTests
     [Fact]
     public void BootShowsTheLoadingScreen()
     {
-        var player = new GamePlayer();
-        player.Boot();
-        player.Wait(2f);
-        string shown = player.Show();
-        Assert.Matches(new Regex("^scene: (LoadingScene|LoginScene)", RegexOptions.Multiline), shown);
-        Assert.Contains("version_name: \"V.1.0.0\"", shown);
-        Assert.Contains("channel_code: \"C.1\"", shown);
+        FreshGame.Run(() =>
+        {
+            var player = new GamePlayer();
+            player.Boot();
+            try
+            {
+                player.Wait(2f);
+                string shown = player.Show();
+                Assert.Matches(new Regex("^scene: (LoadingScene|LoginScene)", RegexOptions.Multiline), shown);
+                Assert.Contains("version_name: \"V.1.0.0\"", shown);
+                Assert.Contains("channel_code: \"C.1\"", shown);
+            }
+            finally
+            {
+                player.Stop();
+            }
+        });
     }
 }
