@@ -9,22 +9,13 @@ public class BootTests
     [Fact]
     public void BootShowsTheLoadingScreen()
     {
-        FreshGame.Run(() =>
+        FreshGame.Play(player =>
         {
-            var player = new GamePlayer();
-            player.Boot();
-            try
-            {
-                player.Wait(2f);
-                string shown = player.Show();
-                Assert.Matches(new Regex("^scene: (LoadingScene|LoginScene)", RegexOptions.Multiline), shown);
-                Assert.Contains("version_name: \"V.1.0.0\"", shown);
-                Assert.Contains("channel_code: \"C.1\"", shown);
-            }
-            finally
-            {
-                player.Stop();
-            }
+            player.Wait(2f);
+            string shown = player.Show();
+            Assert.Matches(new Regex("^scene: (LoadingScene|LoginScene)", RegexOptions.Multiline), shown);
+            Assert.Contains("version_name: \"V.1.0.0\"", shown);
+            Assert.Contains("channel_code: \"C.1\"", shown);
         });
     }
 }
