@@ -30,6 +30,9 @@ public class GameServerHost
         public int Ticket;
         // The garden GetRoleBaseInfo sends: a new one is empty, its gardener at level 1 on day 1.
         public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
+        // Rewarded videos: a player may watch them (GetRoleBaseInfo), one a day (GetAdDataInfo).
+        public bool bCanLookAd = true;
+        public int MaxCount = 1;
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 
