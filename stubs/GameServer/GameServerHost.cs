@@ -221,6 +221,16 @@ public class GameServerHost
                     value = player.Items[field.Name];
                 if (value == null && field.FieldType.IsDefined(typeof(ProtoContractAttribute), false))
                     value = Activator.CreateInstance(field.FieldType);
+                // A map (an empty one doesn't reach the game) gives each id of the request's lists the record's count: none.
+                if (value == null && typeof(IDictionary).IsAssignableFrom(field.FieldType))
+                {
+                    IDictionary map = (IDictionary)Activator.CreateInstance(field.FieldType);
+                    foreach (FieldInfo list in req.GetType().GetFields())
+                        if (list.GetValue(req) is IList ids)
+                            foreach (object id in ids)
+                                map[id] = Activator.CreateInstance(field.FieldType.GetGenericArguments()[1]);
+                    value = map;
+                }
                 if (value != null)
                     field.SetValue(ret, value);
             }
