@@ -1,0 +1,206 @@
+using System;
+using CSProto;
+using Xunit;
+
+// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the research, the flower
+// basket, the timeline's pop-ups and the tutorials.
+public class GardenTests
+{
+    static readonly string NoWindow = "windows: " + Environment.NewLine;
+
+    // A new role in the garden, with the sign-in its first entry opens (the stand-in's role never signed) closed.
+    static string ToGarden(GamePlayer player, string account)
+    {
+        Steps.ToGarden(player, account);
+        Steps.WaitFor(player, "windows: SignUI");
+        player.Tap("SignUI/close_btn");
+        return Steps.WaitFor(player, NoWindow);
+    }
+
+    [Fact]
+    public void SignInOpensAtGardenEntryAndSignsOncePerDay()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "signer01");
+            string shown = Steps.WaitFor(player, "windows: SignUI");
+            Assert.Contains("mess/lb_1: \"第1天\"", shown);
+            Assert.Contains("mess/grid/money/count: \"1\"", shown);
+            Assert.Contains("SignUI/gift_lb: \"幸运砖\"", shown);
+
+            player.Tap("[0]item");
+            Steps.WaitFor(player, "windows: SignUI, SignSucUI");
+            Assert.True(SignModel.IsSignedToday());
+            player.Tap("SignSucUI/close_btn");
+
+            // Signed today: the day's slot refuses a second sign and sends nothing.
+            player.Tap("[0]item");
+            shown = Steps.WaitFor(player, "windows: MessageBoxUI, SignUI");
+            Assert.Contains("content_lb: \"今天已经签到过了\"", shown);
+        });
+    }
+
+    [Fact]
+    public void MailOpensFromTheGardenWithTheServersMailbox()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "mailer01");
+            player.Tap("mail_root");
+            string shown = Steps.WaitFor(player, "windows: MailUI");
+            Assert.DoesNotContain("grid/[0]item", shown);
+            Assert.True(MailModel.IsMailEmpty());
+            player.Tap("MailUI/close_btn");
+            Steps.WaitFor(player, NoWindow);
+        });
+    }
+
+    [Fact]
+    public void PlotsShowTheGardenerAndSowOnlyWithSeeds()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "planter01");
+            player.Tap("plant_enter_btn");
+            string shown = Steps.WaitFor(player, "gardener_level/lv: \"1\"");
+            Assert.Contains("gardener_level/gardenName: \"园丁\"", shown);
+            Assert.Contains("gardener_level/ratio: \"0/10\"", shown);
+
+            player.Tap("plant_root/1");
+            shown = Steps.WaitFor(player, "windows: PlantUI");
+            Assert.Contains("PlantUI/num_lb: \"0\"", shown);
+            // No seeds: the sow button does nothing.
+            player.Tap("PlantUI/ok_btn");
+            player.Wait(0.5f);
+            Assert.Contains("windows: PlantUI", player.Show());
+            player.Tap("PlantUI/cancel_btn");
+            Steps.WaitFor(player, NoWindow);
+
+            player.Tap("gardenName");
+            shown = Steps.WaitFor(player, "windows: PromptUI");
+            Assert.Contains("PromptUI/title_lb: \"园丁等级\"", shown);
+        });
+    }
+
+    [Fact]
+    public void ResearchOpensAtGardenerLevelThreeAndSellsItsMachines()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "research01");
+            player.Tap("plant_enter_btn");
+            player.Tap("research_btn");
+            string shown = Steps.WaitFor(player, "windows: MessageBoxUI");
+            Assert.Contains("content_lb: \"园丁等级达到3级后解锁研究所\"", shown);
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+
+            // The stand-in's gardener never levels up: level 3 as a server would send it.
+            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
+            player.Tap("research_btn");
+            Steps.WaitFor(player, "windows: PlantResearchUI");
+            player.Tap("start_research_btn");
+            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
+            Assert.Contains("content_lb: \"四个花位都放上花才能开始研究\"", shown);
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+
+            player.Tap("machine");
+            shown = Steps.WaitFor(player, "StudyToolUI/ticket: \"当前钻石：0\"");
+            Assert.Contains("[1]item/name: \"一号研究机\"", shown);
+            Assert.Contains("[2]item/price/cost: \"10\"", shown);
+            player.Tap("[2]item/commit_btn");
+            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
+            Assert.Contains("content_lb: \"钻石不足\"", shown);
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            player.Tap("[1]item/commit_btn");
+            Steps.WaitFor(player, "windows: PlantResearchUI" + Environment.NewLine);
+            Assert.Equal(1, Singleton<PlayerData>.Instance.plantStudyData.machineLv);
+
+            player.Tap("PlantResearchUI/illu_btn");
+            Steps.WaitFor(player, "PlantStudyDetailUI/close_btn");
+        });
+    }
+
+    [Fact]
+    public void FlowerBasketShowsItsStudyButtonFromTheResearchLevel()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "basket01");
+            player.Tap("plant_enter_btn");
+            player.Tap("flower_basket_btn");
+            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
+            var basket = GlobalMonoSingleton<WindowManager>.Instance.GetWindow<XLuaPopUIBase>("FlowerBasketUI");
+            Assert.False(basket.GetLua<bool>("studyBtnShown"));
+            player.Tap("FlowerBasketUI/close_btn");
+
+            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
+            player.Tap("flower_basket_btn");
+            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
+            Assert.True(basket.GetLua<bool>("studyBtnShown"));
+        });
+    }
+
+    [Fact]
+    public void TimelineGiftOpensTheGiftAndShowsItsRewards()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "gifted01");
+            // A gift event as the server's garden refresh carries it; the stand-in sends none.
+            new Proto_EventItem { type = Proto_EventType.GainGift, Money = 40 }.ToTimeLineEvent();
+            OutdoorModel.RefreshOutDoorLogicReq();
+            Steps.WaitFor(player, "windows: NGainGiftUI");
+            player.Tap("NGainGiftUI/confirm/ok_btn");
+            string shown = Steps.WaitFor(player, "gift_detail/lb: \"金币×40\"");
+            Assert.DoesNotContain("confirm/ok_btn", shown);
+            player.Tap("NGainGiftUI/bg");
+            Steps.WaitFor(player, NoWindow);
+        });
+    }
+
+    [Fact]
+    public void HaveFlowerTutorialPointsAtTheGrassAndGrassGivesCoins()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "guided01");
+            // Grass as the server's garden refresh would add it; the stand-in's garden grows none.
+            Singleton<PlayerData>.Instance.grass.Add(GrassItem.Create(0, false));
+            OutdoorModel.RefreshOutDoorLogicReq();
+            string shown = Steps.WaitFor(player, "windows: GuideUI");
+            Assert.Contains("guide_have_flower/step1: \"Lily，请点击这里\"", shown);
+            Assert.Contains("flower_root/0 [tap]", shown);
+            player.Tap("guide_have_flower/step1/point_at_root/select_btn");
+            Steps.WaitFor(player, NoWindow);
+            Assert.False(GuideModel.CheckCanGuide(GuideType.GuideHaveFlower));
+
+            player.Tap("flower_root/0");
+            Steps.WaitFor(player, "MoneyUICM: \"1\"");
+        });
+    }
+
+    [Fact]
+    public void AllEntryTutorialEndsWithItsNoteAndPrize()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "guided02");
+            // The travel tutorial done, as a server's GuideInfo would say.
+            Singleton<PlayerData>.Instance.guideData.SetGuideOver(GuideType.GuideToTravel);
+            string shown = Steps.WaitFor(player, "guide_all_entry/step1");
+            for (int step = 1; step <= 5; step++)
+            {
+                Assert.Contains("guide_all_entry/step" + step + ": \"Lily，请点击这里\"", shown);
+                player.Tap("guide_all_entry/step" + step + "/big_bg");
+                shown = Steps.WaitFor(player, step < 5 ? "guide_all_entry/step" + (step + 1) : "windows: GuideNoteUI");
+            }
+            Assert.Contains("ok_btn_root/wait: \"10\"", shown);
+            Steps.WaitFor(player, "ok_btn_root/can_ok_btn", 12f);
+            player.Tap("can_ok_btn");
+            Steps.WaitFor(player, "windows: GuideOverPrizeUI");
+            Assert.False(GuideModel.CheckCanGuide(GuideType.GuideAllEntry));
+            player.Tap("GuideOverPrizeUI/ok_btn");
+            Steps.WaitFor(player, NoWindow);
+        });
+    }
+}
