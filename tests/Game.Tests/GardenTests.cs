@@ -141,19 +141,48 @@ public class GardenTests
     }
 
     [Fact]
-    public void TimelineGiftOpensTheGiftAndShowsItsRewards()
+    public void TimelineGiftsOpenOneAfterAnother()
     {
         FreshGame.Play(player =>
         {
             ToGarden(player, "gifted01");
-            // A gift event as the server's garden refresh carries it; the stand-in sends none.
+            // Gift events as the server's garden refresh carries them; the stand-in sends none.
             new Proto_EventItem { type = Proto_EventType.GainGift, Money = 40 }.ToTimeLineEvent();
+            var plantGift = new Proto_EventItem { type = Proto_EventType.GainPlantGift, GoodsList = new System.Collections.Generic.List<Proto_GoodsItem>() };
+            plantGift.GoodsList.Add(new Proto_GoodsItem { Gid = 200001, Count = 1 });
+            plantGift.ToTimeLineEvent();
             OutdoorModel.RefreshOutDoorLogicReq();
             Steps.WaitFor(player, "windows: NGainGiftUI");
             player.Tap("NGainGiftUI/confirm/ok_btn");
             string shown = Steps.WaitFor(player, "gift_detail/lb: \"金币×40\"");
             Assert.DoesNotContain("confirm/ok_btn", shown);
             player.Tap("NGainGiftUI/bg");
+            // The next event waits for the gift to close.
+            shown = Steps.WaitFor(player, "windows: GainPlantGiftUI");
+            Assert.Contains("GainPlantGiftUI/lb: \"幸运砖\"", shown);
+            player.Tap("GainPlantGiftUI/close_btn");
+            Steps.WaitFor(player, NoWindow);
+        });
+    }
+
+    [Fact]
+    public void MysteryShopComesWithItsTipAndOpensFromTheGarden()
+    {
+        FreshGame.Play(player =>
+        {
+            string shown = ToGarden(player, "mystery01");
+            Assert.DoesNotContain("mystery_shop_root", shown);
+            new Proto_EventItem { type = Proto_EventType.MysteryShopCome }.ToTimeLineEvent();
+            OutdoorModel.RefreshOutDoorLogicReq();
+            shown = Steps.WaitFor(player, "windows: TipsUI");
+            Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", shown);
+            player.Tap("TipsUI/big_bg");
+            Steps.WaitFor(player, NoWindow);
+
+            player.Tap("mystery_shop_root");
+            shown = Steps.WaitFor(player, "MysteryShopUI/clost_btn");
+            Assert.DoesNotContain("[0]item", shown);
+            player.Tap("MysteryShopUI/clost_btn");
             Steps.WaitFor(player, NoWindow);
         });
     }
