@@ -109,7 +109,7 @@ public class SpriteTests
             player.Tap("SpriteCombineHelpUI/close_btn");
             player.Tap("SpritePackageUICM/Animation/open_close_btn/open_btn");
             Sees(player, "SpritePackageUICM/Animation/open_close_btn/close_btn");
-            player.Tap("enter_outdoor_scene");
+            player.Tap("OutdoorInhomeUICM/animation/out_sp_tab_root/outdoor_btn");
             Assert.StartsWith("scene: OutdoorScene", Sees(player, "scene: OutdoorScene"));
         });
     }
