@@ -30,6 +30,8 @@ public class GameServerHost
         public int Ticket;
         // The garden GetRoleBaseInfo sends: a new one is empty, its gardener at level 1 on day 1.
         public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
+        // The role's state GetRoleBaseInfo and RefreshOutDoorLogic send: a new role is at home (0 would be away travelling).
+        public Proto_RoleStatus Status = (Proto_RoleStatus)RoleStatus.Eat;
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 
