@@ -32,6 +32,9 @@ public class GameServerHost
         public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
         // The role's state GetRoleBaseInfo and RefreshOutDoorLogic send: a new role is at home (0 would be away travelling).
         public Proto_RoleStatus Status = (Proto_RoleStatus)RoleStatus.Eat;
+        // Rewarded videos: a player may watch them (GetRoleBaseInfo), one a day (GetAdDataInfo).
+        public bool bCanLookAd = true;
+        public int MaxCount = 1;
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
     }
 
@@ -223,6 +226,16 @@ public class GameServerHost
                     value = player.Items[field.Name];
                 if (value == null && field.FieldType.IsDefined(typeof(ProtoContractAttribute), false))
                     value = Activator.CreateInstance(field.FieldType);
+                // A map (an empty one doesn't reach the game) gives each id of the request's lists the record's count: none.
+                if (value == null && typeof(IDictionary).IsAssignableFrom(field.FieldType))
+                {
+                    IDictionary map = (IDictionary)Activator.CreateInstance(field.FieldType);
+                    foreach (FieldInfo list in req.GetType().GetFields())
+                        if (list.GetValue(req) is IList ids)
+                            foreach (object id in ids)
+                                map[id] = Activator.CreateInstance(field.FieldType.GetGenericArguments()[1]);
+                    value = map;
+                }
                 if (value != null)
                     field.SetValue(ret, value);
             }
