@@ -28,7 +28,7 @@ public class ShopModel
         if (ret.bSucc)
         {
             Singleton<PlayerData>.Instance.shop.Clear();
-            for (int i = 0; ret.GoodsItems != null && i < ret.GoodsItems.Count; i++)
+            for (int i = 0; i < ret.GoodsItems.Count; i++)
             {
                 Proto_ShopGoodsItem goods = ret.GoodsItems[i];
                 GoodsItem t = GoodsItem.Create(goods.gid,1);

@@ -101,7 +101,7 @@ public class SpriteScene : SceneBase
     {
         if (bSucc)
         {
-            for (int i = 0; list != null && i < list.Count; i++)
+            for (int i = 0; i < list.Count; i++)
             {
                 // Opens the story window for every entry whose Gid matches the requested one; no
                 // match opens nothing.
