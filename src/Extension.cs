@@ -299,6 +299,13 @@ public static class Extension
     /// <param name="recursive">true use recursive</param>
     public static Transform ExChild(this Transform trans, string name, bool recursive = true)
     {
+        // A path ("a/b"): its first node searched as a name, the rest found under it.
+        int slash = name.IndexOf('/');
+        if (recursive && slash > 0)
+        {
+            Transform first = UtilTools.GetFirstTransByName(trans, name.Substring(0, slash));
+            return first != null ? first.Find(name.Substring(slash + 1)) : null;
+        }
         if (recursive)
             return UtilTools.GetFirstTransByName(trans, name);
         else

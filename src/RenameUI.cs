@@ -27,12 +27,9 @@ public class RenameUI : PopUIBase
         // compares equal, so it takes off this subscription.
         RoleModel.RenameRoleOver += new System.Action<bool, string>(OnRenameRole);
 
-        if (param.Length > 0)
-        {
-            // param[0] is parsed from its string form, so it must print as "True" or "False", or
-            // bool.Parse throws.
-            this.isFirstInGame = bool.Parse(param[0].ToString());
-        }
+        // param[0] is parsed from its string form, so it must print as "True" or "False", or
+        // bool.Parse throws. A reused window opened with no param is a plain rename.
+        this.isFirstInGame = param.Length > 0 && bool.Parse(param[0].ToString());
 
         if (isFirstInGame)
         {

@@ -54,8 +54,8 @@ public class UIInput : MonoBehaviour
     [SerializeField] protected string mValue = "";
     [SerializeField] protected string mDefaultText = "";
 
-    // The label's text at start is the text shown while the input is empty.
-    protected virtual void Awake()
+    // The label's text at start (after its own Awake, e.g. a localized placeholder) is the text shown while the input is empty.
+    protected virtual void Start()
     {
         if (label == null)
         {

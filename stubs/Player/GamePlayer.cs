@@ -29,7 +29,10 @@ public class GamePlayer
         RepoRoot = FindRepoRoot();
         DataFolder = Path.Combine(Path.GetTempPath(), "game-player-" + Guid.NewGuid().ToString("N"));
         Host.Setup(Path.Combine(RepoRoot, "src", "Resources"), Path.Combine(RepoRoot, "src", "StreamingAssets"), DataFolder);
-        new GameObject("GameStart").AddComponent<GameStart>();
+        // The first scene's object: GameStart, and AppDetech for the back key.
+        GameObject boot = new GameObject("GameStart");
+        boot.AddComponent<GameStart>();
+        boot.AddComponent<AppDetech>();
         Frame();
     }
 
@@ -116,10 +119,14 @@ public class GamePlayer
             {
                 var label = t.GetComponent<UILabel>();
                 var input = t.GetComponent<UIInput>();
+                var popup = t.GetComponent<UIPopupList>();
+                var slider = t.GetComponent<UISlider>();
                 bool tap = TakesTap(t.gameObject);
-                if (label == null && input == null && !tap) return;
+                if (label == null && input == null && popup == null && slider == null && !tap) return;
                 sb.Append(PathOf(t));
                 if (input != null) sb.Append(" = \"").Append(input.value).Append('"');
+                else if (popup != null) sb.Append(" = \"").Append(popup.value).Append("\" of ").Append(string.Join(", ", popup.items));
+                else if (slider != null) sb.Append(" = ").Append(slider.value.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 else if (label != null) sb.Append(": \"").Append(label.text).Append('"');
                 if (tap) sb.Append(" [tap]");
                 sb.AppendLine();
@@ -136,12 +143,21 @@ public class GamePlayer
         Frame();
     }
 
+    // An input takes the text and submits it; a popup list picks the item of that text; a slider takes the number.
     public void Type(string path, string text)
     {
-        UIInput input = Find(path).GetComponent<UIInput>();
-        if (input == null) throw new ArgumentException(path + " takes no text");
-        input.value = text;
-        input.Submit();
+        GameObject go = Find(path);
+        UIInput input = go.GetComponent<UIInput>();
+        UIPopupList popup = go.GetComponent<UIPopupList>();
+        UISlider slider = go.GetComponent<UISlider>();
+        if (input != null)
+        {
+            input.value = text;
+            input.Submit();
+        }
+        else if (popup != null && popup.items.Contains(text)) popup.value = text;
+        else if (slider != null) slider.value = float.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+        else throw new ArgumentException(path + " takes no text " + text);
         Frame();
     }
 
