@@ -31,6 +31,14 @@ public class GameServerHost
         // The garden GetRoleBaseInfo sends: a new one is empty, its gardener at level 1 on day 1.
         public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        // The friends GetFriendDetailInfo reports: each of the six, as a new player meets them (liking and plots 0).
+        public List<Proto_FriendItem> FriendList = new List<Proto_FriendItem>();
+
+        public PlayerRecord()
+        {
+            foreach (Proto_FriendType type in Enum.GetValues(typeof(Proto_FriendType)))
+                FriendList.Add(new Proto_FriendItem { type = type });
+        }
     }
 
     private class Client

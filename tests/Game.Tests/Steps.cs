@@ -27,6 +27,8 @@ public static class Steps
     // The intro's pages tapped through, the role named in RenameUI, then taps until the garden opens.
     public static string CreateRole(GamePlayer player, string name)
     {
+        // The scene's name is set when its load starts: its first page takes taps once it is in.
+        WaitFor(player, "page1 [tap]");
         for (int i = 0; i < 5 && !player.Show().Contains("windows: RenameUI"); i++)
         {
             player.Tap("page1");
