@@ -117,4 +117,60 @@ public class SocialTests
             Assert.True(player.Quit);
         });
     }
+
+    [Fact]
+    public void FriendPagesShowTheIntroAndTheLetterOfAFriendWhoHasNoPlots()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "friends1");
+            player.Tap("MenuUICM/animation_root/friend_btn");
+            string shown = Steps.WaitFor(player, "friend[6]/progress_lb: \"0%\"");
+            Assert.Contains("friend[2]/progress_lb: \"0%\"", shown);
+            player.Tap("friend[2]");
+            shown = Steps.WaitFor(player, "friend_icon_root/name: \"杜小狼\"");
+            Assert.StartsWith("scene: FriendDetailScene", shown);
+            Assert.Contains("relation_lb2: \"陌生人\"", shown);
+            player.Tap("intro_sp");
+            Assert.Contains("FriendIntroUI/intro: \"独来独往的小狼，其实很怕寂寞\"", Steps.WaitFor(player, "FriendIntroUI/intro"));
+            player.Tap("FriendIntroUI/close_btn");
+            player.Tap("mail_btn");
+            shown = Steps.WaitFor(player, "FriendLetterUI/body");
+            Assert.Contains("FriendLetterUI/body: \"亲爱的Lily：谢谢你一直以来的照顾。\"", shown);
+            Assert.True(Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.DuXiaoLang).hasReadLet);
+            player.Tap("big_sp");
+            player.Tap("FriendDetailScene/close_btn");
+            Assert.StartsWith("scene: OutdoorScene", Steps.WaitFor(player, "scene: OutdoorScene"));
+        });
+    }
+
+    [Fact]
+    public void AnUnlockedPlotPlaysAsAChatAndComesBackRead()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "friends2");
+            player.Tap("MenuUICM/animation_root/friend_btn");
+            Steps.WaitFor(player, "friend[1]/progress_lb: \"0%\"");
+            // A locked plot takes no tap; ChaCha's first plot unlocked, as the server would report it.
+            Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).plotLevel = 1;
+            player.Tap("friend[1]");
+            string shown = Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
+            Assert.Empty(Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
+            player.Tap("[1]plot");
+            shown = Steps.WaitFor(player, "chat_content_root: \"Lily在花园里遇见了茶茶。\"");
+            Assert.StartsWith("scene: FriendChatScene", shown);
+            Assert.DoesNotContain("grid/item", shown);
+            player.Tap("chat_root");
+            Assert.Contains("item/friend: \"你好呀，Lily！\"", player.Show());
+            player.Tap("chat_root");
+            player.Tap("chat_root");
+            shown = player.Show();
+            Assert.Contains("item/player: \"你好，茶茶。\"", shown);
+            player.Tap("item/end");
+            shown = Steps.WaitFor(player, "scene: FriendDetailScene");
+            shown = Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
+            Assert.Contains(1, Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
+        });
+    }
 }
