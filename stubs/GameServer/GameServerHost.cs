@@ -30,6 +30,9 @@ public class GameServerHost
         public int Ticket;
         // The garden GetRoleBaseInfo sends: a new one is empty, its gardener at level 1 on day 1.
         public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
+        // Rewarded videos: a player may watch them (GetRoleBaseInfo), one a day (GetAdDataInfo).
+        public bool bCanLookAd = true;
+        public int MaxCount = 1;
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         // The friends GetFriendDetailInfo reports: each of the six, as a new player meets them (liking and plots 0).
         public List<Proto_FriendItem> FriendList = new List<Proto_FriendItem>();
@@ -229,6 +232,16 @@ public class GameServerHost
                     value = player.Items[field.Name];
                 if (value == null && field.FieldType.IsDefined(typeof(ProtoContractAttribute), false))
                     value = Activator.CreateInstance(field.FieldType);
+                // A map (an empty one doesn't reach the game) gives each id of the request's lists the record's count: none.
+                if (value == null && typeof(IDictionary).IsAssignableFrom(field.FieldType))
+                {
+                    IDictionary map = (IDictionary)Activator.CreateInstance(field.FieldType);
+                    foreach (FieldInfo list in req.GetType().GetFields())
+                        if (list.GetValue(req) is IList ids)
+                            foreach (object id in ids)
+                                map[id] = Activator.CreateInstance(field.FieldType.GetGenericArguments()[1]);
+                    value = map;
+                }
                 if (value != null)
                     field.SetValue(ret, value);
             }
