@@ -188,7 +188,7 @@ public class GameServerHost
     }
 
     /// <summary>
-    /// C2S_Msg_X_Req gets S2C_Msg_X_Ret with bSucc true; each other field of the reply is taken by name from the
+    /// C2S_Msg_X_Req gets S2C_Msg_X_Ret with bSucc (and any other ...Succ flag) true; each other field of the reply is taken by name from the
     /// request, else from the player record, and a message field left empty gets an empty message.
     /// </summary>
     private object Answer(Client client, object req)
@@ -227,7 +227,7 @@ public class GameServerHost
             object ret = Activator.CreateInstance(retType);
             foreach (FieldInfo field in retType.GetFields())
             {
-                object value = field.Name == "bSucc" ? true : Find(req, field) ?? Find(player, field);
+                object value = field.Name.EndsWith("Succ") ? true : Find(req, field) ?? Find(player, field);
                 if (value == null && player.Items.ContainsKey(field.Name) && field.FieldType.IsInstanceOfType(player.Items[field.Name]))
                     value = player.Items[field.Name];
                 if (value == null && field.FieldType.IsDefined(typeof(ProtoContractAttribute), false))

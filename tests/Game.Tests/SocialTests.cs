@@ -173,4 +173,110 @@ public class SocialTests
             Assert.Contains(1, Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
         });
     }
+
+    // The pen-pal profile filled in from the pen-pal scene's edit tab: name, sex, introduction, photo.
+    static string FillPenPalProfile(GamePlayer player)
+    {
+        player.Tap("more_name");
+        Steps.WaitFor(player, "FetterRenameUI/ok_btn");
+        player.Type("FetterRenameUI/rename_input_root", "Moon");
+        player.Tap("FetterRenameUI/ok_btn");
+        Steps.WaitFor(player, "bg2/name: \"Moon\"");
+        player.Tap("more_sex");
+        Steps.WaitFor(player, "FetterChooseSexUI/ok_btn");
+        player.Tap("girl_btn");
+        player.Tap("FetterChooseSexUI/ok_btn");
+        player.Tap("more_intruduce");
+        Steps.WaitFor(player, "FetterInputLbUI/ok_btn");
+        player.Type("FetterInputLbUI/rename_input_root", "I grow roses");
+        player.Tap("FetterInputLbUI/ok_btn");
+        player.Tap("more_photo");
+        Steps.WaitFor(player, "FetterChoosePhotoUI/ok_btn");
+        player.Tap("icon2");
+        player.Tap("FetterChoosePhotoUI/ok_btn");
+        return Steps.WaitFor(player, "bg4/intruduce_lb: \"I grow roses\"");
+    }
+
+    [Fact]
+    public void APenPalSearchWantsAProfileFirstThenFindsNobodyOnALoneServer()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "penpal1");
+            player.Tap("fetter_btn");
+            Steps.WaitFor(player, "main_tab/name_lb: \"?????\"");
+            player.Wait(1f);
+            player.Tap("find_btn");
+            Steps.WaitFor(player, "lb_ui: \"请先填写笔名、介绍并选择头像\"");
+            player.Tap("FetterNoticeUI/ok_btn");
+            Steps.WaitFor(player, "animation_tab/bg2/more_name");
+            player.Tap("more_intruduce");
+            Steps.WaitFor(player, "FetterInputLbUI/ok_btn");
+            player.Tap("FetterInputLbUI/ok_btn");
+            Assert.Contains("lb_ui: \"介绍不能为空\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("FetterNoticeUI/ok_btn");
+            player.Type("FetterInputLbUI/rename_input_root", new string('a', 51));
+            Assert.Contains("page_lb: \"51/50\"", player.Show());
+            player.Tap("FetterInputLbUI/ok_btn");
+            Assert.Contains("lb_ui: \"介绍太长了\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("FetterNoticeUI/ok_btn");
+            player.Tap("FetterInputLbUI/close_btn");
+            FillPenPalProfile(player);
+            FetterItem mine = Singleton<PlayerData>.Instance.fetterData.myFetterItem;
+            Assert.Equal(("Moon", 1, 103), (mine.Nick, mine.Sex, mine.PhotoID));
+            player.Tap("animation_tab/close_btn");
+            player.Tap("connect_root");
+            Assert.Contains("connect_root/lb: \"匹配已开启\"", Steps.WaitFor(player, "main_tab/name_lb: \"Moon\""));
+            player.Tap("find_btn");
+            Assert.Contains("lb_ui: \"暂时没有找到笔友\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+        });
+    }
+
+    [Fact]
+    public void AMatchedPenPalGetsALetterWrittenOnChosenPaperAndSent()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "penpal2");
+            player.Tap("fetter_btn");
+            Steps.WaitFor(player, "main_tab/name_lb: \"?????\"");
+            player.Wait(1f);
+            player.Tap("write_btn");
+            FillPenPalProfile(player);
+            player.Tap("animation_tab/close_btn");
+            player.Tap("find_btn");
+            Steps.WaitFor(player, "FetterNoticeUI/lb_ui");
+            player.Tap("FetterNoticeUI/ok_btn");
+            // The stand-in has no other players: the search's reply is handed in as a server with one would send it.
+            var match = new CSProto.S2C_Msg_MatchingFriends_Ret { bSucc = true, List = new System.Collections.Generic.List<CSProto.Proto_FriendsBase>() };
+            match.List.Add(new CSProto.Proto_FriendsBase { RoleId = 2002, Nick = "Star", Sex = 0, PhotoID = 105, Introduce = "I love letters" });
+            FetterModel.MatchingFriendsRet(0, match);
+            Steps.WaitFor(player, "FetterSearchUI/name: \"Star\"");
+            player.Wait(1f);
+            player.Tap("FetterSearchUI/tab/tab1/btn");
+            Steps.WaitFor(player, "FetterSearchUI/tab/tab2/ok_btn");
+            player.Tap("FetterSearchUI/tab/tab2/ok_btn");
+            string shown = Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\"");
+            Assert.StartsWith("scene: FetterDetailScene", shown);
+            Assert.Contains("FetterDetailScene/name_lb: \"Star\"", shown);
+            player.Tap("intruduce_bg");
+            Steps.WaitFor(player, "FetterWriteScene/ok_btn");
+            player.Wait(1f);
+            player.Type("FetterWriteScene/rename_input_root", "Hello Star");
+            player.Tap("FetterWriteScene/ok_btn");
+            Steps.WaitFor(player, "intruduce_bg/lb: \"Hello Star\"");
+            player.Tap("letters_btn");
+            shown = Steps.WaitFor(player, "FetterLetterUI/drag_panel");
+            Assert.Contains("[0][]item/name: \"普通信纸\"", shown);
+            Assert.Contains("free_lb: \"免费\"", shown);
+            player.Tap("[0][]item");
+            player.Tap("FetterLetterUI/ok_btn");
+            player.Tap("FetterDetailScene/ok_btn");
+            Assert.Contains("lb_ui: \"邮费0钻石，信纸免费，确定寄出吗？\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("ok_btn1");
+            shown = Steps.WaitFor(player, "main_tab/find_btn");
+            Assert.StartsWith("scene: FetterScene", shown);
+            Assert.DoesNotContain("FetterSearchUI", shown);
+        });
+    }
 }
