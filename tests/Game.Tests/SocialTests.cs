@@ -30,13 +30,18 @@ public class SocialTests
     }
 
     [Fact]
-    public void SettingsRedeemACodeAndSendFeedbackButNotAnEmptyOne()
+    public void SettingsKeepTheVolumeRedeemACodeAndSendFeedbackButNotAnEmptyOne()
     {
         FreshGame.Play(player =>
         {
             Steps.ToGarden(player, "settings1");
             player.Tap("setting_btn");
             Steps.WaitFor(player, "windows: SettingUI");
+            player.Type("bgm_slider", "0.25");
+            player.Tap("SettingUI/close_btn");
+            Assert.Equal(0.25f, UnityEngine.PlayerPrefs.GetFloat("bgVolume"));
+            player.Tap("setting_btn");
+            Assert.Contains("bgm_slider = 0.25", Steps.WaitFor(player, "windows: SettingUI"));
             player.Tap("code_exchange_root");
             Steps.WaitFor(player, "CodeExchangeUI/ok_btn");
             player.Type("code_input", "GIFT1");
@@ -59,6 +64,13 @@ public class SocialTests
             shown = Steps.WaitFor(player, "content_lb: \"反馈成功，谢谢！\"");
             Assert.Contains("content_lb: \"反馈成功，谢谢！\"", shown);
             Assert.DoesNotContain("FeedbackUI", shown);
+            player.Tap(Ok);
+            player.Tap("custom_svr_root");
+            shown = Steps.WaitFor(player, "CustomerSvrUI/online_svr_btn");
+            Assert.DoesNotContain("for_help_root", shown);
+            player.Tap("online_svr_btn");
+            player.Tap("CustomerSvrUI/close_btn");
+            Assert.DoesNotContain("CustomerSvrUI", player.Show());
         });
     }
 
