@@ -288,7 +288,13 @@ public class SocialTests
             player.Tap("ok_btn1");
             shown = Steps.WaitFor(player, "main_tab/find_btn");
             Assert.StartsWith("scene: FetterScene", shown);
-            Assert.DoesNotContain("FetterSearchUI", shown);
+            // The bond as a server would list it while the reply is awaited: a row with its countdown.
+            var bonds = new CSProto.S2C_Msg_GetFriendInfoList_Ret { bSucc = true, FriendsInfos = new System.Collections.Generic.List<CSProto.Proto_FriendsInfo>() };
+            bonds.FriendsInfos.Add(new CSProto.Proto_FriendsInfo { RoleId = 2002, Nick = "Star", PhotoID = 105, Status = 0, SurplusEstablishTime = System.TimeSpan.FromHours(2) });
+            FetterModel.GetFriendInfoListRet(0, bonds);
+            shown = Steps.WaitFor(player, "[0][]item/full/name: \"Star\"");
+            Assert.Contains("[0][]item/full/lb1: \"等待回信\"", shown);
+            Assert.Contains("[0][]item/full/lb2: \"01:59:", shown);
         });
     }
 }
