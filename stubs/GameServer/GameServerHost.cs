@@ -36,6 +36,14 @@ public class GameServerHost
         public bool bCanLookAd = true;
         public int MaxCount = 1;
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+        // The friends GetFriendDetailInfo reports: each of the six, as a new player meets them (liking and plots 0).
+        public List<Proto_FriendItem> FriendList = new List<Proto_FriendItem>();
+
+        public PlayerRecord()
+        {
+            foreach (Proto_FriendType type in Enum.GetValues(typeof(Proto_FriendType)))
+                FriendList.Add(new Proto_FriendItem { type = type });
+        }
     }
 
     private class Client
@@ -182,7 +190,7 @@ public class GameServerHost
     }
 
     /// <summary>
-    /// C2S_Msg_X_Req gets S2C_Msg_X_Ret with bSucc true; each other field of the reply is taken by name from the
+    /// C2S_Msg_X_Req gets S2C_Msg_X_Ret with bSucc (and any other ...Succ flag) true; each other field of the reply is taken by name from the
     /// request, else from the player record, and a message field left empty gets an empty message.
     /// </summary>
     private object Answer(Client client, object req)
@@ -221,7 +229,7 @@ public class GameServerHost
             object ret = Activator.CreateInstance(retType);
             foreach (FieldInfo field in retType.GetFields())
             {
-                object value = field.Name == "bSucc" ? true : Find(req, field) ?? Find(player, field);
+                object value = field.Name.EndsWith("Succ") ? true : Find(req, field) ?? Find(player, field);
                 if (value == null && player.Items.ContainsKey(field.Name) && field.FieldType.IsInstanceOfType(player.Items[field.Name]))
                     value = player.Items[field.Name];
                 if (value == null && field.FieldType.IsDefined(typeof(ProtoContractAttribute), false))

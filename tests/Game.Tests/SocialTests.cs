@@ -1,0 +1,300 @@
+using Xunit;
+
+// The profile, settings, help, friend story and pen-pal screens, and the back key, reached from the garden.
+public class SocialTests
+{
+    const string Ok = "MessageBoxUI/content/btn_tab_root/ok/ok_btn";
+    const string OkCancelOk = "MessageBoxUI/content/btn_tab_root/ok_cancel/ok_btn";
+
+    [Fact]
+    public void ProfileShowsTheStatisticsAndRenamesTheRole()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "profile1");
+            player.Tap("role_info_btn");
+            string shown = Steps.WaitFor(player, "role_id_root: \"ID:" + RoleModel.GetRoleID() + "\"");
+            Assert.Contains("day_item/num_lb: \"1\"", shown);
+            Assert.Contains("travel_item/num_lb: \"0\"", shown);
+            player.Tap("name_select_btn");
+            Steps.WaitFor(player, "windows: RenameUI");
+            player.Type("name_input", "Rosa");
+            player.Tap("ok_btn");
+            shown = Steps.WaitFor(player, "name_select_btn/lb: \"Rosa\"");
+            Assert.Contains("name_select_btn/lb: \"Rosa\"", shown);
+            Assert.Equal("Rosa", RoleModel.GetName());
+            player.Tap("title_select_btn");
+            shown = Steps.WaitFor(player, "TitleSelectUI/title_scroll_view/grid/[0][0]item/lb: \"未解锁\"");
+            Assert.Contains("[0][0]item/lb: \"未解锁\"", shown);
+        });
+    }
+
+    [Fact]
+    public void SettingsKeepTheVolumeRedeemACodeAndSendFeedbackButNotAnEmptyOne()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "settings1");
+            player.Tap("setting_btn");
+            Steps.WaitFor(player, "windows: SettingUI");
+            player.Type("bgm_slider", "0.25");
+            player.Tap("SettingUI/close_btn");
+            Assert.Equal(0.25f, UnityEngine.PlayerPrefs.GetFloat("bgVolume"));
+            player.Tap("setting_btn");
+            Assert.Contains("bgm_slider = 0.25", Steps.WaitFor(player, "windows: SettingUI"));
+            player.Tap("code_exchange_root");
+            Steps.WaitFor(player, "CodeExchangeUI/ok_btn");
+            player.Type("code_input", "GIFT1");
+            player.Tap("CodeExchangeUI/ok_btn");
+            string shown = Steps.WaitFor(player, "content_lb: \"兑换成功，奖励已发到邮箱\"");
+            Assert.Contains("content_lb: \"兑换成功，奖励已发到邮箱\"", shown);
+            Assert.DoesNotContain("CodeExchangeUI/ok_btn", shown);
+            player.Tap(Ok);
+
+            player.Tap("feedback_root");
+            Steps.WaitFor(player, "FeedbackUI/conmit_ok_btn");
+            player.Type("content_root/input", "The bird flew away");
+            player.Tap("conmit_ok_btn");
+            shown = Steps.WaitFor(player, "content_lb: \"反馈内容不能为空\"");
+            Assert.Contains("content_lb: \"反馈内容不能为空\"", shown);
+            player.Tap(Ok);
+            player.Type("theme_root/input", "Bird");
+            Assert.Contains("theme_root/max_label: \"4/10\"", player.Show());
+            player.Tap("conmit_ok_btn");
+            shown = Steps.WaitFor(player, "content_lb: \"反馈成功，谢谢！\"");
+            Assert.Contains("content_lb: \"反馈成功，谢谢！\"", shown);
+            Assert.DoesNotContain("FeedbackUI", shown);
+            player.Tap(Ok);
+            player.Tap("custom_svr_root");
+            shown = Steps.WaitFor(player, "CustomerSvrUI/online_svr_btn");
+            Assert.DoesNotContain("for_help_root", shown);
+            player.Tap("online_svr_btn");
+            player.Tap("CustomerSvrUI/close_btn");
+            Assert.DoesNotContain("CustomerSvrUI", player.Show());
+        });
+    }
+
+    [Fact]
+    public void TheLanguageSwitchLogsInAgainInEnglish()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "language1");
+            player.Tap("setting_btn");
+            Steps.WaitFor(player, "language_pop = \"中文\"");
+            player.Type("language_pop", "English");
+            Steps.WaitFor(player, "windows: MessageBoxUI");
+            player.Tap(OkCancelOk);
+            Steps.WaitFor(player, "windows: NoteUI");
+            Assert.Equal(LanguageType.YW, AppSettingModel.language);
+            string shown = Steps.LogIn(player, "language1", "DayNightUICM/num_lb: \"Day 1\"");
+            Assert.Contains("DayNightUICM/num_lb: \"Day 1\"", shown);
+        });
+    }
+
+    [Fact]
+    public void HelpOpensTheGameplayTextAndTheSettings()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "helpplayer1");
+            player.Tap("help_btn");
+            Steps.WaitFor(player, "HelpUI/game_play_item");
+            player.Tap("game_play_item");
+            string shown = Steps.WaitFor(player, "garden/title_btn");
+            Assert.DoesNotContain("garden/detail", shown);
+            player.Tap("title_btn");
+            Assert.Contains("garden/detail: \"在花园里种花", player.Show());
+            player.Tap("GamePlayDesUI/close_btn");
+            player.Tap("setting_item");
+            Assert.Contains("windows: HelpUI, SettingUI", Steps.WaitFor(player, "windows: HelpUI, SettingUI"));
+        });
+    }
+
+    [Fact]
+    public void TheBackKeyAsksBeforeQuittingAndASecondPressClosesTheQuestion()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "backplayer1");
+            player.Key("escape");
+            string shown = Steps.WaitFor(player, "content_lb: \"确定要退出游戏吗？\"");
+            Assert.Contains("windows: MessageBoxUI", shown);
+            player.Key("escape");
+            player.Wait(0.5f);
+            Assert.DoesNotContain("MessageBoxUI", player.Show());
+            player.Key("escape");
+            Steps.WaitFor(player, "windows: MessageBoxUI");
+            player.Tap(OkCancelOk);
+            Assert.True(player.Quit);
+        });
+    }
+
+    [Fact]
+    public void FriendPagesShowTheIntroAndTheLetterOfAFriendWhoHasNoPlots()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "friends1");
+            player.Tap("MenuUICM/animation_root/friend_btn");
+            string shown = Steps.WaitFor(player, "friend[6]/progress_lb: \"0%\"");
+            Assert.Contains("friend[2]/progress_lb: \"0%\"", shown);
+            player.Tap("friend[2]");
+            shown = Steps.WaitFor(player, "friend_icon_root/name: \"杜小狼\"");
+            Assert.StartsWith("scene: FriendDetailScene", shown);
+            Assert.Contains("relation_lb2: \"陌生人\"", shown);
+            player.Tap("intro_sp");
+            Assert.Contains("FriendIntroUI/intro: \"独来独往的小狼，其实很怕寂寞\"", Steps.WaitFor(player, "FriendIntroUI/intro"));
+            player.Tap("FriendIntroUI/close_btn");
+            player.Tap("mail_btn");
+            shown = Steps.WaitFor(player, "FriendLetterUI/body");
+            Assert.Contains("FriendLetterUI/body: \"亲爱的Lily：谢谢你一直以来的照顾。\"", shown);
+            Assert.True(Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.DuXiaoLang).hasReadLet);
+            player.Tap("big_sp");
+            player.Tap("FriendDetailScene/close_btn");
+            Assert.StartsWith("scene: OutdoorScene", Steps.WaitFor(player, "scene: OutdoorScene"));
+        });
+    }
+
+    [Fact]
+    public void AnUnlockedPlotPlaysAsAChatAndComesBackRead()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "friends2");
+            player.Tap("MenuUICM/animation_root/friend_btn");
+            Steps.WaitFor(player, "friend[1]/progress_lb: \"0%\"");
+            // A locked plot takes no tap; ChaCha's first plot unlocked, as the server would report it.
+            Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).plotLevel = 1;
+            player.Tap("friend[1]");
+            string shown = Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
+            Assert.Empty(Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
+            player.Tap("[1]plot");
+            shown = Steps.WaitFor(player, "chat_content_root: \"Lily在花园里遇见了茶茶。\"");
+            Assert.StartsWith("scene: FriendChatScene", shown);
+            Assert.DoesNotContain("grid/item", shown);
+            player.Tap("chat_root");
+            Assert.Contains("item/friend: \"你好呀，Lily！\"", player.Show());
+            player.Tap("chat_root");
+            player.Tap("chat_root");
+            shown = player.Show();
+            Assert.Contains("item/player: \"你好，茶茶。\"", shown);
+            player.Tap("item/end");
+            shown = Steps.WaitFor(player, "scene: FriendDetailScene");
+            shown = Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
+            Assert.Contains(1, Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
+        });
+    }
+
+    // The pen-pal profile filled in from the pen-pal scene's edit tab: name, sex, introduction, photo.
+    static string FillPenPalProfile(GamePlayer player)
+    {
+        player.Tap("more_name");
+        Steps.WaitFor(player, "FetterRenameUI/ok_btn");
+        player.Type("FetterRenameUI/rename_input_root", "Moon");
+        player.Tap("FetterRenameUI/ok_btn");
+        Steps.WaitFor(player, "bg2/name: \"Moon\"");
+        player.Tap("more_sex");
+        Steps.WaitFor(player, "FetterChooseSexUI/ok_btn");
+        player.Tap("girl_btn");
+        player.Tap("FetterChooseSexUI/ok_btn");
+        player.Tap("more_intruduce");
+        Steps.WaitFor(player, "FetterInputLbUI/ok_btn");
+        player.Type("FetterInputLbUI/rename_input_root", "I grow roses");
+        player.Tap("FetterInputLbUI/ok_btn");
+        player.Tap("more_photo");
+        Steps.WaitFor(player, "FetterChoosePhotoUI/ok_btn");
+        player.Tap("icon2");
+        player.Tap("FetterChoosePhotoUI/ok_btn");
+        return Steps.WaitFor(player, "bg4/intruduce_lb: \"I grow roses\"");
+    }
+
+    [Fact]
+    public void APenPalSearchWantsAProfileFirstThenFindsNobodyOnALoneServer()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "penpal1");
+            player.Tap("fetter_btn");
+            Steps.WaitFor(player, "main_tab/name_lb: \"?????\"");
+            player.Wait(1f);
+            player.Tap("find_btn");
+            Steps.WaitFor(player, "lb_ui: \"请先填写笔名、介绍并选择头像\"");
+            player.Tap("FetterNoticeUI/ok_btn");
+            Steps.WaitFor(player, "animation_tab/bg2/more_name");
+            player.Tap("more_intruduce");
+            Steps.WaitFor(player, "FetterInputLbUI/ok_btn");
+            player.Tap("FetterInputLbUI/ok_btn");
+            Assert.Contains("lb_ui: \"介绍不能为空\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("FetterNoticeUI/ok_btn");
+            player.Type("FetterInputLbUI/rename_input_root", new string('a', 51));
+            Assert.Contains("page_lb: \"51/50\"", player.Show());
+            player.Tap("FetterInputLbUI/ok_btn");
+            Assert.Contains("lb_ui: \"介绍太长了\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("FetterNoticeUI/ok_btn");
+            player.Tap("FetterInputLbUI/close_btn");
+            FillPenPalProfile(player);
+            FetterItem mine = Singleton<PlayerData>.Instance.fetterData.myFetterItem;
+            Assert.Equal(("Moon", 1, 103), (mine.Nick, mine.Sex, mine.PhotoID));
+            player.Tap("animation_tab/close_btn");
+            player.Tap("connect_root");
+            Assert.Contains("connect_root/lb: \"匹配已开启\"", Steps.WaitFor(player, "main_tab/name_lb: \"Moon\""));
+            player.Tap("find_btn");
+            Assert.Contains("lb_ui: \"暂时没有找到笔友\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+        });
+    }
+
+    [Fact]
+    public void AMatchedPenPalGetsALetterWrittenOnChosenPaperAndSent()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "penpal2");
+            player.Tap("fetter_btn");
+            Steps.WaitFor(player, "main_tab/name_lb: \"?????\"");
+            player.Wait(1f);
+            player.Tap("write_btn");
+            FillPenPalProfile(player);
+            player.Tap("animation_tab/close_btn");
+            player.Tap("find_btn");
+            Steps.WaitFor(player, "FetterNoticeUI/lb_ui");
+            player.Tap("FetterNoticeUI/ok_btn");
+            // The stand-in has no other players: the search's reply is handed in as a server with one would send it.
+            var match = new CSProto.S2C_Msg_MatchingFriends_Ret { bSucc = true, List = new System.Collections.Generic.List<CSProto.Proto_FriendsBase>() };
+            match.List.Add(new CSProto.Proto_FriendsBase { RoleId = 2002, Nick = "Star", Sex = 0, PhotoID = 105, Introduce = "I love letters" });
+            FetterModel.MatchingFriendsRet(0, match);
+            Steps.WaitFor(player, "FetterSearchUI/name: \"Star\"");
+            player.Wait(1f);
+            player.Tap("FetterSearchUI/tab/tab1/btn");
+            Steps.WaitFor(player, "FetterSearchUI/tab/tab2/ok_btn");
+            player.Tap("FetterSearchUI/tab/tab2/ok_btn");
+            string shown = Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\"");
+            Assert.StartsWith("scene: FetterDetailScene", shown);
+            Assert.Contains("FetterDetailScene/name_lb: \"Star\"", shown);
+            player.Tap("intruduce_bg");
+            Steps.WaitFor(player, "FetterWriteScene/ok_btn");
+            player.Wait(1f);
+            player.Type("FetterWriteScene/rename_input_root", "Hello Star");
+            player.Tap("FetterWriteScene/ok_btn");
+            Steps.WaitFor(player, "intruduce_bg/lb: \"Hello Star\"");
+            player.Tap("letters_btn");
+            shown = Steps.WaitFor(player, "FetterLetterUI/drag_panel");
+            Assert.Contains("[0][]item/name: \"普通信纸\"", shown);
+            Assert.Contains("free_lb: \"免费\"", shown);
+            player.Tap("[0][]item");
+            player.Tap("FetterLetterUI/ok_btn");
+            player.Tap("FetterDetailScene/ok_btn");
+            Assert.Contains("lb_ui: \"邮费0钻石，信纸免费，确定寄出吗？\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("ok_btn1");
+            shown = Steps.WaitFor(player, "main_tab/find_btn");
+            Assert.StartsWith("scene: FetterScene", shown);
+            // The bond as a server would list it while the reply is awaited: a row with its countdown.
+            var bonds = new CSProto.S2C_Msg_GetFriendInfoList_Ret { bSucc = true, FriendsInfos = new System.Collections.Generic.List<CSProto.Proto_FriendsInfo>() };
+            bonds.FriendsInfos.Add(new CSProto.Proto_FriendsInfo { RoleId = 2002, Nick = "Star", PhotoID = 105, Status = 0, SurplusEstablishTime = System.TimeSpan.FromHours(2) });
+            FetterModel.GetFriendInfoListRet(0, bonds);
+            shown = Steps.WaitFor(player, "[0][]item/full/name: \"Star\"");
+            Assert.Contains("[0][]item/full/lb1: \"等待回信\"", shown);
+            Assert.Contains("[0][]item/full/lb2: \"01:59:", shown);
+        });
+    }
+}
