@@ -29,10 +29,11 @@ public class GamePlayer
         RepoRoot = FindRepoRoot();
         DataFolder = Path.Combine(Path.GetTempPath(), "game-player-" + Guid.NewGuid().ToString("N"));
         Host.Setup(Path.Combine(RepoRoot, "src", "Resources"), Path.Combine(RepoRoot, "src", "StreamingAssets"), DataFolder);
-        // The first scene's object: GameStart, and AppDetech for the back key.
+        // The first scene's object: GameStart, AppDetech for the back key, and FuncTest's debug overlay.
         GameObject boot = new GameObject("GameStart");
         boot.AddComponent<GameStart>();
         boot.AddComponent<AppDetech>();
+        boot.AddComponent<FuncTest>();
         Frame();
     }
 
@@ -131,11 +132,22 @@ public class GamePlayer
                 if (tap) sb.Append(" [tap]");
                 sb.AppendLine();
             });
+        foreach (var button in GUI.drawn) sb.Append("gui: \"").Append(Plain(button)).AppendLine("\" [tap]");
         return sb.ToString();
     }
 
+    // An IMGUI button's text as it reads, without its rich-text tags.
+    static string Plain(string text) { return System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", ""); }
+
+    // An IMGUI button of the last pass by its text, else a node by its path.
     public void Tap(string path)
     {
+        GUI.press = GUI.drawn.Find(b => Plain(b) == path);
+        if (GUI.press != null)
+        {
+            Frame();
+            return;
+        }
         GameObject go = Find(path);
         UICamera.Notify(go, "OnPress", true);
         UICamera.Notify(go, "OnPress", false);

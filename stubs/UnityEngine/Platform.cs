@@ -1,5 +1,6 @@
-// Stand-in for Unity's device and immediate-mode facilities headless: no Java VM (Android calls throw as off-device), no GUI drawing, a blank screen capture.
+// Stand-in for Unity's device and immediate-mode facilities headless: no Java VM (Android calls throw as off-device), no GUI drawing (buttons noted for the Player), a blank screen capture.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -104,15 +105,24 @@ namespace UnityEngine
 
     [Flags] public enum EventModifiers { None = 0, Shift = 1, Control = 2, Alt = 4, Command = 8 }
 
-    // Immediate-mode GUI draws nothing headless: buttons are never pressed.
+    // Immediate-mode GUI draws nothing headless: each OnGUI pass notes its buttons' texts, and the one the Player presses returns true once.
     public class GUI
     {
+        public static List<string> drawn { get; internal set; } = new List<string>();
+        public static string press { get; set; }
+        internal static List<string> s_pass = new List<string>();
         public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
         public static int depth { get; set; }
-        public static bool Button(Rect position, string text) { return false; }
-        public static bool Button(Rect position, string text, GUIStyle style) { return false; }
+        public static bool Button(Rect position, string text)
+        {
+            s_pass.Add(text);
+            if (text != press) return false;
+            press = null;
+            return true;
+        }
+        public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }
         public static void Label(Rect position, string text) { }
         public static void Label(Rect position, string text, GUIStyle style) { }
         public static void Box(Rect position, string text) { }
