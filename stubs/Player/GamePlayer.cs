@@ -182,9 +182,16 @@ public class GamePlayer
         Frame();
     }
 
-    public void Key(string name)
+    // A key pressed, or held down for the given seconds.
+    public void Key(string name, float seconds = 0)
     {
-        Input.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), name, true));
+        KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), name, true);
+        Input.PressKey(key, seconds > 0);
+        if (seconds > 0)
+        {
+            Wait(seconds);
+            Input.ReleaseKey(key);
+        }
         Frame();
     }
 }

@@ -205,9 +205,29 @@ namespace UnityEngine
         public static implicit operator bool(RaycastHit2D hit) { return hit.collider != null; }
     }
 
-    // 2D queries over the enabled colliders of the scene, by their boxes (no simulation).
+    // 2D queries over the enabled colliders of the scene, by their boxes; the step only tells triggers that they began to touch.
     public static class Physics2D
     {
+        static HashSet<(Collider2D, Collider2D)> s_touching = new HashSet<(Collider2D, Collider2D)>();
+
+        // Each fixed step: a trigger and another collider whose boxes began to overlap both hear OnTriggerEnter2D.
+        internal static void Step()
+        {
+            var now = new HashSet<(Collider2D, Collider2D)>();
+            var all = Colliders(AllLayers);
+            foreach (var a in all)
+                foreach (var b in all)
+                {
+                    if (!a.isTrigger || (b.isTrigger && b.GetInstanceID() < a.GetInstanceID()) || a == b) continue;
+                    if (!a.enabled || !b.enabled || !a.gameObject.activeInHierarchy || !b.gameObject.activeInHierarchy || !a.bounds.Intersects(b.bounds)) continue;
+                    now.Add((a, b));
+                    if (s_touching.Contains((a, b))) continue;
+                    Headless.Host.Send(a.gameObject, "OnTriggerEnter2D", b);
+                    Headless.Host.Send(b.gameObject, "OnTriggerEnter2D", a);
+                }
+            s_touching = now;
+        }
+
         public const int DefaultRaycastLayers = -5;
         public const int AllLayers = -1;
         public static Vector2 gravity { get; set; } = new Vector2(0, -9.81f);

@@ -135,14 +135,18 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) { return s_up.Contains(KeyCode.Mouse0 + button); }
         public static float GetAxis(string axisName) { return 0f; }
 
-        // The Player presses a key: down for the next frame, then up.
-        public static void PressKey(KeyCode key) { s_down.Add(key); s_held.Add(key); }
+        static readonly HashSet<KeyCode> s_holding = new HashSet<KeyCode>();
+
+        // The Player presses a key: down for the next frame, then up; a held one is up only after ReleaseKey.
+        public static void PressKey(KeyCode key, bool hold = false) { s_down.Add(key); s_held.Add(key); if (hold) s_holding.Add(key); }
+        public static void ReleaseKey(KeyCode key) { if (s_holding.Remove(key)) s_up.Add(key); }
 
         internal static void EndFrame()
         {
             foreach (var k in s_up) s_held.Remove(k);
             s_up.Clear();
             s_up.UnionWith(s_down);
+            s_up.ExceptWith(s_holding);
             s_down.Clear();
         }
     }

@@ -51,6 +51,7 @@ namespace UnityEngine.Headless
             {
                 Time.fixedTime += Time.fixedDeltaTime;
                 ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Magic(mb, "FixedUpdate"); });
+                Physics2D.Step();
                 RunCoroutines(Fixed);
             }
             ForEachBehaviour(mb =>

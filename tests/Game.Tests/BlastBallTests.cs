@@ -1,0 +1,63 @@
+using UnityEngine;
+using Xunit;
+
+// The debug menu (FuncTest's IMGUI overlay, on when AppConfig enables it) and the BlastBall mini-game it is the only way into.
+public class BlastBallTests
+{
+    // The garden, the menu enabled in the settings and opened by a double tap.
+    static string ToMenu(GamePlayer player, string account)
+    {
+        Steps.ToGarden(player, account);
+        AppConfig.Instance.enableFuncTestMenu = true;
+        player.Key("Mouse0");
+        player.Key("Mouse0");
+        return player.Show();
+    }
+
+    [Fact]
+    public void DebugMenuOpensOnADoubleTapAndEntersTheMiniGame()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "menu01");
+            player.Key("Mouse0");
+            player.Key("Mouse0");
+            Assert.DoesNotContain("gui: \"进入小游戏\"", player.Show());
+
+            AppConfig.Instance.enableFuncTestMenu = true;
+            Assert.Contains("gui: \"进入小游戏\" [tap]", Steps.WaitFor(player, "gui: "));
+            player.Tap("进入小游戏");
+            string shown = Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
+            Assert.StartsWith("scene: BlastBallScene", shown);
+            Assert.Contains("BlastBallScene/scoreProgress/next: \"1\"", shown);
+        });
+    }
+
+    [Fact]
+    public void MiniGameStartsInAModeAndTheFighterShootsTheBalls()
+    {
+        FreshGame.Play(player =>
+        {
+            ToMenu(player, "blast1");
+            player.Tap("进入小游戏");
+            Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
+            player.Tap("pattern_1");
+            Steps.WaitFor(player, "windows: BlastBallSliderUI");
+            player.Tap("big_bg");
+            Assert.Contains("BlastBallScene/ball_root/", Steps.WaitFor(player, "/score: \"1\""));
+            Assert.Equal(BlastBallGameState.Processing, BlastBallGameManager.Instance.state);
+
+            // The menu's cheat lets the fighter fire; held down, it fires until a bullet hits a ball and is spent.
+            player.Tap("增加子弹发数");
+            Transform bullets = BlastBallGameManager.Instance.GetBulletRoot();
+            int spent = 0;
+            for (int i = 0; i < 30 && spent == 0; i++)
+            {
+                player.Key("Mouse0", 0.5f);
+                spent = System.Array.FindAll(bullets.GetComponentsInChildren<BulletController>(true), b => !b.gameObject.activeSelf).Length;
+            }
+            Assert.True(bullets.childCount > 0);
+            Assert.True(spent > 0);
+        });
+    }
+}
