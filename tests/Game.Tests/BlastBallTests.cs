@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -26,6 +27,8 @@ public class BlastBallTests
 
             AppConfig.Instance.enableFuncTestMenu = true;
             Assert.Contains("gui: \"进入小游戏\" [tap]", Steps.WaitFor(player, "gui: "));
+            player.Tap("添加信件*n");
+            Assert.Equal(20, PlayerData.Instance.friendLettersData.data.Sum(w => w.list.Count));
             player.Tap("进入小游戏");
             string shown = Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
             Assert.StartsWith("scene: BlastBallScene", shown);
