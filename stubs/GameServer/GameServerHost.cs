@@ -35,6 +35,10 @@ public class GameServerHost
         // Rewarded videos: a player may watch them (GetRoleBaseInfo), one a day (GetAdDataInfo).
         public bool bCanLookAd = true;
         public int MaxCount = 1;
+        // The mini-game's fighter GetBlastballBaseInfo sends: a new player's, as BlastBallData starts it, at level 1.
+        public int PassLevel = 1;
+        public float Atk = 1, AtkSp = 2, MoveSp = 600, EnergyBonus = 10;
+        public int AtkAddCost = 49, AtkSpAddCost = 199, MoveSpAddCost = 999, EnergyBonusAddCost = 1090;
         public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         // The friends GetFriendDetailInfo reports: each of the six, as a new player meets them (liking and plots 0).
         public List<Proto_FriendItem> FriendList = new List<Proto_FriendItem>();

@@ -32,12 +32,12 @@ public class BlastBallTests
             player.Tap("进入小游戏");
             string shown = Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
             Assert.StartsWith("scene: BlastBallScene", shown);
-            Assert.Contains("BlastBallScene/scoreProgress/next: \"1\"", shown);
+            Assert.Contains("BlastBallScene/scoreProgress/next: \"2\"", shown);
         });
     }
 
     [Fact]
-    public void MiniGameStartsInAModeAndTheFighterShootsTheBalls()
+    public void MiniGameStartsInAModeAndTheFighterBurstsABall()
     {
         FreshGame.Play(player =>
         {
@@ -50,17 +50,11 @@ public class BlastBallTests
             Assert.Contains("BlastBallScene/ball_root/", Steps.WaitFor(player, "/score: \"1\""));
             Assert.Equal(BlastBallGameState.Processing, BlastBallGameManager.Instance.state);
 
-            // The menu's cheat lets the fighter fire; held down, it fires until a bullet hits a ball and is spent.
-            player.Tap("增加子弹发数");
-            Transform bullets = BlastBallGameManager.Instance.GetBulletRoot();
-            int spent = 0;
-            for (int i = 0; i < 30 && spent == 0; i++)
-            {
+            // Held down, the fighter fires at a new player's power until its bullets burst a ball for its score.
+            for (int i = 0; i < 40 && PlayerData.Instance.blastBallData.score == 0; i++)
                 player.Key("Mouse0", 0.5f);
-                spent = System.Array.FindAll(bullets.GetComponentsInChildren<BulletController>(true), b => !b.gameObject.activeSelf).Length;
-            }
-            Assert.True(bullets.childCount > 0);
-            Assert.True(spent > 0);
+            Assert.True(PlayerData.Instance.blastBallData.score > 0);
+            Assert.Contains("BlastBallScene/scoreProgress/lb: \"" + PlayerData.Instance.blastBallData.score + "\"", player.Show());
         });
     }
 }
