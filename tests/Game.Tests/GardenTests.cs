@@ -67,8 +67,7 @@ public class GardenTests
             Assert.Contains("gardener_level/ratio: \"0/10\"", shown);
 
             player.Tap("plant_root/1");
-            shown = Steps.WaitFor(player, "windows: PlantUI");
-            Assert.Contains("PlantUI/num_lb: \"0\"", shown);
+            Assert.Contains("PlantUI/num_lb: \"0\"", Steps.WaitFor(player, "PlantUI/num_lb: \"0\""));
             // No seeds: the sow button does nothing.
             player.Tap("PlantUI/ok_btn");
             player.Wait(0.5f);
