@@ -215,11 +215,11 @@ namespace UnityEngine
         {
             var now = new HashSet<(Collider2D, Collider2D)>();
             var all = Colliders(AllLayers);
-            foreach (var a in all)
+            foreach (var a in all.FindAll(c => c.isTrigger))
                 foreach (var b in all)
                 {
-                    if (!a.isTrigger || (b.isTrigger && b.GetInstanceID() < a.GetInstanceID()) || a == b) continue;
-                    if (!a.enabled || !b.enabled || !a.gameObject.activeInHierarchy || !b.gameObject.activeInHierarchy || !a.bounds.Intersects(b.bounds)) continue;
+                    // Colliders gives only the enabled ones of active objects; a pair of triggers is met once.
+                    if (a == b || (b.isTrigger && b.GetInstanceID() < a.GetInstanceID()) || !a.bounds.Intersects(b.bounds)) continue;
                     now.Add((a, b));
                     if (s_touching.Contains((a, b))) continue;
                     Headless.Host.Send(a.gameObject, "OnTriggerEnter2D", b);

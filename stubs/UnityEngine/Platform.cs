@@ -108,16 +108,15 @@ namespace UnityEngine
     // Immediate-mode GUI draws nothing headless: each OnGUI pass notes its buttons' texts, and the one the Player presses returns true once.
     public class GUI
     {
-        public static List<string> drawn { get; internal set; } = new List<string>();
+        public static List<string> drawn { get; } = new List<string>();
         public static string press { get; set; }
-        internal static List<string> s_pass = new List<string>();
         public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
         public static int depth { get; set; }
         public static bool Button(Rect position, string text)
         {
-            s_pass.Add(text);
+            drawn.Add(text);
             if (text != press) return false;
             press = null;
             return true;

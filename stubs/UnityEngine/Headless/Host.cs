@@ -62,9 +62,8 @@ namespace UnityEngine.Headless
             ForEachBehaviour(RunInvokes);
             RunCoroutines(AfterUpdate);
             ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Magic(mb, "LateUpdate"); });
-            GUI.s_pass = new List<string>();
+            GUI.drawn.Clear();
             ForEachBehaviour(mb => { if (mb.m_started && mb.m_enabled) Magic(mb, "OnGUI"); });
-            GUI.drawn = GUI.s_pass;
             GUI.press = null;
             RunCoroutines(EndOfFrame);
             foreach (var d in s_destroys.ToArray())
