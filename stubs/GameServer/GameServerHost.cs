@@ -13,42 +13,9 @@ using PP.Network;
 using PP.Util;
 using ProtoBuf;
 
-public class GameServerHost
+public partial class GameServerHost
 {
     private const int HeartbeatInterval = 10000;
-
-    /// <summary>
-    /// What the stand-in keeps of a player: the account, its role, its money and the item lists its requests sent.
-    /// </summary>
-    private class PlayerRecord
-    {
-        public string Account;
-        public int RoleID = -1;
-        public string Name;
-        public bool bMan;
-        public int Money;
-        public int Ticket;
-        // The garden GetRoleBaseInfo sends: a new one is empty, its gardener at level 1 on day 1.
-        public Proto_OutDoorFullData OutDoorData = new Proto_OutDoorFullData { GardernLv = 1, WangCount = 1 };
-        // The role's state GetRoleBaseInfo and RefreshOutDoorLogic send: a new role is at home (0 would be away travelling).
-        public Proto_RoleStatus Status = (Proto_RoleStatus)RoleStatus.Eat;
-        // Rewarded videos: a player may watch them (GetRoleBaseInfo), one a day (GetAdDataInfo).
-        public bool bCanLookAd = true;
-        public int MaxCount = 1;
-        // The mini-game's fighter GetBlastballBaseInfo sends: a new player's, as BlastBallData starts it, at level 1.
-        public int PassLevel = 1;
-        public float Atk = 1, AtkSp = 2, MoveSp = 600, EnergyBonus = 10;
-        public int AtkAddCost = 49, AtkSpAddCost = 199, MoveSpAddCost = 999, EnergyBonusAddCost = 1090;
-        public Dictionary<string, object> Items = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-        // The friends GetFriendDetailInfo reports: each of the six, as a new player meets them (liking and plots 0).
-        public List<Proto_FriendItem> FriendList = new List<Proto_FriendItem>();
-
-        public PlayerRecord()
-        {
-            foreach (Proto_FriendType type in Enum.GetValues(typeof(Proto_FriendType)))
-                FriendList.Add(new Proto_FriendItem { type = type });
-        }
-    }
 
     private class Client
     {
@@ -195,7 +162,8 @@ public class GameServerHost
 
     /// <summary>
     /// C2S_Msg_X_Req gets S2C_Msg_X_Ret with bSucc (and any other ...Succ flag) true; each other field of the reply is taken by name from the
-    /// request, else from the player record, and a message field left empty gets an empty message.
+    /// request, else from the player record ("X.Field", then "Field"), and a message field left empty gets an empty message. Then the
+    /// request's own method On(Client, C2S_Msg_X_Req, S2C_Msg_X_Ret), where there is one, changes the record and the reply.
     /// </summary>
     private object Answer(Client client, object req)
     {
@@ -203,7 +171,8 @@ public class GameServerHost
         Console.WriteLine("[GameServer] {0}", name);
         if (!name.EndsWith("_Req"))
             return null;
-        Type retType = req.GetType().Assembly.GetType("CSProto.S2C_Msg_" + name.Substring(8, name.Length - 12) + "_Ret");
+        string msg = name.Substring(8, name.Length - 12);
+        Type retType = req.GetType().Assembly.GetType("CSProto.S2C_Msg_" + msg + "_Ret");
         if (retType == null)
             return null;
 
@@ -233,34 +202,47 @@ public class GameServerHost
             object ret = Activator.CreateInstance(retType);
             foreach (FieldInfo field in retType.GetFields())
             {
-                object value = field.Name.EndsWith("Succ") ? true : Find(req, field) ?? Find(player, field);
+                object value = field.Name.EndsWith("Succ") ? true : Find(req, field.Name, field.FieldType) ?? player.Get(msg + "." + field.Name, field.FieldType)
+                    ?? Find(player, field.Name, field.FieldType) ?? player.Get(field.Name, field.FieldType);
                 if (value == null && player.Items.ContainsKey(field.Name) && field.FieldType.IsInstanceOfType(player.Items[field.Name]))
                     value = player.Items[field.Name];
                 if (value == null && field.FieldType.IsDefined(typeof(ProtoContractAttribute), false))
                     value = Activator.CreateInstance(field.FieldType);
-                // A map (an empty one doesn't reach the game) gives each id of the request's lists the record's count: none.
+                // A map (an empty one doesn't reach the game) gives each id of the request's lists the record's count.
                 if (value == null && typeof(IDictionary).IsAssignableFrom(field.FieldType))
                 {
                     IDictionary map = (IDictionary)Activator.CreateInstance(field.FieldType);
+                    Type count = field.FieldType.GetGenericArguments()[1];
                     foreach (FieldInfo list in req.GetType().GetFields())
                         if (list.GetValue(req) is IList ids)
                             foreach (object id in ids)
-                                map[id] = Activator.CreateInstance(field.FieldType.GetGenericArguments()[1]);
+                                map[id] = count == typeof(int) && id is int ? player.Count((int)id) : Activator.CreateInstance(count);
                     value = map;
                 }
                 if (value != null)
                     field.SetValue(ret, value);
             }
+            MethodInfo on = GetType().GetMethod("On", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(Client), req.GetType(), retType }, null);
+            if (on != null)
+                on.Invoke(this, new[] { client, req, ret });
             return ret;
         }
     }
 
-    private static object Find(object source, FieldInfo target)
+    /// <summary>
+    /// The source's field or property of that name (any case) and type, else null.
+    /// </summary>
+    private static object Find(object source, string name, Type type)
     {
         foreach (FieldInfo field in source.GetType().GetFields())
         {
-            if (string.Equals(field.Name, target.Name, StringComparison.OrdinalIgnoreCase) && target.FieldType.IsAssignableFrom(field.FieldType))
+            if (string.Equals(field.Name, name, StringComparison.OrdinalIgnoreCase) && type.IsAssignableFrom(field.FieldType))
                 return field.GetValue(source);
+        }
+        foreach (PropertyInfo property in source.GetType().GetProperties())
+        {
+            if (string.Equals(property.Name, name, StringComparison.OrdinalIgnoreCase) && type.IsAssignableFrom(property.PropertyType) && property.GetIndexParameters().Length == 0)
+                return property.GetValue(source);
         }
         return null;
     }
