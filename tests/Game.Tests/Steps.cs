@@ -42,7 +42,7 @@ public static class Steps
             player.Tap("page1");
             shown = WaitFor(player, "scene: OutdoorScene", 1f);
         }
-        return WaitFor(player, "MoneyUICM: \"0\"");
+        return WaitFor(player, "MoneyUICM: \"100\"");
     }
 
     // A new account logged in and its role created: the garden, as show prints it.
