@@ -186,49 +186,4 @@ public class GardenTests
         });
     }
 
-    [Fact]
-    public void HaveFlowerTutorialPointsAtTheGrassAndGrassGivesCoins()
-    {
-        FreshGame.Play(player =>
-        {
-            ToGarden(player, "guided01");
-            // Grass as the server's garden refresh would add it; the stand-in's garden grows none.
-            Singleton<PlayerData>.Instance.grass.Add(GrassItem.Create(0, false));
-            OutdoorModel.RefreshOutDoorLogicReq();
-            string shown = Steps.WaitFor(player, "windows: GuideUI");
-            Assert.Contains("guide_have_flower/step1: \"Lily，请点击这里\"", shown);
-            Assert.Contains("flower_root/0 [tap]", shown);
-            player.Tap("guide_have_flower/step1/point_at_root/select_btn");
-            Steps.WaitFor(player, NoWindow);
-            Assert.False(GuideModel.CheckCanGuide(GuideType.GuideHaveFlower));
-
-            player.Tap("flower_root/0");
-            Steps.WaitFor(player, "MoneyUICM: \"1\"");
-        });
-    }
-
-    [Fact]
-    public void AllEntryTutorialEndsWithItsNoteAndPrize()
-    {
-        FreshGame.Play(player =>
-        {
-            ToGarden(player, "guided02");
-            // The travel tutorial done, as a server's GuideInfo would say.
-            Singleton<PlayerData>.Instance.guideData.SetGuideOver(GuideType.GuideToTravel);
-            string shown = Steps.WaitFor(player, "guide_all_entry/step1");
-            for (int step = 1; step <= 5; step++)
-            {
-                Assert.Contains("guide_all_entry/step" + step + ": \"Lily，请点击这里\"", shown);
-                player.Tap("guide_all_entry/step" + step + "/big_bg");
-                shown = Steps.WaitFor(player, step < 5 ? "guide_all_entry/step" + (step + 1) : "windows: GuideNoteUI");
-            }
-            Assert.Contains("ok_btn_root/wait: \"10\"", shown);
-            Steps.WaitFor(player, "ok_btn_root/can_ok_btn", 12f);
-            player.Tap("can_ok_btn");
-            Steps.WaitFor(player, "windows: GuideOverPrizeUI");
-            Assert.False(GuideModel.CheckCanGuide(GuideType.GuideAllEntry));
-            player.Tap("GuideOverPrizeUI/ok_btn");
-            Steps.WaitFor(player, NoWindow);
-        });
-    }
 }

@@ -5,8 +5,8 @@ public class LoginTests
     static void AssertGarden(string shown)
     {
         Assert.StartsWith("scene: OutdoorScene", shown);
-        Assert.Contains("MoneyUICM: \"0\"", shown);
-        Assert.Contains("TicketUICM: \"0\"", shown);
+        Assert.Contains("MoneyUICM: \"100\"", shown);
+        Assert.Contains("TicketUICM: \"5\"", shown);
         Assert.Contains("DayNightUICM/num_lb: \"第1天\"", shown);
         Assert.Contains("plant_root/1 [tap]", shown);
         Assert.Contains("MenuUICM/menu_root [tap]", shown);
@@ -33,7 +33,7 @@ public class LoginTests
             int roleId = RoleModel.GetRoleID();
             // Back to the start, as a kick or a language switch takes the game; the same account logs in again.
             GlobalMonoSingleton<SceneManager>.Instance.LoadScene(SceneType.LoadingScene);
-            AssertGarden(Steps.LogIn(player, "oldplayer1", "MoneyUICM: \"0\""));
+            AssertGarden(Steps.LogIn(player, "oldplayer1", "MoneyUICM: \"100\""));
             Assert.Equal(roleId, RoleModel.GetRoleID());
             Assert.Equal("Rose", RoleModel.GetName());
         });

@@ -1,3 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using UnityEngine.Headless;
+
 // What a player does from the start, as the tests of the jobs need it: the login screen, role creation, the garden.
 public static class Steps
 {
@@ -45,10 +50,45 @@ public static class Steps
         return WaitFor(player, "MoneyUICM: \"100\"");
     }
 
-    // A new account logged in and its role created: the garden, as show prints it.
+    // A new account logged in, its role created and the tutorials played: the garden, as show prints it.
     public static string ToGarden(GamePlayer player, string account)
     {
         LogIn(player, account, "scene: GuideScene");
-        return CreateRole(player, "Lily");
+        CreateRole(player, "Lily");
+        Tutorials(player);
+        return WaitFor(player, "windows: " + Environment.NewLine);
+    }
+
+    // The new role's first garden: the sign-in closed, then each tutorial played through as it comes (the shop's ends in the shop,
+    // the travel's with the departure tip, the last with its note, whose wait runs in game time, and its prize). Gives the
+    // tutorials' view names in the order they came.
+    public static List<string> Tutorials(GamePlayer player)
+    {
+        var seen = new List<string>();
+        for (int i = 0; i < 200; i++)
+        {
+            string shown = player.Show();
+            Match step = Regex.Match(shown, @"GuideUI/guide_root/(guide_\w+)/(step\d+)/(point_at_root/select_btn|big_bg) \[tap\]");
+            if (step.Success)
+            {
+                if (!seen.Contains(step.Groups[1].Value)) seen.Add(step.Groups[1].Value);
+                player.Tap(step.Groups[1].Value + "/" + step.Groups[2].Value + "/" + step.Groups[3].Value);
+            }
+            else if (shown.Contains("windows: SignUI")) player.Tap("SignUI/close_btn");
+            else if (shown.Contains("windows: TipsUI")) player.Tap("TipsUI/big_bg");
+            else if (shown.StartsWith("scene: ShopScene")) player.Tap("ShopScene/close_btn");
+            else if (shown.Contains("windows: GuideNoteUI"))
+            {
+                for (int frame = 0; frame < 500 && !player.Show().Contains("can_ok_btn"); frame++) Host.Frame(1f / 45);
+                player.Tap("can_ok_btn");
+            }
+            else if (shown.Contains("windows: GuideOverPrizeUI"))
+            {
+                player.Tap("GuideOverPrizeUI/ok_btn");
+                return seen;
+            }
+            player.Wait(0.25f);
+        }
+        return seen;
     }
 }
