@@ -17,10 +17,11 @@ public static class UpdateSite
     private const string ApkName = "game.apk";
 
     /// <summary>
-    /// The released app version (versionName of src/StreamingAssets/AppConfig.data) and its resource version.
+    /// The released app version and its resource version, and whether the servers are under maintenance: the release set in Release.json beside the stand-in.
     /// </summary>
-    public static readonly string Version;
+    public static string Version;
     public static readonly string ResVersion;
+    public static bool IsMaintain;
 
     /// <summary>
     /// Static files under /api/: the resource version list, the manifest's MD5, the manifest, the bundle, the app package.
@@ -35,8 +36,12 @@ public static class UpdateSite
         while (!File.Exists(Path.Combine(root.FullName, "Game.sln")))
             root = root.Parent;
         string src = Path.Combine(root.FullName, "src");
-        using (JsonDocument config = JsonDocument.Parse(File.ReadAllText(Path.Combine(src, "StreamingAssets", "AppConfig.data"))))
-            Version = config.RootElement.GetProperty("versionName").GetString();
+        string release = File.ReadAllText(Path.Combine(root.FullName, "stubs", "GameServer", "Release.json"));
+        using (JsonDocument config = JsonDocument.Parse(release, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }))
+        {
+            Version = config.RootElement.GetProperty("Version").GetString();
+            IsMaintain = config.RootElement.GetProperty("IsMaintain").GetBoolean();
+        }
         ResVersion = Version + ".1";
 
         byte[] bundle = Zip(src, BundleAssets);
@@ -102,10 +107,12 @@ public static class UpdateSite
     }
 
     /// <summary>
-    /// The notice: not under maintenance, one line of notice text.
+    /// The notice: under maintenance with no text of its own (the game shows its default), else one line of notice text.
     /// </summary>
     public static string Notice(string body)
     {
+        if (IsMaintain)
+            return "{\"IsMaintain\":true,\"ContactQQ\":\"\"}";
         return "{\"IsMaintain\":false,\"ContactQQ\":\"\",\"Data\":\"Notice: the servers here are stand-ins on this machine.\"}";
     }
 

@@ -1,4 +1,4 @@
-// Stand-in for Unity's device and immediate-mode facilities headless: no Java VM (Android calls throw as off-device), no GUI drawing (buttons noted for the Player), a blank screen capture.
+// Stand-in for Unity's device and immediate-mode facilities headless: no Java VM (Android calls throw as off-device, save to the classes stubs/Sdk stands in), no GUI drawing (buttons noted for the Player), a blank screen capture.
 using System;
 using System.Collections.Generic;
 
@@ -23,7 +23,11 @@ namespace UnityEngine
             m_standIn.GetType().GetMethod(methodName).Invoke(m_standIn, args);
         }
         public T Call<T>(string methodName, params object[] args) { throw NoJava(className); }
-        public void CallStatic(string methodName, params object[] args) { throw NoJava(className); }
+        public void CallStatic(string methodName, params object[] args)
+        {
+            if (m_standIn == null) throw NoJava(className);
+            m_standIn.GetType().GetMethod(methodName).Invoke(null, args);
+        }
         public T CallStatic<T>(string methodName, params object[] args) { throw NoJava(className); }
         public T Get<T>(string fieldName) { throw NoJava(className); }
         public void Set<T>(string fieldName, T val) { throw NoJava(className); }

@@ -1,4 +1,5 @@
 using System.IO;
+using com.pelsalia.apkinstall;
 using PP.ABHotUpdate;
 using UnityEngine;
 using Xunit;
@@ -66,6 +67,25 @@ public class UpdateTests
     public void VersionCheckWithUpdateDownloadsThePackage()
     {
         FreshGame.Run(() => CheckVersion("0.9.0", true));
+    }
+
+    [Fact]
+    public void RequiredUpdateIsDownloadedAndHandedToTheInstaller()
+    {
+        FreshGame.Play(player =>
+        {
+            AppConfig.Instance.enableGate = true;
+            UpdateSite.Version = "1.0.1";
+            Assert.Contains("title_lb: \"发现新版本\"", Steps.WaitFor(player, "title_lb"));
+            player.Tap("ok_btn");
+            string shown = Steps.WaitFor(player, "content_lb: \"新版本已下载完成");
+            Assert.Contains("loading_label: \"正在下载新版本...\"", shown);
+            player.Tap("ok_btn");
+            string apk = Path.Combine(ApkForceUpdateMgr.ApkBufFloder, "game.apk");
+            Assert.True(File.Exists(apk));
+            // Once as the download ends, once more from the prompt's OK.
+            Assert.Equal(new[] { apk, apk }, ApkInstall.Installs);
+        });
     }
 
     [Fact]
