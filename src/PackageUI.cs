@@ -322,12 +322,15 @@ public class PackageUI : PopUIBase
         trans.ExChild("title_lb").ExSetLocalLabel(data.nameLbid);
         trans.ExChild("des_lb").ExSetLocalLabel(data.packDesLbid);
 
-        // The use button is hidden only when the role status is the default value or already
-        // MapTravel; in any other status it keeps whatever active state the row's object had
-        // before.
+        // The use button is hidden when the role status is the default value or already
+        // MapTravel, and shown in any other status.
         if (Singleton<PlayerData>.Instance.role.roleStatus == default(RoleStatus) || Singleton<PlayerData>.Instance.role.roleStatus == RoleStatus.MapTravel)
         {
             trans.ExChild("use_btn").ExSetActive(false);
+        }
+        else
+        {
+            trans.ExChild("use_btn").ExSetActive(true);
         }
 
         var count = trans.ExChild("count");

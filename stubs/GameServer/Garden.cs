@@ -5,7 +5,7 @@ using CSProto;
 public partial class GameServerHost
 {
     /// <summary>
-    /// The refresh brings the record's coming grass into the garden.
+    /// The refresh brings the record's coming grass into the garden, and its coming events.
     /// </summary>
     private void On(Client client, C2S_Msg_RefreshOutDoorLogic_Req req, S2C_Msg_RefreshOutDoorLogic_Ret ret)
     {
@@ -14,6 +14,9 @@ public partial class GameServerHost
         ret.OutDoorUpdateData.AddGrass = new List<Proto_GrassItem>(coming);
         garden.GrassData.AddRange(coming);
         coming.Clear();
+        List<Proto_EventItem> events = client.player.List<Proto_EventItem>("EventList");
+        ret.OutDoorUpdateData.EventList = new List<Proto_EventItem>(events);
+        events.Clear();
     }
 
     /// <summary>
