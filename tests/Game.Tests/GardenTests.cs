@@ -2,7 +2,7 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the research, the flower
+// The garden's own jobs from the start: sign-in at entry, plots and the gardener, the research, the flower
 // basket, the timeline's pop-ups and the tutorials.
 public class GardenTests
 {
@@ -37,21 +37,6 @@ public class GardenTests
             player.Tap("[0]item");
             shown = Steps.WaitFor(player, "windows: MessageBoxUI, SignUI");
             Assert.Contains("content_lb: \"今天已经签到过了\"", shown);
-        });
-    }
-
-    [Fact]
-    public void MailOpensFromTheGardenWithTheServersMailbox()
-    {
-        FreshGame.Play(player =>
-        {
-            ToGarden(player, "mailer01");
-            player.Tap("mail_root");
-            string shown = Steps.WaitFor(player, "windows: MailUI");
-            Assert.DoesNotContain("grid/[0]item", shown);
-            Assert.True(MailModel.IsMailEmpty());
-            player.Tap("MailUI/close_btn");
-            Steps.WaitFor(player, NoWindow);
         });
     }
 

@@ -1,9 +1,12 @@
+using System;
 using UnityEngine;
 using Xunit;
 
-// The indoor room and the screens reached from it or from the garden's menu, as a player taps them.
+// The indoor room, trips, the room's collections, mail and achievements, as a new player taps them on the record's data.
 public class IndoorTests
 {
+    static readonly string NoWindow = "windows: " + Environment.NewLine;
+
     // Taps a node, then waits until show holds the text and the new screen's buttons have started; gives that show.
     static string TapAndSee(GamePlayer player, string path, string text)
     {
@@ -26,6 +29,20 @@ public class IndoorTests
         return TapAndSee(player, "MenuUICM/animation_root/inside_room_btn", "InsideRoomUI/close_btn");
     }
 
+    // Taps an item of a list twice: the first selects it, the second opens its detail.
+    static string OpenItem(GamePlayer player, string item, string text)
+    {
+        player.Tap(item);
+        return TapAndSee(player, item, text);
+    }
+
+    static string Tip(GamePlayer player)
+    {
+        player.Tap("role_eat_pos");
+        TapAndSee(player, "touch_tip_ui/tip", "content_lb: \"给小费需要1金币，要给吗？\"");
+        return TapAndSee(player, "ok_cancel/ok_btn", "windows: TipRewardUI");
+    }
+
     [Fact]
     public void TouchingTheRoleAtHomeMakesItShowAMoodOrSayAWord()
     {
@@ -43,43 +60,43 @@ public class IndoorTests
     }
 
     [Fact]
-    public void ATipTheGardenerCannotPayIsRefused()
+    public void ATipGivesGoodsAndOnceFoodIsPackedAndLockedSendsTheRoleOut()
     {
         FreshGame.Play(player =>
         {
-            ToIndoor(player, "indoor2");
-            player.Tap("role_eat_pos");
-            TapAndSee(player, "touch_tip_ui/tip", "title_lb: \"给Lily小费\"");
-            TapAndSee(player, "ok_cancel/ok_btn", "content_lb: \"金币不足，是否前往充值？\"");
-            Assert.Equal(0, CurrencyModel.GetMoney());
+            ToIndoor(player, "tipper01");
+            string shown = Tip(player);
+            Assert.Contains("TipRewardUI/word: \"谢谢你的小费！\"", shown);
+            Assert.Contains("TipRewardUI/tab_group/goods/lb: \"饭团×1\"", shown);
+            Assert.Equal(99, CurrencyModel.GetMoney());
+            player.Tap("TipRewardUI/close_btn");
+
+            TapAndSee(player, "pack_btn", "luggage_lock_btn");
+            TapAndSee(player, "lugage_tab_root/0", "PackageUI/scroll_view/grid/100001 [tap]");
+            TapAndSee(player, "PackageUI/scroll_view/grid/100001", "lugage_tab_root/100001 [tap]");
+            player.Tap("luggage_lock_btn");
+            player.Wait(0.5f);
+            Assert.True(LuggageDeskModel.IsLuggageLock());
+            TapAndSee(player, "luggage_ok_btn", NoWindow);
+
+            Tip(player);
+            Assert.Equal("travel", player.Find("TipRewardUI/tab_group").GetComponent<TabGroup>().curTabTransform.name);
+            Assert.Equal(RoleStatus.Travel, RoleModel.GetRoleStatus());
+            Assert.Equal(98, CurrencyModel.GetMoney());
+            Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "TipRewardUI/close_btn", "scene: OutdoorScene"));
         });
     }
 
     [Fact]
-    public void TheRoomMenuOpensFromTheGardenAndCloses()
+    public void LuggageWithNoFoodCannotBeLocked()
     {
         FreshGame.Play(player =>
         {
-            string shown = ToRoomMenu(player, "roommenu1");
-            Assert.Contains("InsideRoomUI/diary_btn [tap]", shown);
-            Assert.Contains("InsideRoomUI/letter_btn [tap]", shown);
-            Assert.DoesNotContain("InsideRoomUI", TapAndSee(player, "InsideRoomUI/close_btn", "windows: \n"));
-        });
-    }
-
-    [Fact]
-    public void TheBackpackOffersTheShopOnlyOnItsShopTabs()
-    {
-        FreshGame.Play(player =>
-        {
-            Steps.ToGarden(player, "backpack1");
-            player.Tap("MenuUICM/menu_root");
-            TapAndSee(player, "MenuUICM/animation_root/pack_btn", "PackageUI/shop_btn [tap]");
-            player.Tap("map_tab_btn");
-            Assert.DoesNotContain("PackageUI/shop_btn", player.Show());
-            player.Tap("luck_tab_btn");
-            Assert.Contains("PackageUI/shop_btn [tap]", player.Show());
-            Assert.Equal(0, PackageModel.GetMapList().Count);
+            ToIndoor(player, "luggage1");
+            TapAndSee(player, "m_put_food_notice_root", "ok_cancel/ok_btn");
+            TapAndSee(player, "ok_cancel/ok_btn", "luggage_lock_btn");
+            TapAndSee(player, "luggage_lock_btn", "content_lb: \"Lily饿了，回家喂点吃的吧\"");
+            Assert.False(LuggageDeskModel.IsLuggageLock());
         });
     }
 
@@ -98,27 +115,110 @@ public class IndoorTests
     }
 
     [Fact]
-    public void LuggageWithNoFoodCannotBeLocked()
+    public void AMapFromTheBackpackStartsATripPlayedToItsPrize()
     {
         FreshGame.Play(player =>
         {
-            ToIndoor(player, "luggage1");
-            TapAndSee(player, "m_put_food_notice_root", "ok_cancel/ok_btn");
-            TapAndSee(player, "ok_cancel/ok_btn", "luggage_lock_btn");
-            TapAndSee(player, "luggage_lock_btn", "content_lb: \"Lily饿了，回家喂点吃的吧\"");
-            Assert.False(LuggageDeskModel.IsLuggageLock());
+            Steps.ToGarden(player, "trip01");
+            player.Tap("MenuUICM/menu_root");
+            TapAndSee(player, "MenuUICM/animation_root/pack_btn", "PackageUI/shop_btn [tap]");
+            TapAndSee(player, "map_tab_btn", "grid/400/use_btn [tap]");
+            string shown = TapAndSee(player, "grid/400/use_btn", "windows: TipsUI");
+            Assert.Contains("TipsUI/tips/status13: \"Lily带着地图出发旅行了\"", shown);
+            Assert.Equal(2, PackageModel.GetMapList().Count);
+
+            shown = TapAndSee(player, "TipsUI/big_bg", "select_b/tab/none: \"走右边\"");
+            Assert.Contains("]Lily走进了森林\"", shown);
+            Assert.Contains("]Lily在路边歇了歇脚\"", shown);
+            Assert.Contains("select/head: \"Lily来到了一个岔路口\"", shown);
+            shown = TapAndSee(player, "select_a", "end_travel_btn [tap]");
+            Assert.Contains("select/end: \"Lily走了左边，得到了金币x5\"", shown);
+            Assert.Contains("]Lily捡到了钻石x1\"", shown);
+            Assert.Contains("]Lily的旅行结束了，该回家了\"", shown);
+
+            shown = TapAndSee(player, "end_travel_btn", "windows: MapTTUI, MapTTPrizeUI");
+            Assert.Contains("grid/item/lb: \"金币X5\"", shown);
+            Assert.Contains("grid/item/lb: \"钻石X1\"", shown);
+            TapAndSee(player, "MapTTPrizeUI/bottom_tab/return/ok_btn", "windows: PhotoDetailUI");
+            Assert.Equal(105, CurrencyModel.GetMoney());
+            Assert.Equal(6, CurrencyModel.GetTicket());
+            Assert.True(RoleModel.IsInHome());
         });
     }
 
     [Fact]
-    public void TheDiaryListsTheDiariesTheServerSent()
+    public void AMapChosenInTheRoomSendsTheRoleOnItsTrip()
+    {
+        FreshGame.Play(player =>
+        {
+            ToIndoor(player, "trip02");
+            player.Tap("role_eat_pos");
+            TapAndSee(player, "touch_tip_ui/text_travel", "PackageUI/scroll_view/grid/401 [tap]");
+            string shown = TapAndSee(player, "PackageUI/scroll_view/grid/401", "windows: TipsUI");
+            Assert.DoesNotContain("role_eat_pos", shown);
+            Assert.Contains("]Lily走进了城市\"", TapAndSee(player, "TipsUI/big_bg", "windows: MapTTUI"));
+        });
+    }
+
+    [Fact]
+    public void TheBackpackOffersTheShopOnlyOnItsShopTabsAndMapsToUse()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "backpack1");
+            player.Tap("MenuUICM/menu_root");
+            TapAndSee(player, "MenuUICM/animation_root/pack_btn", "PackageUI/shop_btn [tap]");
+            string shown = TapAndSee(player, "map_tab_btn", "grid/402/use_btn [tap]");
+            Assert.DoesNotContain("PackageUI/shop_btn", shown);
+            player.Tap("luck_tab_btn");
+            Assert.Contains("PackageUI/shop_btn [tap]", player.Show());
+        });
+    }
+
+    [Fact]
+    public void TheDiaryListsTheRecordsTwoAndOneIsLikedSharedAndDeleted()
     {
         FreshGame.Play(player =>
         {
             ToRoomMenu(player, "diary01");
-            TapAndSee(player, "diary_btn", "DiaryScene/page_num_root/num_lb: \"1  /  1\"");
-            Assert.Equal(0, DiaryModel.GetDiaryCount());
-            Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "clost_btn", "scene: OutdoorScene"));
+            string shown = TapAndSee(player, "diary_btn", "[1][600002]item/name: \"草原日记\"");
+            Assert.Contains("[0][600001]item/name: \"森林日记\"", shown);
+            OpenItem(player, "[0][600001]item", "dairy_item/name_lb: \"森林日记\"");
+
+            player.Tap("DiaryDetailUI/like_tab");
+            player.Wait(0.5f);
+            Assert.True(DiaryModel.GetDiaryByGid(600001).bLike);
+            TapAndSee(player, "DiaryDetailUI/share_btn", "content_lb: \"分享成功\"");
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            TapAndSee(player, "DiaryDetailUI/delete_btn", "content_lb: \"确定要删除吗？\"");
+            shown = TapAndSee(player, "ok_cancel/ok_btn", NoWindow);
+            Assert.DoesNotContain("600001", shown);
+            Assert.Equal(1, DiaryModel.GetDiaryCount());
+        });
+    }
+
+    [Fact]
+    public void PostcardsShowFullScreenAndOneIsSharedAndDeleted()
+    {
+        FreshGame.Play(player =>
+        {
+            ToRoomMenu(player, "photo01");
+            string shown = TapAndSee(player, "photo_btn", "[1][2]photo_item [tap]");
+            Assert.Contains("[0][1]photo_item [tap]", shown);
+            OpenItem(player, "[0][1]photo_item", "page1/size_btn [tap]");
+            Assert.Equal("postcard_1", player.Find("PhotoDetailUI/page_root/page1/photo_item/photo_root").transform.GetChild(0).name);
+
+            TapAndSee(player, "page1/size_btn", "PostcardFullScreenUI/bg [tap]");
+            Assert.Equal(1, player.Find("PostcardFullScreenUI/postcard_root").transform.childCount);
+            player.Tap("PostcardFullScreenUI/bg");
+            TapAndSee(player, "page1/grid/share_btn", "content_lb: \"分享成功\"");
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            TapAndSee(player, "page1/grid/delete_btn", "content_lb: \"确定要删除吗？\"");
+            shown = TapAndSee(player, "ok_cancel/ok_btn", NoWindow);
+            Assert.DoesNotContain("[1]photo_item", shown);
+
+            player.Tap("2tab_btn");
+            Assert.Contains("[0][3]photo_item [tap]", player.Show());
         });
     }
 
@@ -127,54 +227,95 @@ public class IndoorTests
     {
         FreshGame.Play(player =>
         {
-            ToRoomMenu(player, "photo01");
-            Assert.Contains("PhotoScene/delete_btn [tap]", TapAndSee(player, "photo_btn", "PhotoScene/page_num_root/num_lb: \"1  /  1\""));
+            ToRoomMenu(player, "photo02");
+            // Nothing selected: the delete button shows inactive.
+            TapAndSee(player, "photo_btn", "PhotoScene/page_num_root/num_lb: \"1  /  1\"");
+            player.Find("PhotoScene/delete_btn/inactive");
             player.Tap("4tab_btn");
-            string shown = player.Show();
-            Assert.Contains("drag_panel_tab_root/drag_panel_vertical [tap]", shown);
-            Assert.DoesNotContain("PhotoScene/delete_btn", shown);
+            Assert.Contains("drag_panel_tab_root/drag_panel_vertical [tap]", player.Show());
+            Assert.Throws<ArgumentException>(() => player.Find("PhotoScene/delete_btn"));
             player.Tap("2tab_btn");
-            Assert.Contains("PhotoScene/delete_btn [tap]", player.Show());
+            player.Find("PhotoScene/delete_btn/inactive");
         });
     }
 
     [Fact]
-    public void ARecordNotYetFoundOpensItsDetail()
+    public void SoundsPlayAndOneIsLikedAndDeleted()
+    {
+        FreshGame.Play(player =>
+        {
+            ToRoomMenu(player, "sound01");
+            string shown = TapAndSee(player, "sound_btn", "[1][1000002]item/name/lb: \"流水\"");
+            Assert.Contains("[0][1000001]item/name/lb: \"鸟鸣\"", shown);
+            shown = OpenItem(player, "[0][1000001]item", "SoundDetailUI/tips_lb: \"鸟鸣\"");
+            Assert.Contains("SoundDetailUI/desBG/Label: \"清晨森林里的鸟叫声\"", shown);
+
+            player.Tap("SoundDetailUI/replay_btn");
+            player.Wait(0.25f);
+            Assert.True(GlobalMonoSingleton<WindowManager>.Instance.GetWindow<SoundDetailUI>().IsPlaying());
+            player.Tap("SoundDetailUI/like_tab");
+            player.Wait(0.5f);
+            Assert.Single(SoundModel.GetLikeSoundItemList(SoundType.Animal));
+            TapAndSee(player, "SoundDetailUI/delete_btn", "content_lb: \"确定要删除吗？\"");
+            shown = TapAndSee(player, "ok_cancel/ok_btn", NoWindow);
+            Assert.DoesNotContain("1000001", shown);
+            Assert.Contains("[0][1000002]item [tap]", shown);
+        });
+    }
+
+    [Fact]
+    public void RecordsListTheFoundSpecialtiesAndOpenTheirDetail()
     {
         FreshGame.Play(player =>
         {
             ToRoomMenu(player, "record01");
-            TapAndSee(player, "record_btn", "[0][500001]item/name: \"???\"");
-            string shown = TapAndSee(player, "[0][500001]item", "RecordDetailUI/tips_root");
+            string shown = TapAndSee(player, "record_btn", "[1][500002]item/name: \"特产2\"");
+            Assert.Contains("[0][500001]item/name: \"特产1\"", shown);
+            shown = TapAndSee(player, "[0][500001]item", "RecordDetailUI/tips_root");
             Assert.Contains("RecordDetailUI/tips_root: \"特产1\"", shown);
             Assert.Contains("RecordDetailUI/des_root: \"旅行带回来的特产\"", shown);
         });
     }
 
     [Fact]
-    public void TheSoundsListSwitchesToTheLikedOnes()
+    public void MailIsClaimedOneThenAllForItsCoinsAndTickets()
     {
         FreshGame.Play(player =>
         {
-            ToRoomMenu(player, "sound01");
-            TapAndSee(player, "sound_btn", "SoundScene/page: \"1  /  1\"");
-            player.Tap("like_tab");
-            Assert.True(player.Find("SoundScene/like_tab/like").activeSelf);
+            Steps.ToGarden(player, "mailer01");
+            string shown = TapAndSee(player, "mail_root", "grid/[1]item: \"分享奖励\" [tap]");
+            Assert.Contains("grid/[0]item: \"新手礼物\" [tap]", shown);
+            shown = TapAndSee(player, "[0]item", "MailDetailUI/title: \"新手礼物\"");
+            Assert.Contains("MailDetailUI/scroll_view/grid/item/count: \"10\"", shown);
+
+            TapAndSee(player, "MailDetailUI/collect_btn", "content_lb: \"领取成功\"");
+            Assert.Equal(110, CurrencyModel.GetMoney());
+            player.Tap("MessageBoxUI/big_bg");
+            TapAndSee(player, "MailUI/collect_all_btn", "content_lb: \"领取成功\"");
+            Assert.Equal(115, CurrencyModel.GetMoney());
+            Assert.Equal(6, CurrencyModel.GetTicket());
+            Assert.True(MailModel.IsMailEmpty());
         });
     }
 
     [Fact]
-    public void AnAchievementNotYetEarnedShowsItsGoal()
+    public void AchievementsShowTheEarnedOneAndItsNoticeComesBackInTheGarden()
     {
         FreshGame.Play(player =>
         {
             Steps.ToGarden(player, "achieve1");
             player.Tap("MenuUICM/menu_root");
-            TapAndSee(player, "MenuUICM/animation_root/achieve_btn", "[0][1110001]item/name/lb: \"成就1\"");
-            string shown = TapAndSee(player, "[0][1110001]item", "AchieveDetailUI/des_lb");
-            Assert.Contains("AchieveDetailUI/schedule: \"0/1\"", shown);
-            Assert.Contains("AchieveDetailUI/des_lb: \"完成1次\"", shown);
+            string shown = TapAndSee(player, "MenuUICM/animation_root/achieve_btn", "[1][1110002]item/name/lb: \"成就2\"");
+            Assert.Contains("[0][1110001]item/name/lb: \"成就1\"", shown);
+            shown = TapAndSee(player, "[0][1110001]item", "AchieveDetailUI/schedule: \"1/1\"");
+            Assert.Contains("AchieveDetailUI/bg_down/lb: \"成就1\"", shown);
+            player.Tap("AchieveDetailUI/close_btn");
+            shown = TapAndSee(player, "[1][1110002]item", "AchieveDetailUI/schedule: \"0/1\"");
             Assert.Contains("AchieveDetailUI/bg_down/lb: \"还没有获得\"", shown);
+            player.Tap("AchieveDetailUI/close_btn");
+
+            shown = TapAndSee(player, "AchieveScene/close_btn", "windows: AchieveNoticeUI");
+            Assert.Contains("AchieveNoticeUI/name: \"成就1\"", shown);
         });
     }
 
