@@ -93,9 +93,18 @@ public class GamePlayer
         for (int i = 0; i < t.childCount; i++) Walk(t.GetChild(i), visit);
     }
 
-    // A node takes a tap when one of its components has an OnClick or OnPress method (of its own or inherited).
+    // NGUI's raycast reaches a node through its collider: one that is disabled lets no tap through.
+    static bool Reachable(GameObject go)
+    {
+        Collider2D box2d = go.GetComponent<Collider2D>();
+        Collider box = go.GetComponent<Collider>();
+        return (box2d == null || box2d.enabled) && (box == null || box.enabled);
+    }
+
+    // A node takes a tap when NGUI's raycast reaches it and one of its components has an OnClick or OnPress method (of its own or inherited).
     static bool TakesTap(GameObject go)
     {
+        if (!Reachable(go)) return false;
         foreach (var c in go.GetComponents<MonoBehaviour>())
             for (Type t = c.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (var m in t.GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
@@ -149,9 +158,12 @@ public class GamePlayer
             return;
         }
         GameObject go = Find(path);
-        UICamera.Notify(go, "OnPress", true);
-        UICamera.Notify(go, "OnPress", false);
-        UICamera.Notify(go, "OnClick", null);
+        if (Reachable(go))
+        {
+            UICamera.Notify(go, "OnPress", true);
+            UICamera.Notify(go, "OnPress", false);
+            UICamera.Notify(go, "OnClick", null);
+        }
         Frame();
     }
 
@@ -192,6 +204,18 @@ public class GamePlayer
             Wait(seconds);
             Input.ReleaseKey(key);
         }
+        Frame();
+    }
+
+    // The device shaken for a moment: the acceleration swings back and forth each frame, as PhoneShakeOneShake reads it.
+    public void Shake()
+    {
+        for (int i = 0; i < 16; i++)
+        {
+            Input.acceleration = new Vector3(i % 2 == 0 ? 1f : -1f, 0f, 0f);
+            Frame();
+        }
+        Input.acceleration = Vector3.zero;
         Frame();
     }
 }

@@ -62,15 +62,27 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         float m_endTime = -1f;
-        public AudioClip clip { get; set; }
+        AudioClip m_clip;
+        // Another clip (by name: a reload of the same file is the same clip) stops the source until it plays again.
+        public AudioClip clip { get { return m_clip; } set { if (value?.name != m_clip?.name) m_endTime = -1f; m_clip = value; } }
         public bool loop { get; set; }
-        public float volume { get; set; } = 1f;
+        float m_volume = 1f;
+        // A playing source says when its volume changes (the settings reaching it).
+        public float volume
+        {
+            get { return m_volume; }
+            set { if (isPlaying && clip != null && value != m_volume) Debug.Log("[AudioSource] " + clip.name + " volume " + value); m_volume = value; }
+        }
         public float pitch { get; set; } = 1f;
         public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
         public float time { get; set; }
         public bool isPlaying { get { return m_endTime >= 0 && (loop || Time.time < m_endTime); } }
-        public void Play() { m_endTime = Time.time + (clip != null ? clip.length : 0f); }
+        public void Play()
+        {
+            m_endTime = Time.time + (clip != null ? clip.length : 0f);
+            Debug.Log("[AudioSource] play " + (clip != null ? clip.name : "nothing") + " at volume " + m_volume);
+        }
         public void Play(ulong delay) { Play(); }
         public void PlayDelayed(float delay) { Play(); }
         public void PlayOneShot(AudioClip clip) { }

@@ -33,10 +33,8 @@ public class GardenTests
             Assert.True(SignModel.IsSignedToday());
             player.Tap("SignSucUI/close_btn");
 
-            // Signed today: the day's slot refuses a second sign and sends nothing.
-            player.Tap("[0]item");
-            shown = Steps.WaitFor(player, "windows: MessageBoxUI, SignUI");
-            Assert.Contains("content_lb: \"今天已经签到过了\"", shown);
+            // Signed today: the day's slot has its collider off and takes no second tap.
+            Assert.DoesNotContain("[0]item [tap]", Steps.WaitFor(player, "windows: SignUI" + Environment.NewLine));
         });
     }
 
@@ -52,6 +50,23 @@ public class GardenTests
             Assert.True(MailModel.IsMailEmpty());
             player.Tap("MailUI/close_btn");
             Steps.WaitFor(player, NoWindow);
+        });
+    }
+
+    [Fact]
+    public void ADisabledButtonTakesNoTap()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "collector01");
+            player.Tap("mail_root");
+            Steps.WaitFor(player, "windows: MailUI");
+            bool collected = false;
+            MailModel.OnCollectAllMail += (succ, error) => collected = true;
+            // The empty mailbox's collect-all button has its collider off: the tap sends no ObtainAllMail_Req.
+            player.Tap("MailUI/collect_all_btn");
+            player.Wait(1f);
+            Assert.False(collected);
         });
     }
 

@@ -128,26 +128,25 @@ public class IndoorTests
         FreshGame.Play(player =>
         {
             ToRoomMenu(player, "photo01");
-            Assert.Contains("PhotoScene/delete_btn [tap]", TapAndSee(player, "photo_btn", "PhotoScene/page_num_root/num_lb: \"1  /  1\""));
+            // Nothing selected: the delete button shows inactive and takes no tap.
+            TapAndSee(player, "photo_btn", "PhotoScene/page_num_root/num_lb: \"1  /  1\"");
+            player.Find("PhotoScene/delete_btn/inactive");
             player.Tap("4tab_btn");
-            string shown = player.Show();
-            Assert.Contains("drag_panel_tab_root/drag_panel_vertical [tap]", shown);
-            Assert.DoesNotContain("PhotoScene/delete_btn", shown);
+            Assert.Contains("drag_panel_tab_root/drag_panel_vertical [tap]", player.Show());
+            Assert.Throws<System.ArgumentException>(() => player.Find("PhotoScene/delete_btn"));
             player.Tap("2tab_btn");
-            Assert.Contains("PhotoScene/delete_btn [tap]", player.Show());
+            player.Find("PhotoScene/delete_btn/inactive");
         });
     }
 
     [Fact]
-    public void ARecordNotYetFoundOpensItsDetail()
+    public void ARecordNotYetFoundShowsAsUnknownAndTakesNoTap()
     {
         FreshGame.Play(player =>
         {
             ToRoomMenu(player, "record01");
-            TapAndSee(player, "record_btn", "[0][500001]item/name: \"???\"");
-            string shown = TapAndSee(player, "[0][500001]item", "RecordDetailUI/tips_root");
-            Assert.Contains("RecordDetailUI/tips_root: \"特产1\"", shown);
-            Assert.Contains("RecordDetailUI/des_root: \"旅行带回来的特产\"", shown);
+            string shown = TapAndSee(player, "record_btn", "[0][500001]item/name: \"???\"");
+            Assert.DoesNotContain("[0][500001]item [tap]", shown);
         });
     }
 

@@ -8,7 +8,7 @@ public class LoginTests
         Assert.Contains("MoneyUICM: \"0\"", shown);
         Assert.Contains("TicketUICM: \"0\"", shown);
         Assert.Contains("DayNightUICM/num_lb: \"第1天\"", shown);
-        Assert.Contains("plant_root/1 [tap]", shown);
+        Assert.Contains("plant_enter_btn [tap]", shown);
         Assert.Contains("MenuUICM/menu_root [tap]", shown);
     }
 
