@@ -5,13 +5,14 @@ using CSProto;
 public partial class GameServerHost
 {
     /// <summary>
-    /// The refresh brings the record's coming grass into the garden.
+    /// The refresh brings the record's coming grass into the garden, in the record's time of day.
     /// </summary>
     private void On(Client client, C2S_Msg_RefreshOutDoorLogic_Req req, S2C_Msg_RefreshOutDoorLogic_Ret ret)
     {
         List<Proto_GrassItem> coming = client.player.List<Proto_GrassItem>("AddGrass");
         Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
         ret.OutDoorUpdateData.AddGrass = new List<Proto_GrassItem>(coming);
+        ret.OutDoorUpdateData.bDayTime = garden.bDaytime;
         garden.GrassData.AddRange(coming);
         coming.Clear();
     }
