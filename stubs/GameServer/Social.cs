@@ -33,4 +33,13 @@ public partial class GameServerHost
         if (friend != null)
             friend.bReadLetter = true;
     }
+
+    /// <summary>
+    /// The title chosen becomes the role's current title (GetRoleBaseInfo's CurrentTitle).
+    /// </summary>
+    private void On(Client client, C2S_Msg_ChangeCurrentTiltle_Req req, S2C_Msg_ChangeCurrentTiltle_Ret ret)
+    {
+        ret.CurrentTiltleGid = req.TitleGid;
+        client.player.Set("CurrentTitle", req.TitleGid);
+    }
 }
