@@ -234,6 +234,7 @@ public class FetterScene : SceneBase
         }
         else
         {
+            trans.GetComponent<TabGroup>().SetTab(0);
             trans.GetComponent<BoxCollider2D>().enabled = true;
         }
         // Stores the index on the row; the click handler reads it back as "param0" and parses it

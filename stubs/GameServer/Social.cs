@@ -1,5 +1,7 @@
 // Stand-in for the game server: what the friends' letters and stories, the pen pals' requests and the titles change in the player's record.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using CSProto;
 
 public partial class GameServerHost
@@ -41,5 +43,62 @@ public partial class GameServerHost
     {
         ret.CurrentTiltleGid = req.TitleGid;
         client.player.Set("CurrentTitle", req.TitleGid);
+    }
+
+    /// <summary>
+    /// The pen-pal profile sent is the one GetFriendInfo gives back.
+    /// </summary>
+    private void On(Client client, C2S_Msg_UpdateFriendInfo_Req req, S2C_Msg_UpdateFriendInfo_Ret ret)
+    {
+        client.player.Set("Info", req.Info);
+    }
+
+    /// <summary>
+    /// A letter to a matched pen pal starts a bond that waits for the reply (Status 0) for the record's SurplusEstablishTime;
+    /// the pen pal leaves the matches.
+    /// </summary>
+    private void On(Client client, C2S_Msg_SendFriendMail_Req req, S2C_Msg_SendFriendMail_Ret ret)
+    {
+        List<Proto_FriendsBase> matches = client.player.List<Proto_FriendsBase>("MatchingFriends.List");
+        Proto_FriendsBase match = matches.Find(m => m.RoleId == req.ReceiverId);
+        if (match == null)
+            return;
+        matches.Remove(match);
+        client.player.List<Proto_FriendsInfo>("FriendsInfos").Add(new Proto_FriendsInfo
+        {
+            RoleId = match.RoleId, Nick = match.Nick, Sex = match.Sex, PhotoID = match.PhotoID, Introduce = match.Introduce,
+            SurplusEstablishTime = client.player.Get<TimeSpan>("SurplusEstablishTime"),
+        });
+    }
+
+    /// <summary>
+    /// A bond's letters from the pen pal, three a page as FetterLettersDetailUI counts them; page 0 is the first.
+    /// </summary>
+    private void On(Client client, C2S_Msg_FriendsMailList_Req req, S2C_Msg_FriendsMailList_Ret ret)
+    {
+        ret.MailSenderId = req.SenderId;
+        ret.First = req.Page == 0;
+        ret.List = client.player.List<Proto_FriendsMail>("FriendsMailList.List").Where(m => m.SenderId == req.SenderId).Skip(req.Page * 3).Take(3).ToList();
+    }
+
+    private void On(Client client, C2S_Msg_UpdateFriendMailStatus_Req req, S2C_Msg_UpdateFriendMailStatus_Ret ret)
+    {
+        ret.Mail = client.player.List<Proto_FriendsMail>("FriendsMailList.List").Find(m => m.MailId == req.MailId);
+        if (ret.Mail != null)
+            ret.Mail.Status = req.Status;
+    }
+
+    /// <summary>
+    /// A bond broken ends (Status 4) after the record's SurplusRelieveTime.
+    /// </summary>
+    private void On(Client client, C2S_Msg_RelieveRelation_Req req, S2C_Msg_RelieveRelation_Ret ret)
+    {
+        Proto_FriendsInfo bond = client.player.List<Proto_FriendsInfo>("FriendsInfos").Find(b => b.RoleId == req.ToId);
+        ret.TargetRoleId = req.ToId;
+        ret.DeadLineDateTime = client.player.Get<TimeSpan>("SurplusRelieveTime");
+        if (bond == null)
+            return;
+        bond.Status = 4;
+        bond.SurplusRelieveTime = ret.DeadLineDateTime;
     }
 }
