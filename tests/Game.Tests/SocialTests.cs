@@ -1,6 +1,6 @@
 using Xunit;
 
-// The profile, settings, help, friend story and pen-pal screens, and the back key, reached from the garden.
+// The profile and titles, settings, help, letters, friend story and pen-pal screens, and the back key, reached from the garden.
 public class SocialTests
 {
     const string Ok = "MessageBoxUI/content/btn_tab_root/ok/ok_btn";
@@ -23,9 +23,24 @@ public class SocialTests
             shown = Steps.WaitFor(player, "name_select_btn/lb: \"Rosa\"");
             Assert.Contains("name_select_btn/lb: \"Rosa\"", shown);
             Assert.Equal("Rosa", RoleModel.GetName());
+        });
+    }
+
+    [Fact]
+    public void TheUnlockedTitleIsOfferedAndChosen()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "title1");
+            player.Tap("role_info_btn");
+            Steps.WaitFor(player, "StatisticsUI/title_root/title_select_btn");
             player.Tap("title_select_btn");
-            shown = Steps.WaitFor(player, "TitleSelectUI/title_scroll_view/grid/[0][0]item/lb: \"未解锁\"");
+            string shown = Steps.WaitFor(player, "[1][1100002]item/lb: \"花园新星\"");
             Assert.Contains("[0][0]item/lb: \"未解锁\"", shown);
+            player.Tap("[1][1100002]item");
+            shown = Steps.WaitFor(player, "title_select_btn/lb: \"花园新星\"");
+            Assert.Contains("title_select_btn/lb: \"花园新星\"", shown);
+            Assert.DoesNotContain("TitleSelectUI", shown);
         });
     }
 
@@ -131,44 +146,63 @@ public class SocialTests
     }
 
     [Fact]
-    public void FriendPagesShowTheIntroAndTheLetterOfAFriendWhoHasNoPlots()
+    public void AFriendsAndAnNpcsLettersAreListedBySenderAndOneIsRead()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.ToGarden(player, "letters1");
+            string shown = ToLetters(player);
+            Assert.Contains("[0]item/name: \"茶茶\"", shown);
+            Assert.Contains("[0]item/count: \"共1封\"", shown);
+            Assert.Contains("[1]item/name: \"松鼠\"", shown);
+            Assert.True(FriendLettersModel.GetSceneDataByIndex(1).unread);
+            player.Tap("[1]item");
+            shown = Steps.WaitFor(player, "FriendLettersDetailUI/head_root/name: \"松鼠\"");
+            Assert.Contains("des_mixed_lb/lb1: \"忙着储存松果的松鼠\"", shown);
+            Assert.Contains("content_lb_short: \"路过你的花园时闻到了花香，谢谢你把它照顾得这么好。\"", shown);
+            player.Tap("fold_tab_btn");
+            Assert.Contains("content_lb_long: \"路过你的花园", player.Show());
+            player.Tap("FriendLettersDetailUI/close_btn");
+            player.Tap("clost_btn");
+            Steps.WaitFor(player, "scene: OutdoorScene");
+            // The list comes back from the record: the squirrel's letter read, ChaCha's not.
+            ToLetters(player);
+            player.Wait(0.5f);
+            Assert.False(FriendLettersModel.GetSceneDataByIndex(1).unread);
+            Assert.True(FriendLettersModel.GetSceneDataByIndex(0).unread);
+            player.Tap("[0]item");
+            shown = Steps.WaitFor(player, "FriendLettersDetailUI/head_root/name: \"茶茶\"");
+            Assert.Contains("des_mixed_lb/lb1: \"住在花园旁边的小猫，喜欢晒太阳\"", shown);
+        });
+    }
+
+    // The inside-room menu's letters button: the letters list once both senders are in.
+    static string ToLetters(GamePlayer player)
+    {
+        player.Tap("MenuUICM/menu_root");
+        player.Tap("MenuUICM/animation_root/inside_room_btn");
+        Steps.WaitFor(player, "InsideRoomUI/letter_btn");
+        player.Tap("letter_btn");
+        return Steps.WaitFor(player, "[1]item/count");
+    }
+
+    [Fact]
+    public void ChaChasUnlockedPlotPlaysAsAChatAndHerLetterIsReadBothComingBackRead()
     {
         FreshGame.Play(player =>
         {
             Steps.ToGarden(player, "friends1");
             player.Tap("MenuUICM/animation_root/friend_btn");
-            string shown = Steps.WaitFor(player, "friend[6]/progress_lb: \"0%\"");
-            Assert.Contains("friend[2]/progress_lb: \"0%\"", shown);
-            player.Tap("friend[2]");
-            shown = Steps.WaitFor(player, "friend_icon_root/name: \"杜小狼\"");
-            Assert.StartsWith("scene: FriendDetailScene", shown);
-            Assert.Contains("relation_lb2: \"陌生人\"", shown);
-            player.Tap("intro_sp");
-            Assert.Contains("FriendIntroUI/intro: \"独来独往的小狼，其实很怕寂寞\"", Steps.WaitFor(player, "FriendIntroUI/intro"));
-            player.Tap("FriendIntroUI/close_btn");
-            player.Tap("mail_btn");
-            shown = Steps.WaitFor(player, "FriendLetterUI/body");
-            Assert.Contains("FriendLetterUI/body: \"亲爱的Lily：谢谢你一直以来的照顾。\"", shown);
-            Assert.True(Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.DuXiaoLang).hasReadLet);
-            player.Tap("big_sp");
-            player.Tap("FriendDetailScene/close_btn");
-            Assert.StartsWith("scene: OutdoorScene", Steps.WaitFor(player, "scene: OutdoorScene"));
-        });
-    }
-
-    [Fact]
-    public void AnUnlockedPlotPlaysAsAChatAndComesBackRead()
-    {
-        FreshGame.Play(player =>
-        {
-            Steps.ToGarden(player, "friends2");
-            player.Tap("MenuUICM/animation_root/friend_btn");
-            Steps.WaitFor(player, "friend[1]/progress_lb: \"0%\"");
-            // A locked plot takes no tap; ChaCha's first plot unlocked, as the server would report it.
-            Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).plotLevel = 1;
+            Steps.WaitFor(player, "friend[6]/progress_lb: \"0%\"");
+            player.Wait(0.5f);
+            Assert.True(player.Find("FriendPlotUI/friend[1]").transform.Find("surprise").gameObject.activeSelf);
+            Assert.False(player.Find("FriendPlotUI/friend[2]").transform.Find("surprise").gameObject.activeSelf);
             player.Tap("friend[1]");
             string shown = Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
-            Assert.Empty(Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
+            Assert.StartsWith("scene: FriendDetailScene", shown);
+            player.Tap("intro_sp");
+            Assert.Contains("FriendIntroUI/intro: \"住在花园旁边的小猫，喜欢晒太阳\"", Steps.WaitFor(player, "FriendIntroUI/intro"));
+            player.Tap("FriendIntroUI/close_btn");
             player.Tap("[1]plot");
             shown = Steps.WaitFor(player, "chat_content_root: \"Lily在花园里遇见了茶茶。\"");
             Assert.StartsWith("scene: FriendChatScene", shown);
@@ -177,12 +211,24 @@ public class SocialTests
             Assert.Contains("item/friend: \"你好呀，Lily！\"", player.Show());
             player.Tap("chat_root");
             player.Tap("chat_root");
-            shown = player.Show();
-            Assert.Contains("item/player: \"你好，茶茶。\"", shown);
+            Assert.Contains("item/player: \"你好，茶茶。\"", player.Show());
             player.Tap("item/end");
-            shown = Steps.WaitFor(player, "scene: FriendDetailScene");
-            shown = Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
-            Assert.Contains(1, Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha).hasReadLevel);
+            Steps.WaitFor(player, "scene: FriendDetailScene");
+            Steps.WaitFor(player, "[1]plot/lb: \"第一次见面\"");
+            player.Tap("mail_btn");
+            shown = Steps.WaitFor(player, "FriendLetterUI/body");
+            Assert.Contains("FriendLetterUI/body: \"亲爱的Lily：谢谢你一直以来的照顾。\"", shown);
+            player.Tap("big_sp");
+            player.Tap("FriendDetailScene/close_btn");
+            Steps.WaitFor(player, "scene: OutdoorScene");
+            // The friends come back from the record: the plot and the letter read.
+            player.Tap("MenuUICM/animation_root/friend_btn");
+            Steps.WaitFor(player, "friend[6]/progress_lb: \"0%\"");
+            player.Wait(0.5f);
+            Assert.False(player.Find("FriendPlotUI/friend[1]").transform.Find("surprise").gameObject.activeSelf);
+            FriendItem chacha = Singleton<PlayerData>.Instance.friend.GetFriend(FriendType.ChaCha);
+            Assert.Equal(new[] { 1 }, chacha.hasReadLevel);
+            Assert.True(chacha.hasReadLet);
         });
     }
 
@@ -210,7 +256,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void APenPalSearchWantsAProfileFirstThenFindsNobodyOnALoneServer()
+    public void APenPalSearchWantsAProfileFirst()
     {
         FreshGame.Play(player =>
         {
@@ -239,13 +285,31 @@ public class SocialTests
             player.Tap("animation_tab/close_btn");
             player.Tap("connect_root");
             Assert.Contains("connect_root/lb: \"匹配已开启\"", Steps.WaitFor(player, "main_tab/name_lb: \"Moon\""));
-            player.Tap("find_btn");
-            Assert.Contains("lb_ui: \"暂时没有找到笔友\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
         });
     }
 
+    // On FetterDetailScene: the letter written, on the first paper, and sent; back in FetterScene.
+    static string WriteAndSend(GamePlayer player, string text)
+    {
+        player.Tap("intruduce_bg");
+        Steps.WaitFor(player, "FetterWriteScene/ok_btn");
+        player.Wait(1f);
+        player.Type("FetterWriteScene/rename_input_root", text);
+        player.Tap("FetterWriteScene/ok_btn");
+        Steps.WaitFor(player, "intruduce_bg/lb: \"" + text + "\"");
+        player.Tap("letters_btn");
+        string shown = Steps.WaitFor(player, "FetterLetterUI/drag_panel");
+        Assert.Contains("[0][]item/name: \"普通信纸\"", shown);
+        player.Tap("[0][]item");
+        player.Tap("FetterLetterUI/ok_btn");
+        player.Tap("FetterDetailScene/ok_btn");
+        Assert.Contains("lb_ui: \"邮费0钻石，信纸免费，确定寄出吗？\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+        player.Tap("ok_btn1");
+        return Steps.WaitFor(player, "scene: FetterScene");
+    }
+
     [Fact]
-    public void AMatchedPenPalGetsALetterWrittenOnChosenPaperAndSent()
+    public void APenPalIsMatchedAndWrittenToAndABondsReplyIsReadAnsweredAndTheBondBroken()
     {
         FreshGame.Play(player =>
         {
@@ -257,44 +321,43 @@ public class SocialTests
             FillPenPalProfile(player);
             player.Tap("animation_tab/close_btn");
             player.Tap("find_btn");
-            Steps.WaitFor(player, "FetterNoticeUI/lb_ui");
-            player.Tap("FetterNoticeUI/ok_btn");
-            // The stand-in has no other players: the search's reply is handed in as a server with one would send it.
-            var match = new CSProto.S2C_Msg_MatchingFriends_Ret { bSucc = true, List = new System.Collections.Generic.List<CSProto.Proto_FriendsBase>() };
-            match.List.Add(new CSProto.Proto_FriendsBase { RoleId = 2002, Nick = "Star", Sex = 0, PhotoID = 105, Introduce = "I love letters" });
-            FetterModel.MatchingFriendsRet(0, match);
             Steps.WaitFor(player, "FetterSearchUI/name: \"Star\"");
             player.Wait(1f);
             player.Tap("FetterSearchUI/tab/tab1/btn");
             Steps.WaitFor(player, "FetterSearchUI/tab/tab2/ok_btn");
             player.Tap("FetterSearchUI/tab/tab2/ok_btn");
-            string shown = Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\"");
-            Assert.StartsWith("scene: FetterDetailScene", shown);
-            Assert.Contains("FetterDetailScene/name_lb: \"Star\"", shown);
-            player.Tap("intruduce_bg");
-            Steps.WaitFor(player, "FetterWriteScene/ok_btn");
-            player.Wait(1f);
-            player.Type("FetterWriteScene/rename_input_root", "Hello Star");
-            player.Tap("FetterWriteScene/ok_btn");
-            Steps.WaitFor(player, "intruduce_bg/lb: \"Hello Star\"");
-            player.Tap("letters_btn");
-            shown = Steps.WaitFor(player, "FetterLetterUI/drag_panel");
-            Assert.Contains("[0][]item/name: \"普通信纸\"", shown);
-            Assert.Contains("free_lb: \"免费\"", shown);
+            Assert.Contains("FetterDetailScene/name_lb: \"Star\"", Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\""));
+            WriteAndSend(player, "Hello Star");
+            // The search window comes back with the scene it was opened in.
+            Steps.WaitFor(player, "FetterSearchUI/close_btn");
+            player.Tap("FetterSearchUI/close_btn");
+            string shown = Steps.WaitFor(player, "[1][]item/full/name: \"Star\"");
+            Assert.Contains("[1][]item/full/lb1: \"等待回信\"", shown);
+            Assert.Contains("[1][]item/full/lb2: \"01:59:", shown);
+            Assert.Contains("[0][]item/full/lb1: \"3天\"", shown);
+            Assert.Contains("[0][]item/full/lb2: \"1封信\"", shown);
+            player.Tap("find_btn");
+            Assert.Contains("lb_ui: \"暂时没有找到笔友\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
+            player.Tap("FetterNoticeUI/ok_btn");
+
             player.Tap("[0][]item");
-            player.Tap("FetterLetterUI/ok_btn");
-            player.Tap("FetterDetailScene/ok_btn");
-            Assert.Contains("lb_ui: \"邮费0钻石，信纸免费，确定寄出吗？\"", Steps.WaitFor(player, "FetterNoticeUI/lb_ui"));
-            player.Tap("ok_btn1");
-            shown = Steps.WaitFor(player, "main_tab/find_btn");
-            Assert.StartsWith("scene: FetterScene", shown);
-            // The bond as a server would list it while the reply is awaited: a row with its countdown.
-            var bonds = new CSProto.S2C_Msg_GetFriendInfoList_Ret { bSucc = true, FriendsInfos = new System.Collections.Generic.List<CSProto.Proto_FriendsInfo>() };
-            bonds.FriendsInfos.Add(new CSProto.Proto_FriendsInfo { RoleId = 2002, Nick = "Star", PhotoID = 105, Status = 0, SurplusEstablishTime = System.TimeSpan.FromHours(2) });
-            FetterModel.GetFriendInfoListRet(0, bonds);
-            shown = Steps.WaitFor(player, "[0][]item/full/name: \"Star\"");
-            Assert.Contains("[0][]item/full/lb1: \"等待回信\"", shown);
-            Assert.Contains("[0][]item/full/lb2: \"01:59:", shown);
+            shown = Steps.WaitFor(player, "[1][1]item/letter/content_root/show_long_tab/content_lb_short");
+            Assert.Contains("[0][0]item/profile/name: \"Rain\"", shown);
+            Assert.Contains("profile/day_count: \"相识3天\"", shown);
+            Assert.Contains("letter/content_root/show_long_tab/content_lb_short: \"The sea was calm today. How is your garden?\"", shown);
+            Assert.True(FetterModel.GetFetterInfo(2003).LetterList[0].unread);
+            player.Tap("letter/down_root/fold_tab_btn");
+            player.Tap("reply_btn");
+            Assert.Contains("FetterDetailScene/name_lb: \"Rain\"", Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\""));
+            WriteAndSend(player, "Hello Rain");
+            player.Tap("[0][]item");
+            Steps.WaitFor(player, "FetterLettersDetailUI/relieve_btn");
+            // The bond's letters come back from the record: the reply read.
+            Assert.False(FetterModel.GetFetterInfo(2003).LetterList[0].unread);
+            player.Tap("relieve_btn");
+            shown = Steps.WaitFor(player, "[0][]item/full/explain_sp/lb: \"羁绊解除中\"");
+            Assert.Contains("[0][]item/full/lb2: \"22:59:", shown);
+            Assert.DoesNotContain("FetterLettersDetailUI", shown);
         });
     }
 }
