@@ -40,7 +40,7 @@ namespace XLua
 		// Every C# function Lua sees is wrap(raw): a raw call that returns the error tag and a
 		// message is turned into a Lua error here, on the Lua side.
 		const string Bootstrap = @"
-local ERR, import_type, hotfix, gc, tostr, eq, call, search, log = ...
+local ERR, import_type, hotfix, gc, tostr, eq, call, add, sub, search, log = ...
 local error, select, tostring, rawget, rawset, setmetatable = error, select, tostring, rawget, rawset, setmetatable
 local function chk(...)
 	if ... == ERR then error(select(2, ...), 2) end
@@ -49,7 +49,7 @@ end
 local function wrap(f)
 	return function(...) return chk(f(...)) end
 end
-import_type, hotfix, tostr, eq, call, search, log = wrap(import_type), wrap(hotfix), wrap(tostr), wrap(eq), wrap(call), wrap(search), wrap(log)
+import_type, hotfix, tostr, eq, call, add, sub, search, log = wrap(import_type), wrap(hotfix), wrap(tostr), wrap(eq), wrap(call), wrap(add), wrap(sub), wrap(search), wrap(log)
 
 print = function(...)
 	local s = {}
@@ -78,7 +78,7 @@ local function obj_meta(meta, methods, getters, setters, base, isdelegate)
 		error('no member to set: ' .. tostring(k), 2)
 	end
 	meta.__gc, meta.__tostring, meta.__eq = gc, tostr, eq
-	if isdelegate then meta.__call = call end
+	if isdelegate then meta.__call, meta.__add, meta.__sub = call, add, sub end
 end
 
 local function cls_meta(cls, meta, getters, setters)
@@ -158,9 +158,11 @@ return wrap, obj_meta, cls_meta, errfunc, getfield, setmetatable({}, { __mode = 
 			LuaAPI.lua_pushrawcsfunction(L, translator.ObjectToString);
 			LuaAPI.lua_pushrawcsfunction(L, translator.ObjectEquals);
 			LuaAPI.lua_pushrawcsfunction(L, translator.CallDelegate);
+			LuaAPI.lua_pushrawcsfunction(L, translator.CombineDelegates);
+			LuaAPI.lua_pushrawcsfunction(L, translator.RemoveDelegate);
 			LuaAPI.lua_pushrawcsfunction(L, SearchLoaders);
 			LuaAPI.lua_pushrawcsfunction(L, Print);
-			if (LuaAPI.lua_pcall(L, 9, 6, 0) != 0)
+			if (LuaAPI.lua_pcall(L, 11, 6, 0) != 0)
 			{
 				throw new LuaException(LuaAPI.lua_tostring(L, -1));
 			}

@@ -102,6 +102,7 @@ namespace XLua
 		readonly Dictionary<Type, int> m_typeIds = new Dictionary<Type, int>();
 		readonly Dictionary<int, Type> m_typeOfId = new Dictionary<int, Type>();
 		internal readonly Dictionary<Type, int> classRefs = new Dictionary<Type, int>();
+		readonly Dictionary<int, DelegateBridge> m_bridges = new Dictionary<int, DelegateBridge>();
 
 		public ObjectTranslator(LuaEnv luaenv, IntPtr L)
 		{
@@ -122,42 +123,30 @@ namespace XLua
 		#region types
 
 		/// <summary>
-		/// The registry ref of the metatable for type: its own wrapper's, else the nearest base
-		/// type's with a wrapper, else a plain one made here.
+		/// The registry ref of the metatable for type: its wrapper's, else one made by reflection.
 		/// </summary>
 		public int getTypeId(IntPtr L, Type type, out bool is_first, LOGLEVEL log_level = LOGLEVEL.WARN)
 		{
 			is_first = false;
-			int typeId = FindTypeId(L, type);
-			if (typeId == -1)
+			int typeId;
+			if (m_typeIds.TryGetValue(type, out typeId))
+			{
+				return typeId;
+			}
+			Action<IntPtr> loader;
+			if (m_loaders.TryGetValue(type, out loader))
+			{
+				m_loaders.Remove(type);
+				loader(L);
+			}
+			else
 			{
 				is_first = true;
 				Utils.BeginObjectRegister(type, L, this, 0, 0, 0, 0);
+				ReflectObject(L, type);
 				Utils.EndObjectRegister(type, L, this, null, null, null, null, null);
-				typeId = m_typeIds[type];
 			}
-			return typeId;
-		}
-
-		internal int FindTypeId(IntPtr L, Type type)
-		{
-			int typeId;
-			for (Type t = type; t != null; t = t.BaseType)
-			{
-				Action<IntPtr> loader;
-				if (!m_typeIds.TryGetValue(t, out typeId) && m_loaders.TryGetValue(t, out loader))
-				{
-					m_loaders.Remove(t);
-					loader(L);
-					typeId = m_typeIds[t];
-				}
-				if (m_typeIds.ContainsKey(t))
-				{
-					m_typeIds[type] = typeId;
-					return typeId;
-				}
-			}
-			return -1;
+			return m_typeIds[type];
 		}
 
 		internal void RegisterType(Type type, int typeId)
@@ -381,9 +370,7 @@ namespace XLua
 				case LuaTypes.LUA_TFUNCTION:
 					if (typeof(Delegate).IsAssignableFrom(type))
 					{
-						LuaAPI.lua_pushvalue(L, index);
-						var bridge = new DelegateBridge(LuaAPI.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX), luaEnv);
-						Delegate d = bridge.GetDelegateByType(type);
+						Delegate d = GetBridge(L, index).GetDelegateByType(type);
 						if (d == null)
 						{
 							throw new InvalidCastException("no DelegateBridge method for " + type);
@@ -403,9 +390,38 @@ namespace XLua
 			}
 		}
 
+		/// <summary>
+		/// One bridge per Lua function (the registry maps the function to its ref), so the delegates
+		/// made from it are equal and a delegate's - (Delegate.Remove) finds them.
+		/// </summary>
+		DelegateBridge GetBridge(IntPtr L, int index)
+		{
+			LuaAPI.lua_pushvalue(L, index);
+			LuaAPI.lua_rawget(L, LuaIndexes.LUA_REGISTRYINDEX);
+			int reference = LuaAPI.lua_type(L, -1) == LuaTypes.LUA_TNUMBER ? (int)LuaAPI.lua_toint64(L, -1) : -1;
+			LuaAPI.lua_pop(L, 1);
+			DelegateBridge bridge;
+			if (m_bridges.TryGetValue(reference, out bridge))
+			{
+				return bridge;
+			}
+			LuaAPI.lua_pushvalue(L, index);
+			reference = LuaAPI.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
+			LuaAPI.lua_pushvalue(L, index);
+			LuaAPI.lua_pushinteger(L, reference);
+			LuaAPI.lua_rawset(L, LuaIndexes.LUA_REGISTRYINDEX);
+			bridge = new DelegateBridge(reference, luaEnv);
+			m_bridges[reference] = bridge;
+			return bridge;
+		}
+
 		public bool Assignable<T>(IntPtr L, int index)
 		{
-			Type type = typeof(T);
+			return Assignable(L, index, typeof(T));
+		}
+
+		internal bool Assignable(IntPtr L, int index, Type type)
+		{
 			switch (LuaAPI.lua_type(L, index))
 			{
 				case LuaTypes.LUA_TNIL:
@@ -493,6 +509,25 @@ namespace XLua
 				return 0;
 			}
 			PushAny(L, result);
+			return 1;
+		}
+
+		// __add and __sub of a C# delegate: a Lua function or a delegate of its type joined to it or
+		// taken from it (nil when nothing is left).
+		internal int CombineDelegates(IntPtr L)
+		{
+			return JoinDelegates(L, Delegate.Combine);
+		}
+
+		internal int RemoveDelegate(IntPtr L)
+		{
+			return JoinDelegates(L, Delegate.Remove);
+		}
+
+		int JoinDelegates(IntPtr L, Func<Delegate, Delegate, Delegate> join)
+		{
+			Type type = (FastGetCSObj(L, 1) as Delegate ?? (Delegate)FastGetCSObj(L, 2)).GetType();
+			PushAny(L, join((Delegate)GetObject(L, 1, type), (Delegate)GetObject(L, 2, type)));
 			return 1;
 		}
 

@@ -31,11 +31,12 @@ namespace XLua
 		}
 
 		/// <summary>
-		/// Members not found here are looked up in the nearest base type that has a wrapper.
+		/// Members not found here are looked up in the base type's metatable.
 		/// </summary>
 		public static void EndObjectRegister(Type type, IntPtr L, ObjectTranslator translator, lua_CSFunction csIndexer, lua_CSFunction csNewIndexer, Type base_type, lua_CSFunction arrayIndexer, lua_CSFunction arrayNewIndexer)
 		{
-			int baseTypeId = type.BaseType == null ? -1 : translator.FindTypeId(L, type.BaseType);
+			bool is_first;
+			int baseTypeId = type.BaseType == null ? -1 : translator.getTypeId(L, type.BaseType, out is_first);
 			LuaAPI.lua_getref(L, translator.luaEnv.objMetaRef);
 			for (int i = 0; i < 4; i++)
 			{
@@ -100,7 +101,7 @@ namespace XLua
 		}
 
 		/// <summary>
-		/// Pushes type's class table: its wrapper's, or an empty one for a type without a wrapper.
+		/// Pushes type's class table: its wrapper's, or one made by reflection for a type without a wrapper.
 		/// </summary>
 		public static void LoadCSTable(IntPtr L, Type type)
 		{
@@ -116,7 +117,8 @@ namespace XLua
 				translator.getTypeId(L, type, out is_first);
 				if (!translator.classRefs.TryGetValue(type, out classRef))
 				{
-					BeginClassRegister(type, L, null, 0, 0, 0);
+					BeginClassRegister(type, L, translator.ReflectConstructor(type), 0, 0, 0);
+					translator.ReflectClass(L, type);
 					EndClassRegister(type, L, translator);
 					classRef = translator.classRefs[type];
 				}
