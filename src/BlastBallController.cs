@@ -400,6 +400,12 @@ public class FighterController : MonoBehaviour
     {
         if (MonoSingleton<BlastBallGameManager>.Instance.state == BlastBallGameState.Processing && collision.tag == "ball")
         {
+            // Each ball that reaches the fighter takes one hp; the level is lost when none is left.
+            hp--;
+            if (hp <= 0)
+            {
+                MonoSingleton<BlastBallGameManager>.Instance.GameFail();
+            }
         }
     }
 }

@@ -531,7 +531,7 @@ namespace XLua
 			return 1;
 		}
 
-		// CS.<name>: the class table of a type (empty when it has no wrapper), or nil.
+		// CS.<name>: the class table of a type (made by reflection when it has no wrapper), or nil.
 		internal int ImportType(IntPtr L)
 		{
 			Type type = FindType(LuaAPI.lua_tostring(L, 1));

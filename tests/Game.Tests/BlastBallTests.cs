@@ -50,11 +50,38 @@ public class BlastBallTests
             Assert.Contains("BlastBallScene/ball_root/", Steps.WaitFor(player, "/score: \"1\""));
             Assert.Equal(BlastBallGameState.Processing, BlastBallGameManager.Instance.state);
 
-            // Held down, the fighter fires at a new player's power until its bullets burst a ball for its score.
-            for (int i = 0; i < 40 && PlayerData.Instance.blastBallData.score == 0; i++)
+            // Held down, the fighter fires at a new player's power until its bullets burst a ball for its score; a level
+            // lost to a ball that reached the fighter first is played again.
+            for (int i = 0; i < 80 && PlayerData.Instance.blastBallData.score == 0; i++)
+            {
+                if (BlastBallGameManager.Instance.state == BlastBallGameState.Fail)
+                {
+                    player.Tap("BlastBallGameFailUI/restart");
+                    Steps.WaitFor(player, "windows: BlastBallSliderUI");
+                    player.Tap("big_bg");
+                }
                 player.Key("Mouse0", 0.5f);
+            }
             Assert.True(PlayerData.Instance.blastBallData.score > 0);
             Assert.Contains("BlastBallScene/scoreProgress/lb: \"" + PlayerData.Instance.blastBallData.score + "\"", player.Show());
+        });
+    }
+
+    // Left alone, the fighter fires nothing and a bouncing ball comes down on it: the level is lost.
+    [Fact]
+    public void ABallReachingTheFighterLosesTheLevel()
+    {
+        FreshGame.Play(player =>
+        {
+            ToMenu(player, "blast2");
+            player.Tap("进入小游戏");
+            Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
+            player.Tap("pattern_1");
+            Steps.WaitFor(player, "windows: BlastBallSliderUI");
+            player.Tap("big_bg");
+            string shown = Steps.WaitFor(player, "windows: BlastBallGameFailUI", 30f);
+            Assert.Contains("BlastBallGameFailUI/restart [tap]", shown);
+            Assert.Equal(BlastBallGameState.Fail, BlastBallGameManager.Instance.state);
         });
     }
 }

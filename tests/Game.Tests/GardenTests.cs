@@ -119,23 +119,31 @@ public class GardenTests
         });
     }
 
+    // The basket lists the record's flowers, its study button hidden below the research's level; in the sprite garden
+    // a tapped flower goes back to the feeding that opened the basket.
     [Fact]
-    public void FlowerBasketShowsItsStudyButtonFromTheResearchLevel()
+    public void FlowerBasketListsTheRecordsFlowersAndHandsOnTheTappedOne()
     {
         FreshGame.Play(player =>
         {
             ToGarden(player, "basket01");
             player.Tap("plant_enter_btn");
             player.Tap("flower_basket_btn");
-            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
-            var basket = GlobalMonoSingleton<WindowManager>.Instance.GetWindow<XLuaPopUIBase>("FlowerBasketUI");
-            Assert.False(basket.GetLua<bool>("studyBtnShown"));
+            string shown = Steps.WaitFor(player, "[1][1500002]item/name_lb: \"郁金香\"");
+            Assert.Contains("FlowerBasketUI/grid/[0][1500001]item/count_root: \"3\"", shown);
+            Assert.Contains("FlowerBasketUI/grid/[1][1500002]item/count_root: \"2\"", shown);
+            Assert.DoesNotContain("FlowerBasketUI/study_btn", shown);
             player.Tap("FlowerBasketUI/close_btn");
 
-            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
-            player.Tap("flower_basket_btn");
-            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
-            Assert.True(basket.GetLua<bool>("studyBtnShown"));
+            player.Tap("sp_compound_scene_btn");
+            Steps.WaitFor(player, "SpriteFeed_btn");
+            player.Wait(0.5f);
+            player.Tap("SpriteFeed_btn");
+            Steps.WaitFor(player, "FlowerBasketUI/grid/[1][1500002]item");
+            player.Tap("[1][1500002]item");
+            shown = Steps.WaitFor(player, "feeding_status/flower_root/lb: \"郁金香\"");
+            Assert.Contains("feeding_status/flower_root/count_root: \"2\"", shown);
+            Assert.DoesNotContain("FlowerBasketUI/", shown);
         });
     }
 
