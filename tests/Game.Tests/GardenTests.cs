@@ -141,7 +141,7 @@ public class GardenTests
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "basket01");
+            Steps.ToGarden(player, "basket01");
             player.Tap("plant_enter_btn");
             player.Tap("flower_basket_btn");
             string shown = Steps.WaitFor(player, "[1][1500002]item/name_lb: \"郁金香\"");
