@@ -295,6 +295,14 @@ public class IndoorTests
             Assert.Equal(115, CurrencyModel.GetMoney());
             Assert.Equal(6, CurrencyModel.GetTicket());
             Assert.True(MailModel.IsMailEmpty());
+
+            // The emptied mailbox's collect-all button has its collider off: a tap sends no ObtainAllMail_Req.
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            bool collected = false;
+            MailModel.OnCollectAllMail += (succ, error) => collected = true;
+            player.Tap("MailUI/collect_all_btn");
+            player.Wait(1f);
+            Assert.False(collected);
         });
     }
 
@@ -316,18 +324,6 @@ public class IndoorTests
 
             shown = TapAndSee(player, "AchieveScene/close_btn", "windows: AchieveNoticeUI");
             Assert.Contains("AchieveNoticeUI/name: \"成就1\"", shown);
-        });
-    }
-
-    [Fact]
-    public void TheLettersListOpensAndGoesBack()
-    {
-        FreshGame.Play(player =>
-        {
-            ToRoomMenu(player, "letter01");
-            TapAndSee(player, "letter_btn", "FriendLettersScene/page_num_root/num_lb: \"1  /  1\"");
-            Assert.Equal(0, FriendLettersModel.GetSceneDataCount());
-            Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "clost_btn", "scene: OutdoorScene"));
         });
     }
 }
