@@ -5,7 +5,8 @@ using CSProto;
 public partial class GameServerHost
 {
     /// <summary>
-    /// The refresh brings the record's coming grass into the garden, in the record's time of day, and its coming events.
+    /// The refresh brings the record's coming grass into the garden, in the record's time of day, and the events the record
+    /// holds for this refresh's number.
     /// </summary>
     private void On(Client client, C2S_Msg_RefreshOutDoorLogic_Req req, S2C_Msg_RefreshOutDoorLogic_Ret ret)
     {
@@ -15,9 +16,13 @@ public partial class GameServerHost
         ret.OutDoorUpdateData.bDayTime = garden.bDaytime;
         garden.GrassData.AddRange(coming);
         coming.Clear();
-        List<Proto_EventItem> events = client.player.List<Proto_EventItem>("EventList");
-        ret.OutDoorUpdateData.EventList = new List<Proto_EventItem>(events);
-        events.Clear();
+
+        int refresh = client.player.Get<int>("Refreshes") + 1;
+        client.player.Set("Refreshes", refresh);
+        Dictionary<int, List<Proto_EventItem>> events = client.player.Get<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
+        List<Proto_EventItem> due;
+        if (events != null && events.TryGetValue(refresh, out due))
+            ret.OutDoorUpdateData.EventList = due;
     }
 
     /// <summary>

@@ -191,12 +191,18 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// The record's achievement upgrades come with the next garden refresh (its EventList).
+    /// The record's achievement upgrades come with the next garden refresh (the record's events for that refresh's number).
     /// </summary>
     private void On(Client client, C2S_Msg_GetRoleAchieveInfo_Req req, S2C_Msg_GetRoleAchieveInfo_Ret ret)
     {
+        Dictionary<int, List<Proto_EventItem>> events = client.player.Get<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
+        if (events == null)
+            client.player.Set("RefreshEvents", events = new Dictionary<int, List<Proto_EventItem>>());
+        int next = client.player.Get<int>("Refreshes") + 1;
+        if (!events.ContainsKey(next))
+            events[next] = new List<Proto_EventItem>();
         List<Proto_EventItem> upgrades = client.player.List<Proto_EventItem>("AchieveUpgrade");
-        client.player.List<Proto_EventItem>("EventList").AddRange(upgrades);
+        events[next].AddRange(upgrades);
         upgrades.Clear();
     }
 }

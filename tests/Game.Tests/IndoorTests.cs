@@ -83,7 +83,7 @@ public class IndoorTests
             Assert.Equal("travel", player.Find("TipRewardUI/tab_group").GetComponent<TabGroup>().curTabTransform.name);
             Assert.Equal(RoleStatus.Travel, RoleModel.GetRoleStatus());
             Assert.Equal(98, CurrencyModel.GetMoney());
-            Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "TipRewardUI/close_btn", "scene: OutdoorScene"));
+            Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "TipRewardUI/close_btn", "TipsUI/tips/status1: \"Lily出门旅行去了\""));
         });
     }
 
@@ -124,7 +124,7 @@ public class IndoorTests
             TapAndSee(player, "MenuUICM/animation_root/pack_btn", "PackageUI/shop_btn [tap]");
             TapAndSee(player, "map_tab_btn", "grid/400/use_btn [tap]");
             string shown = TapAndSee(player, "grid/400/use_btn", "windows: TipsUI");
-            Assert.Contains("TipsUI/tips/status13: \"Lily带着地图出发旅行了\"", shown);
+            Assert.Contains("TipsUI/tips/status13: \"Lily，出发去旅行了\"", shown);
             Assert.Equal(2, PackageModel.GetMapList().Count);
 
             shown = TapAndSee(player, "TipsUI/big_bg", "select_b/tab/none: \"走右边\"");
