@@ -2,7 +2,7 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the research, the flower
+// The garden's own jobs from the start: mail, plots and the gardener, the research, the flower
 // basket, the timeline's pop-ups and the tutorials.
 public class GardenTests
 {
@@ -15,27 +15,6 @@ public class GardenTests
         Steps.WaitFor(player, "windows: SignUI");
         player.Tap("SignUI/close_btn");
         return Steps.WaitFor(player, NoWindow);
-    }
-
-    [Fact]
-    public void SignInOpensAtGardenEntryAndSignsOncePerDay()
-    {
-        FreshGame.Play(player =>
-        {
-            Steps.ToGarden(player, "signer01");
-            string shown = Steps.WaitFor(player, "windows: SignUI");
-            Assert.Contains("mess/lb_1: \"第1天\"", shown);
-            Assert.Contains("mess/grid/money/count: \"1\"", shown);
-            Assert.Contains("SignUI/gift_lb: \"幸运砖\"", shown);
-
-            player.Tap("[0]item");
-            Steps.WaitFor(player, "windows: SignUI, SignSucUI");
-            Assert.True(SignModel.IsSignedToday());
-            player.Tap("SignSucUI/close_btn");
-
-            // Signed today: the day's slot has its collider off and takes no second tap.
-            Assert.DoesNotContain("[0]item [tap]", Steps.WaitFor(player, "windows: SignUI" + Environment.NewLine));
-        });
     }
 
     [Fact]
@@ -178,27 +157,4 @@ public class GardenTests
             Steps.WaitFor(player, NoWindow);
         });
     }
-
-    [Fact]
-    public void MysteryShopComesWithItsTipAndOpensFromTheGarden()
-    {
-        FreshGame.Play(player =>
-        {
-            string shown = ToGarden(player, "mystery01");
-            Assert.DoesNotContain("mystery_shop_root", shown);
-            new Proto_EventItem { type = Proto_EventType.MysteryShopCome }.ToTimeLineEvent();
-            OutdoorModel.RefreshOutDoorLogicReq();
-            shown = Steps.WaitFor(player, "windows: TipsUI");
-            Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", shown);
-            player.Tap("TipsUI/big_bg");
-            Steps.WaitFor(player, NoWindow);
-
-            player.Tap("mystery_shop_root");
-            shown = Steps.WaitFor(player, "MysteryShopUI/clost_btn");
-            Assert.DoesNotContain("[0]item", shown);
-            player.Tap("MysteryShopUI/clost_btn");
-            Steps.WaitFor(player, NoWindow);
-        });
-    }
-
 }

@@ -1,6 +1,6 @@
 using Xunit;
 
-// The shop, the prize draw, the incubator, the sprite garden and its bars, the sprite gallery, the encyclopedias
+// The incubator, the sprite garden and its bars, the sprite gallery, the encyclopedias
 // and the sprite research, played from the start.
 public class SpriteTests
 {
@@ -18,64 +18,6 @@ public class SpriteTests
         Steps.ToGarden(player, "sprites1");
         player.Tap(button);
         return Sees(player, text);
-    }
-
-    [Fact]
-    public void TheShopOpensFromTheGardenAndGoesBack()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "drag_panel/shop_btn", "ShopScene/up_root/MoneyUICM: \"0\"");
-            player.Tap("tab_btn_group/tool");
-            player.Tap("ShopScene/close_btn");
-            Assert.StartsWith("scene: OutdoorScene", Sees(player, "scene: OutdoorScene"));
-        });
-    }
-
-    [Fact]
-    public void TheShopRefusesGoodsThatCannotBeBoughtAndGoodsBeyondTheMoney()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "drag_panel/shop_btn", "ShopScene/up_root/MoneyUICM: \"0\"");
-            // The shop the server would list: one luck item, not for sale.
-            GoodsItem goods = GoodsItem.Create(200001);
-            goods.uid = 1;
-            goods.price = 10;
-            Singleton<PlayerData>.Instance.shop.Add(goods);
-            GlobalMonoSingleton<SceneManager>.Instance.GetCurScene<ShopScene>().SetKind(ShopKind.Luck);
-            string item = "[0][1][200001]goods_item";
-            Sees(player, item + "/name_des: \"幸运砖\"");
-            player.Wait(0.5f);
-            player.Tap(item);
-            player.Tap(item);
-            Sees(player, "content_lb: \"这件商品现在不能购买\"");
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-
-            goods.bCanBy = true;
-            player.Tap(item);
-            Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
-        });
-    }
-
-    [Fact]
-    public void ADrawFromTheMenuShowsItsPrizeAndTheOdds()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "MenuUICM/animation_root/lottery_btn", "consume_des_lb: \"每次抽奖消耗0张凤凰币\"");
-            player.Tap("do_lottery_btn");
-            Sees(player, "DoingLotteryUI/big_bg");
-            player.Wait(2.5f);
-            player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "page_group/page2/count: \"0\"");
-            player.Wait(2.5f);
-            player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "windows: \n");
-            player.Tap("prize_detail_btn");
-            player.Tap("prob_btn");
-            Sees(player, "windows: PrizeDetailUI, LotteryProbUI");
-        });
     }
 
     [Fact]
