@@ -130,7 +130,8 @@ public class ShopTests
             player.Tap("prize_detail_btn");
             Sees(player, "grid/[1][300001]item");
             player.Tap("PrizeDetailUI/tab_btn_group/4");
-            Sees(player, "grid/[4][100001]item");
+            player.Tap("grid/[4][100001]item");
+            Sees(player, "pop_des: \"饭团：精灵们爱吃的食物\"");
             player.Tap("prob_btn");
             Sees(player, "prob_lb: \"1% 5% 10% 24% 60%\"");
         });
