@@ -65,10 +65,11 @@ public class IndoorTests
         FreshGame.Play(player =>
         {
             ToIndoor(player, "tipper01");
+            int coins = CurrencyModel.GetMoney();
             string shown = Tip(player);
             Assert.Contains("TipRewardUI/word: \"谢谢你的小费！\"", shown);
             Assert.Contains("TipRewardUI/tab_group/goods/lb: \"饭团×1\"", shown);
-            Assert.Equal(99, CurrencyModel.GetMoney());
+            Assert.Equal(coins - 1, CurrencyModel.GetMoney());
             player.Tap("TipRewardUI/close_btn");
 
             TapAndSee(player, "pack_btn", "luggage_lock_btn");
@@ -82,7 +83,7 @@ public class IndoorTests
             Tip(player);
             Assert.Equal("travel", player.Find("TipRewardUI/tab_group").GetComponent<TabGroup>().curTabTransform.name);
             Assert.Equal(RoleStatus.Travel, RoleModel.GetRoleStatus());
-            Assert.Equal(98, CurrencyModel.GetMoney());
+            Assert.Equal(coins - 2, CurrencyModel.GetMoney());
             Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "TipRewardUI/close_btn", "TipsUI/tips/status1: \"Lily出门旅行去了\""));
         });
     }
@@ -120,6 +121,7 @@ public class IndoorTests
         FreshGame.Play(player =>
         {
             Steps.ToGarden(player, "trip01");
+            int coins = CurrencyModel.GetMoney(), tickets = CurrencyModel.GetTicket();
             player.Tap("MenuUICM/menu_root");
             TapAndSee(player, "MenuUICM/animation_root/pack_btn", "PackageUI/shop_btn [tap]");
             TapAndSee(player, "map_tab_btn", "grid/400/use_btn [tap]");
@@ -140,8 +142,8 @@ public class IndoorTests
             Assert.Contains("grid/item/lb: \"金币X5\"", shown);
             Assert.Contains("grid/item/lb: \"钻石X1\"", shown);
             TapAndSee(player, "MapTTPrizeUI/bottom_tab/return/ok_btn", "windows: PhotoDetailUI");
-            Assert.Equal(105, CurrencyModel.GetMoney());
-            Assert.Equal(6, CurrencyModel.GetTicket());
+            Assert.Equal(coins + 5, CurrencyModel.GetMoney());
+            Assert.Equal(tickets + 1, CurrencyModel.GetTicket());
             Assert.True(RoleModel.IsInHome());
         });
     }
@@ -283,17 +285,18 @@ public class IndoorTests
         FreshGame.Play(player =>
         {
             Steps.ToGarden(player, "mailer01");
+            int coins = CurrencyModel.GetMoney(), tickets = CurrencyModel.GetTicket();
             string shown = TapAndSee(player, "mail_root", "grid/[1]item: \"分享奖励\" [tap]");
             Assert.Contains("grid/[0]item: \"新手礼物\" [tap]", shown);
             shown = TapAndSee(player, "[0]item", "MailDetailUI/title: \"新手礼物\"");
             Assert.Contains("MailDetailUI/scroll_view/grid/item/count: \"10\"", shown);
 
             TapAndSee(player, "MailDetailUI/collect_btn", "content_lb: \"领取成功\"");
-            Assert.Equal(110, CurrencyModel.GetMoney());
+            Assert.Equal(coins + 10, CurrencyModel.GetMoney());
             player.Tap("MessageBoxUI/big_bg");
             TapAndSee(player, "MailUI/collect_all_btn", "content_lb: \"领取成功\"");
-            Assert.Equal(115, CurrencyModel.GetMoney());
-            Assert.Equal(6, CurrencyModel.GetTicket());
+            Assert.Equal(coins + 15, CurrencyModel.GetMoney());
+            Assert.Equal(tickets + 1, CurrencyModel.GetTicket());
             Assert.True(MailModel.IsMailEmpty());
 
             // The emptied mailbox's collect-all button has its collider off: a tap sends no ObtainAllMail_Req.
