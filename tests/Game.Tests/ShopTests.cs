@@ -146,7 +146,7 @@ public class ShopTests
             player.Tap("VipUICM/sign_btn");
             Sees(player, "[0]item/mess/lb_1: \"第1天\"");
             player.Tap("SignUI/scroll_view/grid/[0]item");
-            string shown = Sees(player, "GainUI/lb: \"签到获得幸运砖 x1\"");
+            string shown = Sees(player, "GainUI/lb: \"获得幸运砖\"");
             Assert.Contains("luck_color/lb: \"红色\"", shown);
             Assert.Contains("luck_num/lb: \"7\"", shown);
             Assert.Contains("luck_constell/lb: \"白羊座\"", shown);
