@@ -42,6 +42,7 @@ public class PackageModel
             // Map counts are reset together with the bag because the reply carries the full set of
             // goods; without this, counts would pile up across refreshes.
             Singleton<PlayerData>.Instance.mapTTData.ClearMapCount();
+            Singleton<PlayerData>.Instance.incubatorData.ClearHammer();
             // Cleared again on reply, so a second request sent before this reply arrives cannot
             // leave goods from an earlier fill behind.
             Singleton<PlayerData>.Instance.package.Clear();
