@@ -1,4 +1,5 @@
 // Stand-in for the game server: what the incubators', sprites' and research's requests change in the player's record.
+using System;
 using System.Collections.Generic;
 using CSProto;
 
@@ -53,7 +54,7 @@ public partial class GameServerHost
     private void On(Client client, C2S_Msg_HitEgg_Req req, S2C_Msg_HitEgg_Ret ret)
     {
         S2C_Msg_GetIncubatorInfo_Ret incubator = Incubator(client, req.index);
-        incubator.ClickCount = System.Math.Max(0, incubator.ClickCount - req.HitCount);
+        incubator.ClickCount = Math.Max(0, incubator.ClickCount - req.HitCount);
     }
 
     /// <summary>
@@ -94,16 +95,140 @@ public partial class GameServerHost
         List<Proto_SpriteItem> scene = client.player.List<Proto_SpriteItem>("GetSpriteSceneBaseInfo.SpList");
         long uid = 1;
         foreach (Proto_SpriteItem sprite in bag)
-            uid = System.Math.Max(uid, sprite.UID + 1);
+            uid = Math.Max(uid, sprite.UID + 1);
         foreach (Proto_SpriteItem sprite in scene)
-            uid = System.Math.Max(uid, sprite.UID + 1);
+            uid = Math.Max(uid, sprite.UID + 1);
         Proto_SpriteItem item = new Proto_SpriteItem { UID = uid, Gid = gid, Lv = lv };
         bag.Add(item);
         List<Proto_SpriteHandbookItem> found = client.player.List<Proto_SpriteHandbookItem>("GetSpriteHandBook.SpList");
         Proto_SpriteHandbookItem page = found.Find(h => h.Gid == gid);
         if (page == null)
             found.Add(page = new Proto_SpriteHandbookItem { Gid = gid });
-        page.MaxLv = System.Math.Max(page.MaxLv, lv);
+        page.MaxLv = Math.Max(page.MaxLv, lv);
         return item;
+    }
+
+    /// <summary>
+    /// The record's sprite in the garden (GetSpriteSceneBaseInfo's SpList) of that uid, its energy time brought up to now: one whose
+    /// time has run out is full.
+    /// </summary>
+    private static Proto_SpriteItem SceneSprite(Client client, long uid)
+    {
+        Proto_SpriteItem sprite = client.player.List<Proto_SpriteItem>("GetSpriteSceneBaseInfo.SpList").Find(s => s.UID == uid);
+        DateTime ready;
+        if (sprite != null && client.player.Get<Dictionary<long, DateTime>>("SpriteReady") is Dictionary<long, DateTime> readyAt && readyAt.TryGetValue(uid, out ready))
+        {
+            sprite.LeftTime = ready > DateTime.Now ? ready - DateTime.Now : TimeSpan.Zero;
+            if (sprite.LeftTime == TimeSpan.Zero)
+                sprite.Status = SpriteFull;
+        }
+        return sprite;
+    }
+
+    private const Proto_SpriteStatus SpriteHungry = 0;
+    private const Proto_SpriteStatus SpriteCollecting = (Proto_SpriteStatus)1;
+    private const Proto_SpriteStatus SpriteFull = (Proto_SpriteStatus)2;
+
+    /// <summary>
+    /// The sprite collects energy until the time given runs out.
+    /// </summary>
+    private static void Collect(Client client, Proto_SpriteItem sprite, DateTime ready)
+    {
+        Dictionary<long, DateTime> readyAt = client.player.Get<Dictionary<long, DateTime>>("SpriteReady");
+        if (readyAt == null)
+            client.player.Set("SpriteReady", readyAt = new Dictionary<long, DateTime>());
+        readyAt[sprite.UID] = ready;
+        sprite.Status = SpriteCollecting;
+        sprite.TotalTime = sprite.TotalTime ?? ready - DateTime.Now;
+        SceneSprite(client, sprite.UID);
+    }
+
+    /// <summary>
+    /// Takes one of a goods list's items (the flowers of GetAllFlower, the energies of GetAllSpriteEnegy), or adds some.
+    /// </summary>
+    private static void AddGoods(Client client, string key, int gid, int count)
+    {
+        List<Proto_GoodsItem> goods = client.player.List<Proto_GoodsItem>(key);
+        Proto_GoodsItem item = goods.Find(g => g.Gid == gid);
+        if (item == null)
+            goods.Add(item = new Proto_GoodsItem { Gid = gid });
+        item.Count += count;
+        if (item.Count <= 0)
+            goods.Remove(item);
+    }
+
+    private void On(Client client, C2S_Msg_GetSpriteSceneBaseInfo_Req req, S2C_Msg_GetSpriteSceneBaseInfo_Ret ret)
+    {
+        foreach (Proto_SpriteItem sprite in ret.SpList)
+            SceneSprite(client, sprite.UID);
+    }
+
+    /// <summary>
+    /// A sprite goes from the bag to the garden, or back home to the bag, hungry.
+    /// </summary>
+    private void On(Client client, C2S_Msg_ChangeSpriteLocation_Req req, S2C_Msg_ChangeSpriteLocation_Ret ret)
+    {
+        List<Proto_SpriteItem> bag = client.player.List<Proto_SpriteItem>("GetSpritePackageInfo.spList");
+        List<Proto_SpriteItem> scene = client.player.List<Proto_SpriteItem>("GetSpriteSceneBaseInfo.SpList");
+        List<Proto_SpriteItem> from = req.GetOutOrTakeBack ? bag : scene;
+        Proto_SpriteItem sprite = from.Find(s => s.UID == req.SpUID);
+        from.Remove(sprite);
+        (req.GetOutOrTakeBack ? scene : bag).Add(sprite);
+        if (!req.GetOutOrTakeBack)
+        {
+            sprite.Status = SpriteHungry;
+            sprite.TotalTime = sprite.LeftTime = null;
+        }
+    }
+
+    /// <summary>
+    /// Two sprites of the garden become one of the next level there.
+    /// </summary>
+    private void On(Client client, C2S_Msg_CompoundSprite_Req req, S2C_Msg_CompoundSprite_Ret ret)
+    {
+        List<Proto_SpriteItem> scene = client.player.List<Proto_SpriteItem>("GetSpriteSceneBaseInfo.SpList");
+        Proto_SpriteItem sprite = scene.Find(s => s.UID == req.Sp1Uid);
+        scene.RemoveAll(s => s.UID == req.Sp1Uid || s.UID == req.Sp2Uid);
+        ret.ReqSp1Uid = req.Sp1Uid;
+        ret.ReqSp2Uid = req.Sp2Uid;
+        ret.spItem = AddSprite(client, sprite.Gid, sprite.Lv + 1);
+        client.player.List<Proto_SpriteItem>("GetSpritePackageInfo.spList").Remove(ret.spItem);
+        scene.Add(ret.spItem);
+    }
+
+    /// <summary>
+    /// A flower fed sets the sprite collecting energy for the record's time.
+    /// </summary>
+    private void On(Client client, C2S_Msg_FeedSprite_Req req, S2C_Msg_FeedSprite_Ret ret)
+    {
+        AddGoods(client, "GetAllFlower.GoodsList", req.FlowerGid, -1);
+        ret.Sprite = SceneSprite(client, req.TargetSpUid);
+        ret.Sprite.TotalTime = null;
+        Collect(client, ret.Sprite, DateTime.Now.AddSeconds(client.player.Get<int>("SpriteFeedSeconds")));
+    }
+
+    /// <summary>
+    /// A flower given to a collecting sprite takes the record's seconds off its time.
+    /// </summary>
+    private void On(Client client, C2S_Msg_SpeedUpSprite_Req req, S2C_Msg_SpeedUpSprite_Ret ret)
+    {
+        AddGoods(client, "GetAllFlower.GoodsList", req.FlowerGid, -1);
+        ret.Sprite = SceneSprite(client, req.TargetSpUid);
+        TimeSpan left = ret.Sprite.LeftTime ?? TimeSpan.Zero;
+        Collect(client, ret.Sprite, DateTime.Now + left - TimeSpan.FromSeconds(client.player.Get<int>("SpriteSpeedUpSeconds")));
+    }
+
+    /// <summary>
+    /// A full sprite reaped is hungry again: its energy (the record's) goes to the energy box, the trainer gains the record's experience.
+    /// </summary>
+    private void On(Client client, C2S_Msg_ReapSprite_Req req, S2C_Msg_ReapSprite_Ret ret)
+    {
+        Proto_SpriteItem sprite = SceneSprite(client, req.SpUid);
+        sprite.Status = SpriteHungry;
+        sprite.TotalTime = sprite.LeftTime = null;
+        client.player.Get<Dictionary<long, DateTime>>("SpriteReady").Remove(sprite.UID);
+        AddGoods(client, "GetAllSpriteEnegy.GoodsList", ret.SpEnegy.Gid, ret.SpEnegy.Count);
+        client.player.Set("SpriteTrainerExp", ret.CurrentExp = client.player.Get<int>("SpriteTrainerExp") + client.player.Get<int>("ReapSprite.Exp"));
+        ret.TrainerLv = client.player.Get<int>("SpriteTrainerLv");
     }
 }
