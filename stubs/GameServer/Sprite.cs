@@ -1,6 +1,7 @@
 // Stand-in for the game server: what the incubators', sprites' and research's requests change in the player's record.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using CSProto;
 
 public partial class GameServerHost
@@ -230,5 +231,178 @@ public partial class GameServerHost
         AddGoods(client, "GetAllSpriteEnegy.GoodsList", ret.SpEnegy.Gid, ret.SpEnegy.Count);
         client.player.Set("SpriteTrainerExp", ret.CurrentExp = client.player.Get<int>("SpriteTrainerExp") + client.player.Get<int>("ReapSprite.Exp"));
         ret.TrainerLv = client.player.Get<int>("SpriteTrainerLv");
+    }
+
+    /// <summary>
+    /// A research under way in the record: what was put in, the machine, when it ends, the goods it asks for (while it asks) and
+    /// when it asks next, and the timer that sends its end.
+    /// </summary>
+    private class Research
+    {
+        public List<Proto_GoodsItem> Goods;
+        public int Tool;
+        public TimeSpan Total;
+        public DateTime End;
+        public List<int> Task;
+        public DateTime NextTask;
+        public Timer Finish;
+
+        public TimeSpan Left { get { return End > DateTime.Now ? End - DateTime.Now : TimeSpan.Zero; } }
+        public TimeSpan NextTaskLeft { get { return NextTask > DateTime.Now ? NextTask - DateTime.Now : TimeSpan.Zero; } }
+    }
+
+    /// <summary>
+    /// Starts a research of what the request put in (taken from the goods list), for the record's time, asking at once for the
+    /// record's task; when its time has run out the record's rewards are given and the notification made of them is sent.
+    /// </summary>
+    private Research StartResearch(Client client, string key, string goodsKey, List<Proto_GoodsItem> goods, int tool, string taskKey, Func<object> finished)
+    {
+        foreach (Proto_GoodsItem item in goods)
+            AddGoods(client, goodsKey, item.Gid, -item.Count);
+        Research research = new Research
+        {
+            Goods = goods,
+            Tool = tool,
+            Total = TimeSpan.FromSeconds(client.player.Get<int>("ResearchSeconds")),
+            Task = client.player.List<int>(taskKey),
+        };
+        research.End = DateTime.Now + research.Total;
+        research.Finish = new Timer(_ =>
+        {
+            lock (m_players)
+            {
+                if (client.player.Get<Research>(key) != research)
+                    return;
+                client.player.Set(key, null);
+                try
+                {
+                    Send(client, finished());
+                }
+                catch (Exception e) when (e is System.Net.Sockets.SocketException || e is ObjectDisposedException)
+                {
+                }
+            }
+        });
+        research.Finish.Change(research.Total, Timeout.InfiniteTimeSpan);
+        client.player.Set(key, research);
+        return research;
+    }
+
+    /// <summary>
+    /// The task's goods are given: the research ends the record's seconds sooner, and asks again after the record's wait.
+    /// </summary>
+    private static Research SpeedUpResearch(Client client, string key, string goodsKey)
+    {
+        Research research = client.player.Get<Research>(key);
+        foreach (int gid in research.Task)
+            AddGoods(client, goodsKey, gid, -1);
+        research.End -= TimeSpan.FromSeconds(client.player.Get<int>("ResearchSpeedUpSeconds"));
+        research.Finish.Change(research.Left, Timeout.InfiniteTimeSpan);
+        return CancelTask(client, key);
+    }
+
+    private static Research CancelTask(Client client, string key)
+    {
+        Research research = client.player.Get<Research>(key);
+        research.Task = null;
+        research.NextTask = DateTime.Now.AddSeconds(client.player.Get<int>("ResearchTaskSeconds"));
+        return research;
+    }
+
+    private void On(Client client, C2S_Msg_GetResearchFlowerInfo_Req req, S2C_Msg_GetResearchFlowerInfo_Ret ret)
+    {
+        Research research = client.player.Get<Research>("FlowerResearch");
+        ret.bResearching = research != null;
+        ret.RequstFlowerGids = null;
+        if (research == null)
+            return;
+        ret.Flowers = research.Goods;
+        ret.LeftTime = research.Left;
+        ret.TotalTime = research.Total;
+        ret.RequstFlowerGids = research.Task;
+        ret.Tools = (Proto_PlantComputeType)research.Tool;
+        ret.NextRequstLeftTime = research.NextTaskLeft;
+    }
+
+    private void On(Client client, C2S_Msg_StartResearchFlower_Req req, S2C_Msg_StartResearchFlower_Ret ret)
+    {
+        Research research = StartResearch(client, "FlowerResearch", "GetAllFlower.GoodsList", req.Flowers, (int)req.ResearchTools, "RequstFlowerGids", () =>
+        {
+            S2C_Msg_FlowerResearchFinish_Notify finished = new S2C_Msg_FlowerResearchFinish_Notify
+            {
+                Money = client.player.Get<int>("FlowerResearchFinish.Money"),
+                Amulets = client.player.Get<List<Proto_GoodsItem>>("FlowerResearchFinish.Amulets"),
+            };
+            client.player.Money += finished.Money;
+            foreach (Proto_GoodsItem amulet in finished.Amulets)
+                client.player.Add(amulet.Gid, amulet.Count);
+            return finished;
+        });
+        ret.LeftTime = ret.TotalTime = research.Total;
+        ret.RequstFlowerGids = research.Task;
+    }
+
+    private void On(Client client, C2S_Msg_SpeedUpFr_Req req, S2C_Msg_SpeedUpFr_Ret ret)
+    {
+        ret.FlowerGids = client.player.Get<Research>("FlowerResearch").Task;
+        Research research = SpeedUpResearch(client, "FlowerResearch", "GetAllFlower.GoodsList");
+        ret.LeftTime = research.Left;
+        ret.NextRequstLeftTime = research.NextTaskLeft;
+    }
+
+    private void On(Client client, C2S_Msg_CancelSpeedUpFr_Req req, S2C_Msg_CancelSpeedUpFr_Ret ret)
+    {
+        ret.NextRequstLeftTime = CancelTask(client, "FlowerResearch").NextTaskLeft;
+    }
+
+    private void On(Client client, C2S_Msg_CreateNextRequstFlower_Req req, S2C_Msg_CreateNextRequstFlower_Ret ret)
+    {
+        client.player.Get<Research>("FlowerResearch").Task = ret.RequstFlowerGids;
+    }
+
+    private void On(Client client, C2S_Msg_GetSpriteResearchInfo_Req req, S2C_Msg_GetSpriteResearchInfo_Ret ret)
+    {
+        Research research = client.player.Get<Research>("SpriteResearch");
+        ret.bResearching = research != null;
+        ret.RequstSpriteEnergyGids = null;
+        if (research == null)
+            return;
+        ret.SpEnergyList = research.Goods;
+        ret.LeftTime = research.Left;
+        ret.TotalTime = research.Total;
+        ret.RequstSpriteEnergyGids = research.Task;
+        ret.Tool = (Proto_SpriteComputeType)research.Tool;
+        ret.NextRequstLeftTime = research.NextTaskLeft;
+    }
+
+    private void On(Client client, C2S_Msg_StartResearchSpriteEnegy_Req req, S2C_Msg_StartResearchSpriteEnegy_Ret ret)
+    {
+        Research research = StartResearch(client, "SpriteResearch", "GetAllSpriteEnegy.GoodsList", req.SpEnegy, (int)req.ReaSearchTool, "RequstSpEnergyGids", () =>
+        {
+            S2C_Msg_SpriteReserchFinish_Notify finished = new S2C_Msg_SpriteReserchFinish_Notify { Money = client.player.Get<int>("SpriteReserchFinish.Money") };
+            client.player.Money += finished.Money;
+            return finished;
+        });
+        ret.LeftTime = ret.TotalTime = research.Total;
+        ret.RequstSpEnergyGids = research.Task;
+        ret.Tools = req.ReaSearchTool;
+    }
+
+    private void On(Client client, C2S_Msg_SpeedUpSp_Req req, S2C_Msg_SpeedUpSp_Ret ret)
+    {
+        ret.RequstGids = client.player.Get<Research>("SpriteResearch").Task;
+        Research research = SpeedUpResearch(client, "SpriteResearch", "GetAllSpriteEnegy.GoodsList");
+        ret.LeftTime = research.Left;
+        ret.NextRequstLeftTime = research.NextTaskLeft;
+    }
+
+    private void On(Client client, C2S_Msg_CancelSpeedUpSp_Req req, S2C_Msg_CancelSpeedUpSp_Ret ret)
+    {
+        ret.NextRequstLeftTime = CancelTask(client, "SpriteResearch").NextTaskLeft;
+    }
+
+    private void On(Client client, C2S_Msg_CreateNextRequstSpEnergy_Req req, S2C_Msg_CreateNextRequstSpEnergy_Ret ret)
+    {
+        client.player.Get<Research>("SpriteResearch").Task = ret.RequstSpEnergyGids;
     }
 }

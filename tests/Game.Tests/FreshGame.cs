@@ -35,9 +35,12 @@ public static class FreshGame
 
     static void Invoke(MethodInfo lambda, bool play)
     {
-        Assembly tests = new Context().LoadFromAssemblyPath(typeof(FreshGame).Assembly.Location);
+        var context = new Context();
+        Assembly tests = context.LoadFromAssemblyPath(typeof(FreshGame).Assembly.Location);
         MethodBase method = tests.ManifestModule.ResolveMethod(lambda.MetadataToken);
         object target = method.IsStatic ? null : RuntimeHelpers.GetUninitializedObject(method.DeclaringType);
+        // Types loaded by name (the game's BinaryFormatter deep copies) come from this copy too.
+        using var reflection = context.EnterContextualReflection();
         try
         {
             if (!play)
