@@ -65,7 +65,7 @@ public class PlantResearchUI : PopUIBase
         // second Open would then call it twice.
         PlantStudyModel.OnGetPlantStudyInFoOver += GetPlantStudyInFoOver;
         PlantStudyModel.OnStartPlantStudyOver += StartPlantStudyOver;
-        PlantStudyModel.OnStartPlantStudyOver += PlantStudyCompleteOver;
+        PlantStudyModel.OnPlantStudyCompleteOver += PlantStudyCompleteOver;
         PlantStudyModel.OnAcceptTaskOver += AcceptTaskOver;
         PlantStudyModel.OnRefuseTaskOver += RefuseTaskOver;
         PlantStudyModel.OnGetNextTaskOver += GetNextTaskOver;
@@ -88,7 +88,7 @@ public class PlantResearchUI : PopUIBase
 
         PlantStudyModel.OnGetPlantStudyInFoOver -= GetPlantStudyInFoOver;
         PlantStudyModel.OnStartPlantStudyOver -= StartPlantStudyOver;
-        PlantStudyModel.OnStartPlantStudyOver -= PlantStudyCompleteOver;
+        PlantStudyModel.OnPlantStudyCompleteOver -= PlantStudyCompleteOver;
         PlantStudyModel.OnAcceptTaskOver -= AcceptTaskOver;
         PlantStudyModel.OnRefuseTaskOver -= RefuseTaskOver;
         PlantStudyModel.OnGetNextTaskOver -= GetNextTaskOver;

@@ -17,7 +17,8 @@ public static class FreshGame
         protected override Assembly Load(AssemblyName name)
         {
             string path = Path.Combine(AppContext.BaseDirectory, name.Name + ".dll");
-            bool shared = name.Name.StartsWith("xunit") || name.Name.StartsWith("System.") || name.Name.StartsWith("Microsoft.");
+            // BinaryFormatter keeps the types it has read by name: each game gets its own, so its deep copies are of its own types.
+            bool shared = name.Name.StartsWith("xunit") || (name.Name.StartsWith("System.") && name.Name != "System.Runtime.Serialization.Formatters") || name.Name.StartsWith("Microsoft.");
             return !shared && File.Exists(path) ? LoadFromAssemblyPath(path) : null;
         }
     }

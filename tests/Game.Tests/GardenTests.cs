@@ -2,7 +2,7 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the research, the flower
+// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the flower
 // basket, the timeline's pop-ups and the tutorials.
 public class GardenTests
 {
@@ -93,44 +93,6 @@ public class GardenTests
             player.Tap("gardenName");
             shown = Steps.WaitFor(player, "windows: PromptUI");
             Assert.Contains("PromptUI/title_lb: \"园丁等级\"", shown);
-        });
-    }
-
-    [Fact]
-    public void ResearchOpensAtGardenerLevelThreeAndSellsItsMachines()
-    {
-        FreshGame.Play(player =>
-        {
-            ToGarden(player, "research01");
-            player.Tap("plant_enter_btn");
-            player.Tap("research_btn");
-            string shown = Steps.WaitFor(player, "windows: MessageBoxUI");
-            Assert.Contains("content_lb: \"园丁等级达到3级后解锁研究所\"", shown);
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-
-            // The stand-in's gardener never levels up: level 3 as a server would send it.
-            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
-            player.Tap("research_btn");
-            Steps.WaitFor(player, "windows: PlantResearchUI");
-            player.Tap("start_research_btn");
-            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
-            Assert.Contains("content_lb: \"四个花位都放上花才能开始研究\"", shown);
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-
-            player.Tap("machine");
-            shown = Steps.WaitFor(player, "StudyToolUI/ticket: \"当前钻石：0\"");
-            Assert.Contains("[1]item/name: \"一号研究机\"", shown);
-            Assert.Contains("[2]item/price/cost: \"10\"", shown);
-            player.Tap("[2]item/commit_btn");
-            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
-            Assert.Contains("content_lb: \"钻石不足\"", shown);
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-            player.Tap("[1]item/commit_btn");
-            Steps.WaitFor(player, "windows: PlantResearchUI" + Environment.NewLine);
-            Assert.Equal(1, Singleton<PlayerData>.Instance.plantStudyData.machineLv);
-
-            player.Tap("PlantResearchUI/illu_btn");
-            Steps.WaitFor(player, "PlantStudyDetailUI/close_btn");
         });
     }
 

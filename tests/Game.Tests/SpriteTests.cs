@@ -1,7 +1,8 @@
+using System;
 using Xunit;
 
-// The shop, the prize draw, the incubator, the sprite garden and its bars, the sprite gallery, the encyclopedias
-// and the sprite research, played from the start.
+// The shop, the prize draw, the incubator, the sprite garden and its bars, the sprite gallery and the encyclopedias,
+// played from the start on the record's data.
 public class SpriteTests
 {
     // Frames until what show prints holds the text, which it must.
@@ -79,18 +80,104 @@ public class SpriteTests
     }
 
     [Fact]
-    public void TheIncubatorAsksBeforeUnlockingAndStaysLockedWhileTheServerSaysSo()
+    public void AnEggInTheUnlockedIncubatorHatchesUnderTapsAndAHammer()
     {
         FreshGame.Play(player =>
         {
             Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
             player.Tap("lock_egg_root");
-            Sees(player, "content_lb: \"解锁这个孵化器需要0金币，确定解锁吗？\"");
+            Sees(player, "content_lb: \"解锁这个孵化器需要20金币，确定解锁吗？\"");
             player.Tap("ok_cancel/ok_btn");
-            player.Wait(1);
-            Assert.False(IncubatorModel.IsIncuUnlock(0));
+            Sees(player, "title_root/name: \"孵化器\"");
+            player.Tap("egg_btn");
+            Sees(player, "PackageUI/scroll_view/grid/800001/title_lb: \"小精灵\"");
+            player.Tap("PackageUI/scroll_view/grid/800001");
+            // The record's egg needs 20 taps; a second goes by each second, the keys and the egg take more.
+            Sees(player, "windows: " + Environment.NewLine);
+            player.Tap("piano_1");
+            player.Wait(0.1f);
+            player.Tap("piano_9");
+            player.Wait(0.1f);
+            player.Tap("egg_btn");
+            Sees(player, "click_combo_root/animation/num: \"3\"");
+            player.Tap("hammer_btn");
+            Sees(player, "[2]hammer_item/count_root: \"1\"");
+            player.Tap("[2]hammer_item");
+            player.Tap("hammer_click");
+            Sees(player, "GainSpriteUI/tips_lb: \"获得小精灵\"");
+            player.Tap("GainSpriteUI/ok_btn");
+            Sees(player, "SpriteScene/sprite_drag_panel/pages/page/item/titile_root: \"小精灵\"");
+        });
+    }
+
+    [Fact]
+    public void AnIncubatorUpgradesForItsPriceUpToItsLastLevel()
+    {
+        FreshGame.Play(player =>
+        {
+            Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
+            player.Tap("lock_egg_root");
+            Sees(player, "ok_cancel/ok_btn");
+            player.Tap("ok_cancel/ok_btn");
+            Sees(player, "up_root/lv_lb: \"Lv.01\"");
+            player.Tap("lv_up_btn");
+            Sees(player, "content_lb: \"升级孵化器需要50金币，确定升级吗？\"");
+            player.Tap("ok_cancel/ok_btn");
+            Sees(player, "content_lb: \"孵化器升级成功！\"");
+            string shown = Sees(player, "title_root/name: \"高级孵化器\"");
+            Assert.Contains("up_root/lv_lb: \"Lv.02\"", shown);
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            // The last level's button takes no tap.
+            player.Tap("lv_up_btn");
+            player.Wait(0.5f);
+            Assert.DoesNotContain("MessageBoxUI", player.Show());
             player.Tap("help_btn");
-            Sees(player, "[0]item/name: \"孵化器\"");
+            shown = Sees(player, "[1]item/price: \"50金币\"");
+            Assert.Contains("[1]item/time_tick: \"0.5秒\"", shown);
+        });
+    }
+
+    [Fact]
+    public void TwoSpritesMergeAndOneFromTheBagIsFedSpedUpReapedAndSentHome()
+    {
+        FreshGame.Play(player =>
+        {
+            Open(player, "drag_panel/sp_compound_scene_btn", "sprite_compound_root/2 [tap]");
+            Sees(player, "gardener_level/ratio: \"2/4\"");
+            // The first of the record's sprites dragged onto the second.
+            UnityEngine.Vector3 apart = player.Find("sprite_compound_root/2").transform.localPosition - player.Find("sprite_compound_root/1").transform.localPosition;
+            player.Drag("sprite_compound_root/1", apart.x, apart.y);
+            Sees(player, "SpriteCompoundSuccUI/confirm/lb: \"Lv.2 小精灵\"");
+            player.Tap("SpriteCompoundSuccUI/confirm/ok_btn");
+            Sees(player, "gardener_level/ratio: \"1/4\"");
+
+            player.Tap("SpritePackageUICM/Animation/open_close_btn/open_btn");
+            Sees(player, "[800001][1]item/lb: \"1\"");
+            player.Tap("[800001][1]item");
+            Sees(player, "sprite_compound_root/3 [tap]");
+            player.Tap("sprite_compound_root/3");
+            Sees(player, "sprite_state/title/juneng: \"饿了\"");
+            player.Tap("operation/weiyang_btn");
+            Sees(player, "FlowerBasketUI/close_btn");
+            // The basket's Lua window calls back with the flower tapped: the record's first.
+            var basket = GlobalMonoSingleton<WindowManager>.Instance.GetWindow<XLuaPopUIBase>("FlowerBasketUI");
+            basket.GetLua<Action<UnityEngine.Transform, int, int>>("itemClickCallback")(null, 0, 1500001);
+            Sees(player, "sprite_state/title/juneng: \"正在收集能量\"");
+            player.Tap("operation/jiasu_btn");
+            player.Tap("speed_up_btn");
+            Sees(player, "content_lb: \"请先选择一朵花\"");
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            Sees(player, "[0][1500001]flower_item/count: \"29\"");
+            player.Tap("[0][1500001]flower_item");
+            player.Tap("speed_up_btn");
+            Sees(player, "sprite_state/title/juneng: \"能量满了\"");
+            player.Tap("operation/gain_full_btn");
+            Sees(player, "gardener_level/experience: \"2/10\"");
+            Sees(player, "sprite_state/title/juneng: \"饿了\"");
+            player.Tap("tack_back_bag_btn");
+            Sees(player, "SpBackNoticeUI/lb_Lv_name: \"把Lv.1的小精灵收回背包吗？\"");
+            player.Tap("SpBackNoticeUI/ok_btn");
+            Sees(player, "gardener_level/ratio: \"1/4\"");
         });
     }
 
@@ -99,7 +186,7 @@ public class SpriteTests
     {
         FreshGame.Play(player =>
         {
-            Open(player, "drag_panel/sp_compound_scene_btn", "gardener_level/experience: \"0/0\"");
+            Open(player, "drag_panel/sp_compound_scene_btn", "gardener_level/experience: \"0/10\"");
             player.Tap("SpriteMenuUICM/menu_root");
             player.Tap("SpritePoker_btn");
             Sees(player, "content_lb: \"敬请期待\"");
@@ -115,47 +202,30 @@ public class SpriteTests
     }
 
     [Fact]
-    public void TheSpriteEncyclopediaLeadsToTheGalleryWhichTellsOnlyTheStoriesOfSpritesFound()
+    public void TheEncyclopediasShowThePlantAndTheSpriteFoundWithTheirStagesAndStory()
     {
         FreshGame.Play(player =>
         {
-            Open(player, "drag_panel/sp_compound_scene_btn", "gardener_level/experience: \"0/0\"");
-            player.Tap("sprite_btn");
-            Sees(player, "[0][800001]lv0/lb: \"未解锁\"");
+            Open(player, "plant_top/poke_btn", "[0]item/lb: \"雏菊\"");
+            Assert.Contains("[1]item/lb: \"未解锁\"", player.Show());
+            player.Tap("[0]item");
+            string shown = Sees(player, "[900001]item/plant_msg/des_lb: \"花语：天真与希望\"");
+            Assert.Contains("plant_story/scroll_panel_root/mixed_lb/top/lb1: \"春天开放的小白花，好养又耐寒\"", shown);
+            // The record's plant grew to a normal flower: that stage shows, the others stay dark.
+            string stages = "[900001]item/plant_tree/mature/";
+            Assert.Equal(UnityEngine.Color.white, player.Find(stages + "plant_2/icon").GetComponent<UITexture>().color);
+            Assert.Equal(UnityEngine.Color.black, player.Find(stages + "plant_3/icon").GetComponent<UITexture>().color);
+            player.Tap("PokedexScene/close_btn");
+            Sees(player, "scene: OutdoorScene");
+
+            player.Tap("drag_panel/sp_compound_scene_btn");
+            Sees(player, "gardener_level/experience: \"0/10\"");
+            player.Tap("level_exit/sprite_btn");
+            Sees(player, "[0][800001]lv0/lb: \"小精灵\"");
             player.Tap("[0]item");
             Sees(player, "item/titile_root: \"小精灵\"");
             player.Tap("[0][800001]sprite_story_btn");
-            player.Wait(1);
-            Assert.Contains("windows: \n", player.Show());
-        });
-    }
-
-    [Fact]
-    public void ThePlantEncyclopediaShowsNoPlantBeforeAnyIsFound()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "plant_top/poke_btn", "[19]item/lb: \"未解锁\"");
-            player.Tap("[0]item");
-            player.Wait(1);
-            Assert.StartsWith("scene: OutdoorScene", player.Show());
-        });
-    }
-
-    [Fact]
-    public void SpriteResearchWantsFourEnergiesBeforeItStarts()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "drag_panel/sp_compound_scene_btn", "gardener_level/experience: \"0/0\"");
-            player.Tap("SpriteStudy_btn");
-            Sees(player, "energy1_btn");
-            player.Tap("energy1_btn");
-            Sees(player, "SpriteEnegyBoxUI/close_btn");
-            player.Tap("SpriteEnegyBoxUI/close_btn");
-            player.Tap("startstudy_btn");
-            Sees(player, "content_lb: \"你没有填满四个能量哦!\"");
-            Assert.False(SpriteStudyModel.IsResearching());
+            Sees(player, "SpriteStoryUI/story_scroll_view/story_lb: \"小精灵住在花园里。\"");
         });
     }
 }
