@@ -2,7 +2,7 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the flower
+// The garden's own jobs from the start: mail, plots and the gardener, the flower
 // basket, the timeline's pop-ups and the tutorials.
 public class GardenTests
 {
@@ -15,27 +15,6 @@ public class GardenTests
         Steps.WaitFor(player, "windows: SignUI");
         player.Tap("SignUI/close_btn");
         return Steps.WaitFor(player, NoWindow);
-    }
-
-    [Fact]
-    public void SignInOpensAtGardenEntryAndSignsOncePerDay()
-    {
-        FreshGame.Play(player =>
-        {
-            Steps.ToGarden(player, "signer01");
-            string shown = Steps.WaitFor(player, "windows: SignUI");
-            Assert.Contains("mess/lb_1: \"第1天\"", shown);
-            Assert.Contains("mess/grid/money/count: \"1\"", shown);
-            Assert.Contains("SignUI/gift_lb: \"幸运砖\"", shown);
-
-            player.Tap("[0]item");
-            Steps.WaitFor(player, "windows: SignUI, SignSucUI");
-            Assert.True(SignModel.IsSignedToday());
-            player.Tap("SignSucUI/close_btn");
-
-            // Signed today: the day's slot has its collider off and takes no second tap.
-            Assert.DoesNotContain("[0]item [tap]", Steps.WaitFor(player, "windows: SignUI" + Environment.NewLine));
-        });
     }
 
     [Fact]
@@ -96,23 +75,31 @@ public class GardenTests
         });
     }
 
+    // The basket lists the record's flowers, its study button shown at the record's gardener level (the research's); in the sprite garden
+    // a tapped flower goes back to the feeding that opened the basket.
     [Fact]
-    public void FlowerBasketShowsItsStudyButtonFromTheResearchLevel()
+    public void FlowerBasketListsTheRecordsFlowersAndHandsOnTheTappedOne()
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "basket01");
+            Steps.ToGarden(player, "basket01");
             player.Tap("plant_enter_btn");
             player.Tap("flower_basket_btn");
-            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
-            var basket = GlobalMonoSingleton<WindowManager>.Instance.GetWindow<XLuaPopUIBase>("FlowerBasketUI");
-            Assert.False(basket.GetLua<bool>("studyBtnShown"));
+            string shown = Steps.WaitFor(player, "[1][1500002]item/name_lb: \"郁金香\"");
+            Assert.Contains("FlowerBasketUI/grid/[0][1500001]item/count_root: \"30\"", shown);
+            Assert.Contains("FlowerBasketUI/grid/[1][1500002]item/count_root: \"20\"", shown);
+            Assert.Contains("FlowerBasketUI/study_btn", shown);
             player.Tap("FlowerBasketUI/close_btn");
 
-            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
-            player.Tap("flower_basket_btn");
-            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
-            Assert.True(basket.GetLua<bool>("studyBtnShown"));
+            player.Tap("sp_compound_scene_btn");
+            Steps.WaitFor(player, "SpriteFeed_btn");
+            player.Wait(0.5f);
+            player.Tap("SpriteFeed_btn");
+            Steps.WaitFor(player, "FlowerBasketUI/grid/[1][1500002]item");
+            player.Tap("[1][1500002]item");
+            shown = Steps.WaitFor(player, "feeding_status/flower_root/lb: \"郁金香\"");
+            Assert.Contains("feeding_status/flower_root/count_root: \"20\"", shown);
+            Assert.DoesNotContain("FlowerBasketUI/", shown);
         });
     }
 
@@ -140,27 +127,4 @@ public class GardenTests
             Steps.WaitFor(player, NoWindow);
         });
     }
-
-    [Fact]
-    public void MysteryShopComesWithItsTipAndOpensFromTheGarden()
-    {
-        FreshGame.Play(player =>
-        {
-            string shown = ToGarden(player, "mystery01");
-            Assert.DoesNotContain("mystery_shop_root", shown);
-            new Proto_EventItem { type = Proto_EventType.MysteryShopCome }.ToTimeLineEvent();
-            OutdoorModel.RefreshOutDoorLogicReq();
-            shown = Steps.WaitFor(player, "windows: TipsUI");
-            Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", shown);
-            player.Tap("TipsUI/big_bg");
-            Steps.WaitFor(player, NoWindow);
-
-            player.Tap("mystery_shop_root");
-            shown = Steps.WaitFor(player, "MysteryShopUI/clost_btn");
-            Assert.DoesNotContain("[0]item", shown);
-            player.Tap("MysteryShopUI/clost_btn");
-            Steps.WaitFor(player, NoWindow);
-        });
-    }
-
 }

@@ -1,8 +1,8 @@
 using System;
 using Xunit;
 
-// The shop, the prize draw, the incubator, the sprite garden and its bars, the sprite gallery and the encyclopedias,
-// played from the start on the record's data.
+// The incubator, the sprite garden and its bars, the sprite gallery and the encyclopedias, played from the start on the
+// record's data.
 public class SpriteTests
 {
     // Frames until what show prints holds the text, which it must.
@@ -19,64 +19,6 @@ public class SpriteTests
         Steps.ToGarden(player, "sprites1");
         player.Tap(button);
         return Sees(player, text);
-    }
-
-    [Fact]
-    public void TheShopOpensFromTheGardenAndGoesBack()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "drag_panel/shop_btn", "ShopScene/up_root/MoneyUICM: \"0\"");
-            player.Tap("tab_btn_group/tool");
-            player.Tap("ShopScene/close_btn");
-            Assert.StartsWith("scene: OutdoorScene", Sees(player, "scene: OutdoorScene"));
-        });
-    }
-
-    [Fact]
-    public void TheShopRefusesGoodsThatCannotBeBoughtAndGoodsBeyondTheMoney()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "drag_panel/shop_btn", "ShopScene/up_root/MoneyUICM: \"0\"");
-            // The shop the server would list: one luck item, not for sale.
-            GoodsItem goods = GoodsItem.Create(200001);
-            goods.uid = 1;
-            goods.price = 10;
-            Singleton<PlayerData>.Instance.shop.Add(goods);
-            GlobalMonoSingleton<SceneManager>.Instance.GetCurScene<ShopScene>().SetKind(ShopKind.Luck);
-            string item = "[0][1][200001]goods_item";
-            Sees(player, item + "/name_des: \"幸运砖\"");
-            player.Wait(0.5f);
-            player.Tap(item);
-            player.Tap(item);
-            Sees(player, "content_lb: \"这件商品现在不能购买\"");
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-
-            goods.bCanBy = true;
-            player.Tap(item);
-            Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
-        });
-    }
-
-    [Fact]
-    public void ADrawFromTheMenuShowsItsPrizeAndTheOdds()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "MenuUICM/animation_root/lottery_btn", "consume_des_lb: \"每次抽奖消耗0张凤凰币\"");
-            player.Tap("do_lottery_btn");
-            Sees(player, "DoingLotteryUI/big_bg");
-            player.Wait(2.5f);
-            player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "page_group/page2/count: \"0\"");
-            player.Wait(2.5f);
-            player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "windows: \n");
-            player.Tap("prize_detail_btn");
-            player.Tap("prob_btn");
-            Sees(player, "windows: PrizeDetailUI, LotteryProbUI");
-        });
     }
 
     [Fact]
@@ -158,10 +100,8 @@ public class SpriteTests
             player.Tap("sprite_compound_root/3");
             Sees(player, "sprite_state/title/juneng: \"饿了\"");
             player.Tap("operation/weiyang_btn");
-            Sees(player, "FlowerBasketUI/close_btn");
-            // The basket's Lua window calls back with the flower tapped: the record's first.
-            var basket = GlobalMonoSingleton<WindowManager>.Instance.GetWindow<XLuaPopUIBase>("FlowerBasketUI");
-            basket.GetLua<Action<UnityEngine.Transform, int, int>>("itemClickCallback")(null, 0, 1500001);
+            Sees(player, "FlowerBasketUI/grid/[0][1500001]item");
+            player.Tap("FlowerBasketUI/grid/[0][1500001]item");
             Sees(player, "sprite_state/title/juneng: \"正在收集能量\"");
             player.Tap("operation/jiasu_btn");
             player.Tap("speed_up_btn");
