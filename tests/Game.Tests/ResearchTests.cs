@@ -5,11 +5,13 @@ using Xunit;
 // flowers and energies: put in, a machine chosen, tasks refused and taken, and the rewards at the end.
 public class ResearchTests
 {
-    // Frames until what show prints holds the text, which it must.
+    // Frames until what show prints holds the text, which it must, and one more.
     static string Sees(GamePlayer player, string text, float seconds = 10f)
     {
         string shown = Steps.WaitFor(player, text, seconds);
         Assert.Contains(text, shown);
+        // A node just made takes taps from its first frame on.
+        player.Wait(0.1f);
         return shown;
     }
 
@@ -33,11 +35,15 @@ public class ResearchTests
             player.Tap("start_research_btn");
             Sees(player, "content_lb: \"四个花位都放上花才能开始研究\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-            // Autoput fills the places from the basket once its reply is in.
-            string full = "flower4/flower/count: \"10\"";
-            for (int i = 0; i < 10 && !Steps.WaitFor(player, full, 1f).Contains(full); i++)
-                player.Tap("autoput_btn");
-            Sees(player, full);
+            // The first place from the basket, the others by autoput.
+            player.Tap("flower1");
+            Sees(player, "FlowerBasketUI/grid/[0][1500001]item/count_root: \"30\"");
+            // The basket takes taps once its reply is in.
+            player.Wait(1);
+            player.Tap("FlowerBasketUI/grid/[0][1500001]item");
+            Sees(player, "flower1/flower/count: \"10\"");
+            player.Tap("autoput_btn");
+            Sees(player, "flower4/flower/count: \"10\"");
             // Without a machine the start offers them; the second costs more diamonds than a new player has.
             player.Tap("start_research_btn");
             string shown = Sees(player, "StudyToolUI/ticket: \"当前钻石：5\"");

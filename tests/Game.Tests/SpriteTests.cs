@@ -5,11 +5,13 @@ using Xunit;
 // record's data.
 public class SpriteTests
 {
-    // Frames until what show prints holds the text, which it must.
+    // Frames until what show prints holds the text, which it must, and one more.
     static string Sees(GamePlayer player, string text)
     {
         string shown = Steps.WaitFor(player, text);
         Assert.Contains(text, shown);
+        // A node just made takes taps from its first frame on.
+        player.Wait(0.1f);
         return shown;
     }
 
@@ -101,6 +103,8 @@ public class SpriteTests
             Sees(player, "sprite_state/title/juneng: \"饿了\"");
             player.Tap("operation/weiyang_btn");
             Sees(player, "FlowerBasketUI/grid/[0][1500001]item");
+            // The basket takes taps once its reply is in.
+            player.Wait(1);
             player.Tap("FlowerBasketUI/grid/[0][1500001]item");
             Sees(player, "sprite_state/title/juneng: \"正在收集能量\"");
             player.Tap("operation/jiasu_btn");
