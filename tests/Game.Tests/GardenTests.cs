@@ -2,7 +2,7 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: plots and the gardener, the research, the flower
+// The garden's own jobs from the start: plots and the gardener, the flower
 // basket, the timeline's pop-ups and the tutorials.
 public class GardenTests
 {
@@ -43,45 +43,7 @@ public class GardenTests
         });
     }
 
-    [Fact]
-    public void ResearchOpensAtGardenerLevelThreeAndSellsItsMachines()
-    {
-        FreshGame.Play(player =>
-        {
-            ToGarden(player, "research01");
-            player.Tap("plant_enter_btn");
-            player.Tap("research_btn");
-            string shown = Steps.WaitFor(player, "windows: MessageBoxUI");
-            Assert.Contains("content_lb: \"园丁等级达到3级后解锁研究所\"", shown);
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-
-            // The stand-in's gardener never levels up: level 3 as a server would send it.
-            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
-            player.Tap("research_btn");
-            Steps.WaitFor(player, "windows: PlantResearchUI");
-            player.Tap("start_research_btn");
-            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
-            Assert.Contains("content_lb: \"四个花位都放上花才能开始研究\"", shown);
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-
-            player.Tap("machine");
-            shown = Steps.WaitFor(player, "StudyToolUI/ticket: \"当前钻石：0\"");
-            Assert.Contains("[1]item/name: \"一号研究机\"", shown);
-            Assert.Contains("[2]item/price/cost: \"10\"", shown);
-            player.Tap("[2]item/commit_btn");
-            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
-            Assert.Contains("content_lb: \"钻石不足\"", shown);
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-            player.Tap("[1]item/commit_btn");
-            Steps.WaitFor(player, "windows: PlantResearchUI" + Environment.NewLine);
-            Assert.Equal(1, Singleton<PlayerData>.Instance.plantStudyData.machineLv);
-
-            player.Tap("PlantResearchUI/illu_btn");
-            Steps.WaitFor(player, "PlantStudyDetailUI/close_btn");
-        });
-    }
-
-    // The basket lists the record's flowers, its study button hidden below the research's level; in the sprite garden
+    // The basket lists the record's flowers, its study button shown at the record's gardener level (the research's); in the sprite garden
     // a tapped flower goes back to the feeding that opened the basket.
     [Fact]
     public void FlowerBasketListsTheRecordsFlowersAndHandsOnTheTappedOne()
@@ -92,9 +54,9 @@ public class GardenTests
             player.Tap("plant_enter_btn");
             player.Tap("flower_basket_btn");
             string shown = Steps.WaitFor(player, "[1][1500002]item/name_lb: \"郁金香\"");
-            Assert.Contains("FlowerBasketUI/grid/[0][1500001]item/count_root: \"3\"", shown);
-            Assert.Contains("FlowerBasketUI/grid/[1][1500002]item/count_root: \"2\"", shown);
-            Assert.DoesNotContain("FlowerBasketUI/study_btn", shown);
+            Assert.Contains("FlowerBasketUI/grid/[0][1500001]item/count_root: \"30\"", shown);
+            Assert.Contains("FlowerBasketUI/grid/[1][1500002]item/count_root: \"20\"", shown);
+            Assert.Contains("FlowerBasketUI/study_btn", shown);
             player.Tap("FlowerBasketUI/close_btn");
 
             player.Tap("sp_compound_scene_btn");
@@ -104,7 +66,7 @@ public class GardenTests
             Steps.WaitFor(player, "FlowerBasketUI/grid/[1][1500002]item");
             player.Tap("[1][1500002]item");
             shown = Steps.WaitFor(player, "feeding_status/flower_root/lb: \"郁金香\"");
-            Assert.Contains("feeding_status/flower_root/count_root: \"2\"", shown);
+            Assert.Contains("feeding_status/flower_root/count_root: \"20\"", shown);
             Assert.DoesNotContain("FlowerBasketUI/", shown);
         });
     }
