@@ -1495,6 +1495,7 @@ public class OutdoorScene : SceneBase
     IEnumerator OnClick_lottery_btn(Hashtable param)
     {
         GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Common/click");
+        LotteryBtn();
         Debug.Log("Event : OnClick_lottery_btn");
         yield break;
     }

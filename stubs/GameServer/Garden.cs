@@ -1,6 +1,8 @@
 // Stand-in for the game server: what the garden's requests change in the player's record.
+using System;
 using System.Collections.Generic;
 using CSProto;
+using ProtoBuf;
 
 public partial class GameServerHost
 {
@@ -25,5 +27,92 @@ public partial class GameServerHost
         int reaped = garden.GrassData.RemoveAll(grass => req.ReqIndexList.Contains(grass.Index));
         ret.MoneyCount = reaped * client.player.Get<int>("ReapGrass.MoneyCount");
         client.player.Money += ret.MoneyCount;
+    }
+
+    /// <summary>
+    /// Sowing takes a seed (gid 100); the plot holds the record's sown plant.
+    /// </summary>
+    private void On(Client client, C2S_Msg_GrowPlant_Req req, S2C_Msg_GrowPlant_Ret ret)
+    {
+        client.player.Add(100, -1);
+        ret.Plant = Put(client, req.PlantPosIndex, ret.Plant);
+    }
+
+    /// <summary>
+    /// Fertilising takes the fertiliser; the plot holds the record's fertilised plant.
+    /// </summary>
+    private void On(Client client, C2S_Msg_FertilizePlant_Req req, S2C_Msg_FertilizePlant_Ret ret)
+    {
+        client.player.Add(req.ManureGid, -1);
+        ret.ManuneGid = req.ManureGid;
+        ret.PtItem = Put(client, req.PlantPosIndex, ret.PtItem);
+    }
+
+    /// <summary>
+    /// The harvested plot is emptied; its goods go to the backpack and the gardener takes the record's next state.
+    /// </summary>
+    private void On(Client client, C2S_Msg_GatherPlant_Req req, S2C_Msg_GatherPlant_Ret ret)
+    {
+        Harvest(client, req.PlantIndex, ret.Goods);
+        Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
+        ret.Lv = garden.GardernLv;
+        ret.CurrentExp = garden.GardExp;
+    }
+
+    /// <summary>
+    /// Every plot whose plant's own time has come is harvested, as GatherPlant harvests one.
+    /// </summary>
+    private void On(Client client, C2S_Msg_CollectAllFlower_Req req, S2C_Msg_CollectAllFlower_Ret ret)
+    {
+        Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
+        Dictionary<int, DateTime> ripe = client.player.Get<Dictionary<int, DateTime>>("RipeTimes");
+        Proto_GoodsItem goods = client.player.Get<Proto_GoodsItem>("GatherPlant.Goods");
+        ret.PtGoods = new List<Proto_GoodsItem>();
+        ret.RemovePlantIndex = new List<int>();
+        foreach (Proto_PlantItem plant in garden.PlantData ?? new List<Proto_PlantItem>())
+        {
+            if (ripe[plant.Index] <= DateTime.Now)
+            {
+                ret.RemovePlantIndex.Add(plant.Index);
+                ret.PtGoods.Add(goods);
+            }
+        }
+        foreach (int index in ret.RemovePlantIndex)
+            Harvest(client, index, goods);
+        ret.Lv = garden.GardernLv;
+        ret.CurrentExp = garden.GardExp;
+    }
+
+    /// <summary>
+    /// A copy of the plant at the plot, kept in the record's garden with the time its own LeftTime says it is ripe.
+    /// </summary>
+    private Proto_PlantItem Put(Client client, int index, Proto_PlantItem plant)
+    {
+        Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
+        Dictionary<int, DateTime> ripe = client.player.Get<Dictionary<int, DateTime>>("RipeTimes");
+        if (ripe == null)
+            client.player.Set("RipeTimes", ripe = new Dictionary<int, DateTime>());
+        if (garden.PlantData == null)
+            garden.PlantData = new List<Proto_PlantItem>();
+        plant = Serializer.DeepClone(plant);
+        plant.Index = index;
+        garden.PlantData.RemoveAll(p => p.Index == index);
+        garden.PlantData.Add(plant);
+        ripe[index] = DateTime.Now + plant.LeftTime;
+        return plant;
+    }
+
+    private void Harvest(Client client, int index, Proto_GoodsItem goods)
+    {
+        Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
+        List<Proto_OutDoorFullData> gardener = client.player.List<Proto_OutDoorFullData>("Gardener");
+        garden.PlantData.RemoveAll(p => p.Index == index);
+        client.player.Add(goods.Gid, goods.Count);
+        if (gardener.Count > 0)
+        {
+            garden.GardernLv = gardener[0].GardernLv;
+            garden.GardExp = gardener[0].GardExp;
+            gardener.RemoveAt(0);
+        }
     }
 }
