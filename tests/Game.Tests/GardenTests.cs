@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using CSProto;
 using Xunit;
 
@@ -8,13 +9,10 @@ public class GardenTests
 {
     static readonly string NoWindow = "windows: " + Environment.NewLine;
 
-    // A new role in the garden, with the sign-in its first entry opens (the stand-in's role never signed) closed.
+    // A new role in the garden, the tutorials played.
     static string ToGarden(GamePlayer player, string account)
     {
-        Steps.ToGarden(player, account);
-        Steps.WaitFor(player, "windows: SignUI");
-        player.Tap("SignUI/close_btn");
-        return Steps.WaitFor(player, NoWindow);
+        return Steps.ToGarden(player, account);
     }
 
     [Fact]
@@ -56,28 +54,58 @@ public class GardenTests
     }
 
     [Fact]
-    public void PlotsShowTheGardenerAndSowOnlyWithSeeds()
+    public void TwoPlotsSownOneFertilisedAreHarvestedAndTheGardenerLevelsUp()
     {
         FreshGame.Play(player =>
         {
             ToGarden(player, "planter01");
             player.Tap("plant_enter_btn");
-            string shown = Steps.WaitFor(player, "gardener_level/lv: \"1\"");
+            string shown = Steps.WaitFor(player, "gardener_level/ratio: \"0/10\"");
             Assert.Contains("gardener_level/gardenName: \"园丁\"", shown);
-            Assert.Contains("gardener_level/ratio: \"0/10\"", shown);
-
             player.Tap("plant_root/1");
-            Assert.Contains("PlantUI/num_lb: \"0\"", Steps.WaitFor(player, "PlantUI/num_lb: \"0\""));
-            // No seeds: the sow button does nothing.
+            int seeds = int.Parse(Regex.Match(Steps.WaitFor(player, "PlantUI/num_lb"), "PlantUI/num_lb: \"(\\d+)\"").Groups[1].Value);
             player.Tap("PlantUI/ok_btn");
-            player.Wait(0.5f);
-            Assert.Contains("windows: PlantUI", player.Show());
-            player.Tap("PlantUI/cancel_btn");
+            Steps.WaitFor(player, NoWindow);
+            player.Tap("plant_root/2");
+            Steps.WaitFor(player, "PlantUI/num_lb: \"" + (seeds - 1) + "\"");
+            player.Tap("PlantUI/ok_btn");
             Steps.WaitFor(player, NoWindow);
 
+            // Nothing is ripe yet: collecting all only says so.
+            player.Tap("collect_all_btn");
+            Assert.Contains("content_lb: \"没有可以收获的植物\"", Steps.WaitFor(player, "windows: MessageBoxUI"));
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+
+            // The fertiliser ripens the first plot; the harvest gives its flower and the gardener's experience.
+            player.Tap("plant_root/1");
+            player.Tap("fert_btn");
+            Steps.WaitFor(player, "ChooseFertUI/fert_1/count: \"1\"");
+            player.Tap("ChooseFertUI/fert_1");
+            Steps.WaitFor(player, NoWindow);
+            for (int i = 0; i < 20 && PlantModel.GetPlantItemByIndex(1).status != PlantStatus.Mature; i++)
+                player.Wait(0.25f);
+            player.Tap("plant_root/1");
+            player.Tap("collect_btn");
+            shown = Steps.WaitFor(player, "windows: PlantCollectUI");
+            Assert.Contains("single/item/name: \"雏菊\"", shown);
+            Assert.Contains("gardener_level/ratio: \"5/10\"", shown);
+            player.Tap("PlantCollectUI/collect_btn");
+
+            // The second ripens in its own time; collecting all harvests it and the gardener reaches level 2.
+            for (int i = 0; i < 40 && !PlantModel.CanCollectAll(); i++)
+                player.Wait(0.25f);
+            player.Tap("collect_all_btn");
+            Steps.WaitFor(player, "windows: MessageBoxUI");
+            player.Tap("ok_cancel/ok_btn");
+            shown = Steps.WaitFor(player, "windows: PlantCollectUI, PlantLevelUpNoticeUI");
+            Assert.Contains("PlantLevelUpNoticeUI/lb: \"", shown);
+            Assert.Contains("gardener_level/lv: \"2\"", shown);
+            Assert.Empty(PlantModel.GetPlantList());
+
+            player.Tap("PlantLevelUpNoticeUI/close_btn");
+            player.Tap("PlantCollectUI/collect_btn");
             player.Tap("gardenName");
-            shown = Steps.WaitFor(player, "windows: PromptUI");
-            Assert.Contains("PromptUI/title_lb: \"园丁等级\"", shown);
+            Assert.Contains("PromptUI/title_lb: \"园丁等级\"", Steps.WaitFor(player, "windows: PromptUI"));
         });
     }
 
