@@ -7,7 +7,8 @@ using ProtoBuf;
 public partial class GameServerHost
 {
     /// <summary>
-    /// The refresh brings the record's coming grass into the garden.
+    /// The refresh brings the record's coming grass into the garden, and the events the record holds for this refresh's
+    /// number; the visiting friend is the garden's.
     /// </summary>
     private void On(Client client, C2S_Msg_RefreshOutDoorLogic_Req req, S2C_Msg_RefreshOutDoorLogic_Ret ret)
     {
@@ -16,6 +17,56 @@ public partial class GameServerHost
         ret.OutDoorUpdateData.AddGrass = new List<Proto_GrassItem>(coming);
         garden.GrassData.AddRange(coming);
         coming.Clear();
+
+        int refresh = client.player.Get<int>("Refreshes") + 1;
+        client.player.Set("Refreshes", refresh);
+        Dictionary<int, List<Proto_EventItem>> events = client.player.Get<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
+        List<Proto_EventItem> due;
+        if (events != null && events.TryGetValue(refresh, out due))
+        {
+            ret.OutDoorUpdateData.EventList = due;
+            foreach (Proto_EventItem item in due)
+                Deliver(client, item);
+        }
+        ret.money = client.player.Money;
+        ret.Ticket = client.player.Ticket;
+        ret.FriendStatus = garden.Friend;
+    }
+
+    /// <summary>
+    /// What an event brings goes into the record: coins, tickets, seeds and goods, the friend who comes or leaves, the
+    /// mystery shop.
+    /// </summary>
+    private void Deliver(Client client, Proto_EventItem item)
+    {
+        Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
+        client.player.Money += item.Money;
+        client.player.Ticket += item.Ticket;
+        if (item.SeedNum != null)
+            client.player.Add(100, (int)item.SeedNum);
+        foreach (Proto_GoodsItem goods in item.GoodsList ?? new List<Proto_GoodsItem>())
+            client.player.Add(goods.Gid, goods.Count);
+        foreach (Proto_SpecialtyItem specialty in item.Splist ?? new List<Proto_SpecialtyItem>())
+            client.player.Add(specialty.Gid, specialty.Count);
+        if (item.type == Proto_EventType.FriendCome)
+        {
+            garden.Friend = item.VisitFriend;
+            garden.FriendMood = 0;
+            garden.FriendPosIndex = client.player.Get<int>("FriendPosIndex");
+        }
+        if (item.type == Proto_EventType.FriendLeave)
+            garden.Friend = 0;
+        if (item.type == Proto_EventType.MysteryShopCome)
+            garden.HaveMysteryShop = true;
+    }
+
+    /// <summary>
+    /// Feeding the visiting friend takes the goods it was given; its mood is the record's.
+    /// </summary>
+    private void On(Client client, C2S_Msg_FeedFriend_Req req, S2C_Msg_FeedFriend_Ret ret)
+    {
+        client.player.Add(req.GoodsGid, -1);
+        client.player.Get<Proto_OutDoorFullData>("OutDoorData").FriendMood = ret.Mood;
     }
 
     /// <summary>

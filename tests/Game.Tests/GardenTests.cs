@@ -167,51 +167,66 @@ public class GardenTests
         });
     }
 
+    // The garden's refreshes up to the given number, as its timer asks for them (the tutorials take three).
+    static string RefreshTo(GamePlayer player, int refresh)
+    {
+        for (int i = 4; i <= refresh; i++)
+        {
+            OutdoorModel.RefreshOutDoorLogicReq();
+            player.Wait(0.25f);
+        }
+        return Steps.WaitFor(player, "windows: ");
+    }
+
     [Fact]
-    public void TimelineGiftsOpenOneAfterAnother()
+    public void TheRecordsEventsPopUpInTurnAndTheVisitingFriendIsFed()
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "gifted01");
-            // Gift events as the server's garden refresh carries them; the stand-in sends none.
-            new Proto_EventItem { type = Proto_EventType.GainGift, Money = 40 }.ToTimeLineEvent();
-            var plantGift = new Proto_EventItem { type = Proto_EventType.GainPlantGift, GoodsList = new System.Collections.Generic.List<Proto_GoodsItem>() };
-            plantGift.GoodsList.Add(new Proto_GoodsItem { Gid = 200001, Count = 1 });
-            plantGift.ToTimeLineEvent();
-            OutdoorModel.RefreshOutDoorLogicReq();
+            ToGarden(player, "visited01");
+            Assert.DoesNotContain("friend_pos/friend2", player.Show());
+            int coins = Singleton<PlayerData>.Instance.currency.money;
+
+            // The 8th refresh: a gift, a luck brick and a friend coming, each waiting for the last to close.
+            RefreshTo(player, 8);
             Steps.WaitFor(player, "windows: NGainGiftUI");
             player.Tap("NGainGiftUI/confirm/ok_btn");
-            string shown = Steps.WaitFor(player, "gift_detail/lb: \"金币×40\"");
-            Assert.DoesNotContain("confirm/ok_btn", shown);
-            player.Tap("NGainGiftUI/bg");
-            // The next event waits for the gift to close.
-            shown = Steps.WaitFor(player, "windows: GainPlantGiftUI");
-            Assert.Contains("GainPlantGiftUI/lb: \"幸运砖\"", shown);
+            string shown = Steps.WaitFor(player, "gift_detail(Clone)/lb: \"特产1\"");
+            Assert.Contains("gift_detail(Clone)/lb: \"金币×40\"", shown);
+            // The gift's coins are the server's too: its refresh kept them.
+            Assert.Equal(coins + 40, Singleton<PlayerData>.Instance.currency.money);
+            for (int i = 0; i < 20 && player.Show().Contains("windows: NGainGiftUI"); i++)
+            {
+                player.Tap("NGainGiftUI/bg");
+                player.Wait(0.25f);
+            }
+            Assert.Contains("GainPlantGiftUI/lb: \"幸运砖\"", Steps.WaitFor(player, "windows: GainPlantGiftUI"));
             player.Tap("GainPlantGiftUI/close_btn");
-            Steps.WaitFor(player, NoWindow);
-        });
-    }
-
-    [Fact]
-    public void MysteryShopComesWithItsTipAndOpensFromTheGarden()
-    {
-        FreshGame.Play(player =>
-        {
-            string shown = ToGarden(player, "mystery01");
-            Assert.DoesNotContain("mystery_shop_root", shown);
-            new Proto_EventItem { type = Proto_EventType.MysteryShopCome }.ToTimeLineEvent();
-            OutdoorModel.RefreshOutDoorLogicReq();
             shown = Steps.WaitFor(player, "windows: TipsUI");
-            Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", shown);
+            Assert.Contains("tips/status3: \"杜小狼来花园玩了\"", shown);
             player.Tap("TipsUI/big_bg");
-            Steps.WaitFor(player, NoWindow);
 
+            // The friend stands in the garden; fed the gift's specialty, it says so.
+            shown = Steps.WaitFor(player, NoWindow);
+            Assert.Contains("friend_pos/friend2/pos0/friend2_0 [tap]", shown);
+            player.Tap("friend2_0");
+            Steps.WaitFor(player, "grid/500001");
+            player.Tap("grid/500001");
+            Assert.Contains("dialog_pos/frd_dialog_root: \"真好吃，谢谢你！\"", Steps.WaitFor(player, "frd_dialog_root: \""));
+            Assert.Equal(FriendMood.Like, FriendModel.GetVisitFriend().mood);
+
+            // The 9th: a friend's letter, the mystery shop and the friend leaving.
+            RefreshTo(player, 9);
+            Assert.Contains("des_tab/friend: \"Lily，收到了一封朋友的来信\"", Steps.WaitFor(player, "windows: TipsUI"));
+            player.Tap("TipsUI/big_bg");
+            Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", Steps.WaitFor(player, "status11"));
+            player.Tap("TipsUI/big_bg");
+            Assert.Contains("tips/status4: \"杜小狼回家了\"", Steps.WaitFor(player, "status4"));
+            player.Tap("TipsUI/big_bg");
+            shown = Steps.WaitFor(player, NoWindow);
+            Assert.DoesNotContain("friend2_0", shown);
             player.Tap("mystery_shop_root");
-            shown = Steps.WaitFor(player, "MysteryShopUI/clost_btn");
-            Assert.DoesNotContain("[0]item", shown);
-            player.Tap("MysteryShopUI/clost_btn");
-            Steps.WaitFor(player, NoWindow);
+            Steps.WaitFor(player, "MysteryShopUI/clost_btn");
         });
     }
-
 }
