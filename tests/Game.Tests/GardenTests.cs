@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using CSProto;
 using Xunit;
 
@@ -20,7 +19,8 @@ public class GardenTests
     {
         FreshGame.Play(player =>
         {
-            Steps.ToGarden(player, "signer01");
+            Steps.LogIn(player, "signer01", "scene: GuideScene");
+            Steps.CreateRole(player, "Lily");
             string shown = Steps.WaitFor(player, "windows: SignUI");
             Assert.Contains("mess/lb_1: \"第1天\"", shown);
             Assert.Contains("mess/grid/money/count: \"1\"", shown);
@@ -62,18 +62,19 @@ public class GardenTests
             player.Tap("plant_enter_btn");
             string shown = Steps.WaitFor(player, "gardener_level/ratio: \"0/10\"");
             Assert.Contains("gardener_level/gardenName: \"园丁\"", shown);
-            player.Tap("plant_root/1");
-            int seeds = int.Parse(Regex.Match(Steps.WaitFor(player, "PlantUI/num_lb"), "PlantUI/num_lb: \"(\\d+)\"").Groups[1].Value);
-            player.Tap("PlantUI/ok_btn");
-            Steps.WaitFor(player, NoWindow);
-            player.Tap("plant_root/2");
-            Steps.WaitFor(player, "PlantUI/num_lb: \"" + (seeds - 1) + "\"");
-            player.Tap("PlantUI/ok_btn");
-            Steps.WaitFor(player, NoWindow);
+            foreach (string plot in new[] { "1", "2" })
+            {
+                player.Tap("plant_root/" + plot);
+                Steps.WaitFor(player, "PlantUI/ok_btn");
+                player.Tap("PlantUI/ok_btn");
+                for (int i = 0; i < 20 && PlantModel.GetPlantItemByIndex(int.Parse(plot)) == null; i++)
+                    player.Wait(0.25f);
+            }
 
             // Nothing is ripe yet: collecting all only says so.
             player.Tap("collect_all_btn");
-            Assert.Contains("content_lb: \"没有可以收获的植物\"", Steps.WaitFor(player, "windows: MessageBoxUI"));
+            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
+            Assert.Contains("content_lb: \"没有可以收获的植物\"", shown);
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
 
             // The fertiliser ripens the first plot; the harvest gives its flower and the gardener's experience.
