@@ -168,15 +168,14 @@ public class GardenTests
         });
     }
 
-    // The garden's refreshes up to the given number, as its timer asks for them (the tutorials take three).
-    static string RefreshTo(GamePlayer player, int refresh)
+    // The garden refreshed the given times, as its timer asks for it.
+    static void Refresh(GamePlayer player, int times)
     {
-        for (int i = 4; i <= refresh; i++)
+        for (int i = 0; i < times; i++)
         {
             OutdoorModel.RefreshOutDoorLogicReq();
             player.Wait(0.25f);
         }
-        return Steps.WaitFor(player, "windows: ");
     }
 
     [Fact]
@@ -188,8 +187,9 @@ public class GardenTests
             Assert.DoesNotContain("friend_pos/friend2", player.Show());
             int coins = Singleton<PlayerData>.Instance.currency.money;
 
-            // The 8th refresh: a gift, a luck brick and a friend coming, each waiting for the last to close.
-            RefreshTo(player, 8);
+            // The 10th refresh (the tutorials took three): a gift, a luck brick and a friend coming, each waiting for the last
+            // to close.
+            Refresh(player, 7);
             Steps.WaitFor(player, "windows: NGainGiftUI");
             player.Tap("NGainGiftUI/confirm/ok_btn");
             string shown = Steps.WaitFor(player, "gift_detail(Clone)/lb: \"特产1\"");
@@ -216,8 +216,8 @@ public class GardenTests
             Assert.Contains("dialog_pos/frd_dialog_root: \"真好吃，谢谢你！\"", Steps.WaitFor(player, "frd_dialog_root: \""));
             Assert.Equal(FriendMood.Like, FriendModel.GetVisitFriend().mood);
 
-            // The 9th: a friend's letter, the mystery shop and the friend leaving.
-            RefreshTo(player, 9);
+            // The 11th: a friend's letter, the mystery shop and the friend leaving.
+            Refresh(player, 1);
             Assert.Contains("des_tab/friend: \"Lily，收到了一封朋友的来信\"", Steps.WaitFor(player, "windows: TipsUI"));
             player.Tap("TipsUI/big_bg");
             Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", Steps.WaitFor(player, "status11"));
