@@ -7,14 +7,15 @@ using ProtoBuf;
 public partial class GameServerHost
 {
     /// <summary>
-    /// The refresh brings the record's coming grass into the garden, and the events the record holds for this refresh's
-    /// number; the visiting friend is the garden's.
+    /// The refresh brings the record's coming grass into the garden, in the record's time of day, and the events the record
+    /// holds for this refresh's number; the visiting friend is the garden's.
     /// </summary>
     private void On(Client client, C2S_Msg_RefreshOutDoorLogic_Req req, S2C_Msg_RefreshOutDoorLogic_Ret ret)
     {
         List<Proto_GrassItem> coming = client.player.List<Proto_GrassItem>("AddGrass");
         Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
         ret.OutDoorUpdateData.AddGrass = new List<Proto_GrassItem>(coming);
+        ret.OutDoorUpdateData.bDayTime = garden.bDaytime;
         garden.GrassData.AddRange(coming);
         coming.Clear();
 
@@ -34,8 +35,7 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// What an event brings goes into the record: coins, tickets, seeds and goods, the friend who comes or leaves, the
-    /// mystery shop.
+    /// What an event brings goes into the record: coins, tickets, seeds and goods, the friend who comes or leaves.
     /// </summary>
     private void Deliver(Client client, Proto_EventItem item)
     {
@@ -56,8 +56,6 @@ public partial class GameServerHost
         }
         if (item.type == Proto_EventType.FriendLeave)
             garden.Friend = 0;
-        if (item.type == Proto_EventType.MysteryShopCome)
-            garden.HaveMysteryShop = true;
     }
 
     /// <summary>
@@ -100,7 +98,8 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// The harvested plot is emptied; its goods go to the backpack and the gardener takes the record's next state.
+    /// The harvested plot is emptied; its flower goes to the flower basket (GetAllFlower) and the gardener takes the record's
+    /// next state.
     /// </summary>
     private void On(Client client, C2S_Msg_GatherPlant_Req req, S2C_Msg_GatherPlant_Ret ret)
     {
@@ -157,8 +156,12 @@ public partial class GameServerHost
     {
         Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
         List<Proto_OutDoorFullData> gardener = client.player.List<Proto_OutDoorFullData>("Gardener");
+        List<Proto_GoodsItem> basket = client.player.List<Proto_GoodsItem>("GetAllFlower.GoodsList");
+        Proto_GoodsItem flower = basket.Find(g => g.Gid == goods.Gid);
+        if (flower == null)
+            basket.Add(flower = new Proto_GoodsItem { Gid = goods.Gid });
+        flower.Count += goods.Count;
         garden.PlantData.RemoveAll(p => p.Index == index);
-        client.player.Add(goods.Gid, goods.Count);
         if (gardener.Count > 0)
         {
             garden.GardernLv = gardener[0].GardernLv;

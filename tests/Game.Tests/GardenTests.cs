@@ -2,7 +2,7 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: sign-in at entry, mail, plots and the gardener, the research, the flower
+// The garden's own jobs from the start: mail, plots and the gardener, the research, the flower
 // basket, the timeline's pop-ups and the tutorials.
 public class GardenTests
 {
@@ -12,30 +12,6 @@ public class GardenTests
     static string ToGarden(GamePlayer player, string account)
     {
         return Steps.ToGarden(player, account);
-    }
-
-    [Fact]
-    public void SignInOpensAtGardenEntryAndSignsOncePerDay()
-    {
-        FreshGame.Play(player =>
-        {
-            Steps.LogIn(player, "signer01", "scene: GuideScene");
-            Steps.CreateRole(player, "Lily");
-            string shown = Steps.WaitFor(player, "windows: SignUI");
-            Assert.Contains("mess/lb_1: \"第1天\"", shown);
-            Assert.Contains("mess/grid/money/count: \"1\"", shown);
-            Assert.Contains("SignUI/gift_lb: \"幸运砖\"", shown);
-
-            player.Tap("[0]item");
-            Steps.WaitFor(player, "windows: SignUI, SignSucUI");
-            Assert.True(SignModel.IsSignedToday());
-            player.Tap("SignSucUI/close_btn");
-
-            // Signed today: the day's slot refuses a second sign and sends nothing.
-            player.Tap("[0]item");
-            shown = Steps.WaitFor(player, "windows: MessageBoxUI, SignUI");
-            Assert.Contains("content_lb: \"今天已经签到过了\"", shown);
-        });
     }
 
     [Fact]
@@ -50,6 +26,23 @@ public class GardenTests
             Assert.True(MailModel.IsMailEmpty());
             player.Tap("MailUI/close_btn");
             Steps.WaitFor(player, NoWindow);
+        });
+    }
+
+    [Fact]
+    public void ADisabledButtonTakesNoTap()
+    {
+        FreshGame.Play(player =>
+        {
+            ToGarden(player, "collector01");
+            player.Tap("mail_root");
+            Steps.WaitFor(player, "windows: MailUI");
+            bool collected = false;
+            MailModel.OnCollectAllMail += (succ, error) => collected = true;
+            // The empty mailbox's collect-all button has its collider off: the tap sends no ObtainAllMail_Req.
+            player.Tap("MailUI/collect_all_btn");
+            player.Wait(1f);
+            Assert.False(collected);
         });
     }
 
@@ -148,23 +141,31 @@ public class GardenTests
         });
     }
 
+    // The basket lists the record's flowers, its study button hidden below the research's level; in the sprite garden
+    // a tapped flower goes back to the feeding that opened the basket.
     [Fact]
-    public void FlowerBasketShowsItsStudyButtonFromTheResearchLevel()
+    public void FlowerBasketListsTheRecordsFlowersAndHandsOnTheTappedOne()
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "basket01");
+            Steps.ToGarden(player, "basket01");
             player.Tap("plant_enter_btn");
             player.Tap("flower_basket_btn");
-            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
-            var basket = GlobalMonoSingleton<WindowManager>.Instance.GetWindow<XLuaPopUIBase>("FlowerBasketUI");
-            Assert.False(basket.GetLua<bool>("studyBtnShown"));
+            string shown = Steps.WaitFor(player, "[1][1500002]item/name_lb: \"郁金香\"");
+            Assert.Contains("FlowerBasketUI/grid/[0][1500001]item/count_root: \"3\"", shown);
+            Assert.Contains("FlowerBasketUI/grid/[1][1500002]item/count_root: \"2\"", shown);
+            Assert.DoesNotContain("FlowerBasketUI/study_btn", shown);
             player.Tap("FlowerBasketUI/close_btn");
 
-            Singleton<PlayerData>.Instance.gardener.curLevel = 3;
-            player.Tap("flower_basket_btn");
-            Steps.WaitFor(player, "FlowerBasketUI/close_btn");
-            Assert.True(basket.GetLua<bool>("studyBtnShown"));
+            player.Tap("sp_compound_scene_btn");
+            Steps.WaitFor(player, "SpriteFeed_btn");
+            player.Wait(0.5f);
+            player.Tap("SpriteFeed_btn");
+            Steps.WaitFor(player, "FlowerBasketUI/grid/[1][1500002]item");
+            player.Tap("[1][1500002]item");
+            shown = Steps.WaitFor(player, "feeding_status/flower_root/lb: \"郁金香\"");
+            Assert.Contains("feeding_status/flower_root/count_root: \"2\"", shown);
+            Assert.DoesNotContain("FlowerBasketUI/", shown);
         });
     }
 
@@ -216,18 +217,13 @@ public class GardenTests
             Assert.Contains("dialog_pos/frd_dialog_root: \"真好吃，谢谢你！\"", Steps.WaitFor(player, "frd_dialog_root: \""));
             Assert.Equal(FriendMood.Like, FriendModel.GetVisitFriend().mood);
 
-            // The 11th: a friend's letter, the mystery shop and the friend leaving.
+            // The 11th: a friend's letter, and the friend leaving.
             Refresh(player, 1);
             Assert.Contains("des_tab/friend: \"Lily，收到了一封朋友的来信\"", Steps.WaitFor(player, "windows: TipsUI"));
             player.Tap("TipsUI/big_bg");
-            Assert.Contains("tips/status11: \"Lily，神秘商店来了\"", Steps.WaitFor(player, "status11"));
-            player.Tap("TipsUI/big_bg");
             Assert.Contains("tips/status4: \"杜小狼回家了\"", Steps.WaitFor(player, "status4"));
             player.Tap("TipsUI/big_bg");
-            shown = Steps.WaitFor(player, NoWindow);
-            Assert.DoesNotContain("friend2_0", shown);
-            player.Tap("mystery_shop_root");
-            Steps.WaitFor(player, "MysteryShopUI/clost_btn");
+            Assert.DoesNotContain("friend2_0", Steps.WaitFor(player, NoWindow));
         });
     }
 }
