@@ -78,6 +78,8 @@ public class GardenTests
             Steps.WaitFor(player, NoWindow);
             for (int i = 0; i < 20 && PlantModel.GetPlantItemByIndex(1).status != PlantStatus.Mature; i++)
                 player.Wait(0.25f);
+            // The plot takes taps again once the fertiliser's animation is over.
+            Steps.WaitFor(player, "plant_root/1 [tap]");
             player.Tap("plant_root/1");
             player.Tap("collect_btn");
             shown = Steps.WaitFor(player, "windows: PlantCollectUI");
