@@ -2,49 +2,77 @@ using System;
 using CSProto;
 using Xunit;
 
-// The garden's own jobs from the start: plots and the gardener, the flower
-// basket, the timeline's pop-ups and the tutorials.
+// The garden's own jobs from the start: plots and the gardener, the flower basket, the visiting friend and
+// the timeline's pop-ups.
 public class GardenTests
 {
     static readonly string NoWindow = "windows: " + Environment.NewLine;
 
-    // A new role in the garden, with the sign-in its first entry opens (the stand-in's role never signed) closed.
+    // A new role in the garden, the tutorials played.
     static string ToGarden(GamePlayer player, string account)
     {
-        Steps.ToGarden(player, account);
-        Steps.WaitFor(player, "windows: SignUI");
-        player.Tap("SignUI/close_btn");
-        return Steps.WaitFor(player, NoWindow);
+        return Steps.ToGarden(player, account);
     }
 
     [Fact]
-    public void PlotsShowTheGardenerAndSowOnlyWithSeeds()
+    public void TwoPlotsSownOneFertilisedAreHarvestedAndTheGardenerLevelsUp()
     {
         FreshGame.Play(player =>
         {
             ToGarden(player, "planter01");
             player.Tap("plant_enter_btn");
-            string shown = Steps.WaitFor(player, "gardener_level/lv: \"1\"");
+            string shown = Steps.WaitFor(player, "gardener_level/ratio: \"0/10\"");
             Assert.Contains("gardener_level/gardenName: \"园丁\"", shown);
-            Assert.Contains("gardener_level/ratio: \"0/10\"", shown);
+            foreach (string plot in new[] { "1", "2" })
+            {
+                player.Tap("plant_root/" + plot);
+                Steps.WaitFor(player, "PlantUI/ok_btn");
+                player.Tap("PlantUI/ok_btn");
+                for (int i = 0; i < 20 && PlantModel.GetPlantItemByIndex(int.Parse(plot)) == null; i++)
+                    player.Wait(0.25f);
+            }
 
+            // Nothing is ripe yet: collecting all only says so.
+            player.Tap("collect_all_btn");
+            shown = Steps.WaitFor(player, "windows: MessageBoxUI");
+            Assert.Contains("content_lb: \"没有可以收获的植物\"", shown);
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+
+            // The fertiliser ripens the first plot; the harvest gives its flower and the gardener's experience.
             player.Tap("plant_root/1");
-            Assert.Contains("PlantUI/num_lb: \"0\"", Steps.WaitFor(player, "PlantUI/num_lb: \"0\""));
-            // No seeds: the sow button does nothing.
-            player.Tap("PlantUI/ok_btn");
-            player.Wait(0.5f);
-            Assert.Contains("windows: PlantUI", player.Show());
-            player.Tap("PlantUI/cancel_btn");
+            player.Tap("fert_btn");
+            Steps.WaitFor(player, "ChooseFertUI/fert_1/count: \"1\"");
+            player.Tap("ChooseFertUI/fert_1");
             Steps.WaitFor(player, NoWindow);
+            for (int i = 0; i < 20 && PlantModel.GetPlantItemByIndex(1).status != PlantStatus.Mature; i++)
+                player.Wait(0.25f);
+            // The plot takes taps again once the fertiliser's animation is over.
+            Steps.WaitFor(player, "plant_root/1 [tap]");
+            player.Tap("plant_root/1");
+            player.Tap("collect_btn");
+            shown = Steps.WaitFor(player, "windows: PlantCollectUI");
+            Assert.Contains("single/item/name: \"雏菊\"", shown);
+            Assert.Contains("gardener_level/ratio: \"5/10\"", shown);
+            player.Tap("PlantCollectUI/collect_btn");
 
+            // The second ripens in its own time; collecting all harvests it and the gardener reaches level 2.
+            for (int i = 0; i < 40 && !PlantModel.CanCollectAll(); i++)
+                player.Wait(0.25f);
+            player.Tap("collect_all_btn");
+            Steps.WaitFor(player, "windows: MessageBoxUI");
+            player.Tap("ok_cancel/ok_btn");
+            shown = Steps.WaitFor(player, "windows: PlantCollectUI, PlantLevelUpNoticeUI");
+            Assert.Contains("PlantLevelUpNoticeUI/lb: \"", shown);
+            Assert.Contains("gardener_level/lv: \"4\"", shown);
+            Assert.Empty(PlantModel.GetPlantList());
+
+            player.Tap("PlantLevelUpNoticeUI/close_btn");
+            player.Tap("PlantCollectUI/collect_btn");
             player.Tap("gardenName");
-            shown = Steps.WaitFor(player, "windows: PromptUI");
-            Assert.Contains("PromptUI/title_lb: \"园丁等级\"", shown);
+            Assert.Contains("PromptUI/title_lb: \"园丁等级\"", Steps.WaitFor(player, "windows: PromptUI"));
         });
     }
 
-    // The basket lists the record's flowers, its study button shown at the record's gardener level (the research's); in the sprite garden
-    // a tapped flower goes back to the feeding that opened the basket.
     [Fact]
     public void FlowerBasketListsTheRecordsFlowersAndHandsOnTheTappedOne()
     {
@@ -71,28 +99,61 @@ public class GardenTests
         });
     }
 
+    // The garden refreshed the given times, as its timer asks for it.
+    static void Refresh(GamePlayer player, int times)
+    {
+        for (int i = 0; i < times; i++)
+        {
+            OutdoorModel.RefreshOutDoorLogicReq();
+            player.Wait(0.25f);
+        }
+    }
+
     [Fact]
-    public void TimelineGiftsOpenOneAfterAnother()
+    public void TheRecordsEventsPopUpInTurnAndTheVisitingFriendIsFed()
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "gifted01");
-            // Gift events as the server's garden refresh carries them; the stand-in sends none.
-            new Proto_EventItem { type = Proto_EventType.GainGift, Money = 40 }.ToTimeLineEvent();
-            var plantGift = new Proto_EventItem { type = Proto_EventType.GainPlantGift, GoodsList = new System.Collections.Generic.List<Proto_GoodsItem>() };
-            plantGift.GoodsList.Add(new Proto_GoodsItem { Gid = 200001, Count = 1 });
-            plantGift.ToTimeLineEvent();
-            OutdoorModel.RefreshOutDoorLogicReq();
+            ToGarden(player, "visited01");
+            Assert.DoesNotContain("friend_pos/friend2", player.Show());
+            int coins = Singleton<PlayerData>.Instance.currency.money;
+
+            // The 10th refresh (the tutorials took three): a gift, a luck brick and a friend coming, each waiting for the last
+            // to close.
+            Refresh(player, 7);
             Steps.WaitFor(player, "windows: NGainGiftUI");
             player.Tap("NGainGiftUI/confirm/ok_btn");
-            string shown = Steps.WaitFor(player, "gift_detail/lb: \"金币×40\"");
-            Assert.DoesNotContain("confirm/ok_btn", shown);
-            player.Tap("NGainGiftUI/bg");
-            // The next event waits for the gift to close.
-            shown = Steps.WaitFor(player, "windows: GainPlantGiftUI");
-            Assert.Contains("GainPlantGiftUI/lb: \"幸运砖\"", shown);
+            string shown = Steps.WaitFor(player, "gift_detail(Clone)/lb: \"特产1\"");
+            Assert.Contains("gift_detail(Clone)/lb: \"金币×40\"", shown);
+            // The gift's coins are the server's too: its refresh kept them.
+            Assert.Equal(coins + 40, Singleton<PlayerData>.Instance.currency.money);
+            for (int i = 0; i < 20 && player.Show().Contains("windows: NGainGiftUI"); i++)
+            {
+                player.Tap("NGainGiftUI/bg");
+                player.Wait(0.25f);
+            }
+            Assert.Contains("GainPlantGiftUI/lb: \"幸运砖\"", Steps.WaitFor(player, "windows: GainPlantGiftUI"));
             player.Tap("GainPlantGiftUI/close_btn");
-            Steps.WaitFor(player, NoWindow);
+            shown = Steps.WaitFor(player, "windows: TipsUI");
+            Assert.Contains("tips/status3: \"杜小狼来花园玩了\"", shown);
+            player.Tap("TipsUI/big_bg");
+
+            // The friend stands in the garden; fed the gift's specialty, it says so.
+            shown = Steps.WaitFor(player, NoWindow);
+            Assert.Contains("friend_pos/friend2/pos0/friend2_0 [tap]", shown);
+            player.Tap("friend2_0");
+            Steps.WaitFor(player, "grid/500001");
+            player.Tap("grid/500001");
+            Assert.Contains("dialog_pos/frd_dialog_root: \"真好吃，谢谢你！\"", Steps.WaitFor(player, "frd_dialog_root: \""));
+            Assert.Equal(FriendMood.Like, FriendModel.GetVisitFriend().mood);
+
+            // The 11th: a friend's letter, and the friend leaving.
+            Refresh(player, 1);
+            Assert.Contains("des_tab/friend: \"Lily，收到了一封朋友的来信\"", Steps.WaitFor(player, "windows: TipsUI"));
+            player.Tap("TipsUI/big_bg");
+            Assert.Contains("tips/status4: \"杜小狼回家了\"", Steps.WaitFor(player, "status4"));
+            player.Tap("TipsUI/big_bg");
+            Assert.DoesNotContain("friend2_0", Steps.WaitFor(player, NoWindow));
         });
     }
 }
