@@ -156,11 +156,7 @@ public partial class GameServerHost
     {
         Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
         List<Proto_OutDoorFullData> gardener = client.player.List<Proto_OutDoorFullData>("Gardener");
-        List<Proto_GoodsItem> basket = client.player.List<Proto_GoodsItem>("GetAllFlower.GoodsList");
-        Proto_GoodsItem flower = basket.Find(g => g.Gid == goods.Gid);
-        if (flower == null)
-            basket.Add(flower = new Proto_GoodsItem { Gid = goods.Gid });
-        flower.Count += goods.Count;
+        client.player.Add("GetAllFlower.GoodsList", goods.Gid, goods.Count);
         garden.PlantData.RemoveAll(p => p.Index == index);
         if (gardener.Count > 0)
         {

@@ -142,7 +142,16 @@ public partial class GameServerHost
                 Ticket += count;
                 return;
             }
-            List<Proto_GoodsItem> goods = List<Proto_GoodsItem>("Goods");
+            Add("Goods", gid, count);
+        }
+
+        /// <summary>
+        /// Adds (or takes) an item of a goods list of the record (the backpack, the basket's flowers, the energies), where an item
+        /// used up goes.
+        /// </summary>
+        public void Add(string key, int gid, int count)
+        {
+            List<Proto_GoodsItem> goods = List<Proto_GoodsItem>(key);
             Proto_GoodsItem item = goods.Find(g => g.Gid == gid);
             if (item == null)
                 goods.Add(item = new Proto_GoodsItem { Gid = gid });

@@ -144,20 +144,6 @@ public partial class GameServerHost
         SceneSprite(client, sprite.UID);
     }
 
-    /// <summary>
-    /// Takes one of a goods list's items (the flowers of GetAllFlower, the energies of GetAllSpriteEnegy), or adds some.
-    /// </summary>
-    private static void AddGoods(Client client, string key, int gid, int count)
-    {
-        List<Proto_GoodsItem> goods = client.player.List<Proto_GoodsItem>(key);
-        Proto_GoodsItem item = goods.Find(g => g.Gid == gid);
-        if (item == null)
-            goods.Add(item = new Proto_GoodsItem { Gid = gid });
-        item.Count += count;
-        if (item.Count <= 0)
-            goods.Remove(item);
-    }
-
     private void On(Client client, C2S_Msg_GetSpriteSceneBaseInfo_Req req, S2C_Msg_GetSpriteSceneBaseInfo_Ret ret)
     {
         foreach (Proto_SpriteItem sprite in ret.SpList)
@@ -202,7 +188,7 @@ public partial class GameServerHost
     /// </summary>
     private void On(Client client, C2S_Msg_FeedSprite_Req req, S2C_Msg_FeedSprite_Ret ret)
     {
-        AddGoods(client, "GetAllFlower.GoodsList", req.FlowerGid, -1);
+        client.player.Add("GetAllFlower.GoodsList", req.FlowerGid, -1);
         ret.Sprite = SceneSprite(client, req.TargetSpUid);
         ret.Sprite.TotalTime = null;
         Collect(client, ret.Sprite, DateTime.Now.AddSeconds(client.player.Get<int>("SpriteFeedSeconds")));
@@ -213,7 +199,7 @@ public partial class GameServerHost
     /// </summary>
     private void On(Client client, C2S_Msg_SpeedUpSprite_Req req, S2C_Msg_SpeedUpSprite_Ret ret)
     {
-        AddGoods(client, "GetAllFlower.GoodsList", req.FlowerGid, -1);
+        client.player.Add("GetAllFlower.GoodsList", req.FlowerGid, -1);
         ret.Sprite = SceneSprite(client, req.TargetSpUid);
         TimeSpan left = ret.Sprite.LeftTime ?? TimeSpan.Zero;
         Collect(client, ret.Sprite, DateTime.Now + left - TimeSpan.FromSeconds(client.player.Get<int>("SpriteSpeedUpSeconds")));
@@ -228,7 +214,7 @@ public partial class GameServerHost
         sprite.Status = SpriteHungry;
         sprite.TotalTime = sprite.LeftTime = null;
         client.player.Get<Dictionary<long, DateTime>>("SpriteReady").Remove(sprite.UID);
-        AddGoods(client, "GetAllSpriteEnegy.GoodsList", ret.SpEnegy.Gid, ret.SpEnegy.Count);
+        client.player.Add("GetAllSpriteEnegy.GoodsList", ret.SpEnegy.Gid, ret.SpEnegy.Count);
         client.player.Set("SpriteTrainerExp", ret.CurrentExp = client.player.Get<int>("SpriteTrainerExp") + client.player.Get<int>("ReapSprite.Exp"));
         ret.TrainerLv = client.player.Get<int>("SpriteTrainerLv");
     }
@@ -258,7 +244,7 @@ public partial class GameServerHost
     private Research StartResearch(Client client, string key, string goodsKey, List<Proto_GoodsItem> goods, int tool, string taskKey, Func<object> finished)
     {
         foreach (Proto_GoodsItem item in goods)
-            AddGoods(client, goodsKey, item.Gid, -item.Count);
+            client.player.Add(goodsKey, item.Gid, -item.Count);
         Research research = new Research
         {
             Goods = goods,
@@ -295,7 +281,7 @@ public partial class GameServerHost
     {
         Research research = client.player.Get<Research>(key);
         foreach (int gid in research.Task)
-            AddGoods(client, goodsKey, gid, -1);
+            client.player.Add(goodsKey, gid, -1);
         research.End -= TimeSpan.FromSeconds(client.player.Get<int>("ResearchSpeedUpSeconds"));
         research.Finish.Change(research.Left, Timeout.InfiniteTimeSpan);
         return CancelTask(client, key);
