@@ -40,12 +40,9 @@ public partial class GameServerHost
     private void Deliver(Client client, Proto_EventItem item)
     {
         Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
-        client.player.Money += item.Money;
-        client.player.Ticket += item.Ticket;
+        client.player.Give(item.Money, item.Ticket, item.GoodsList);
         if (item.SeedNum != null)
             client.player.Add(100, (int)item.SeedNum);
-        foreach (Proto_GoodsItem goods in item.GoodsList ?? new List<Proto_GoodsItem>())
-            client.player.Add(goods.Gid, goods.Count);
         foreach (Proto_SpecialtyItem specialty in item.Splist ?? new List<Proto_SpecialtyItem>())
             client.player.Add(specialty.Gid, specialty.Count);
         if (item.type == Proto_EventType.FriendCome)
@@ -139,9 +136,7 @@ public partial class GameServerHost
     private Proto_PlantItem Put(Client client, int index, Proto_PlantItem plant)
     {
         Proto_OutDoorFullData garden = client.player.Get<Proto_OutDoorFullData>("OutDoorData");
-        Dictionary<int, DateTime> ripe = client.player.Get<Dictionary<int, DateTime>>("RipeTimes");
-        if (ripe == null)
-            client.player.Set("RipeTimes", ripe = new Dictionary<int, DateTime>());
+        Dictionary<int, DateTime> ripe = client.player.Keep<Dictionary<int, DateTime>>("RipeTimes");
         if (garden.PlantData == null)
             garden.PlantData = new List<Proto_PlantItem>();
         plant = Serializer.DeepClone(plant);

@@ -15,8 +15,6 @@ public partial class GameServerHost
         List<Proto_GoodsItem> prize;
         ret.Goods = prizes != null && prizes.TryGetValue((int)req.Type, out prize) ? prize : null;
         ret.NotifyData = client.player.Get<List<Proto_EventItem>>("GuideFinish.NotifyData");
-        if (ret.Goods != null)
-            foreach (Proto_GoodsItem goods in ret.Goods)
-                client.player.Add(goods.Gid, goods.Count);
+        client.player.Give(0, 0, ret.Goods);
     }
 }

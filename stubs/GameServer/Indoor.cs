@@ -21,7 +21,7 @@ public partial class GameServerHost
         }
         if (ret.Type == Proto_SpareChangeType.Goods)
             client.player.Add(ret.Goods.Gid, ret.Goods.Count);
-        client.player.Add(2, ret.TicketCount);
+        client.player.Ticket += ret.TicketCount;
     }
 
     /// <summary>
@@ -123,8 +123,7 @@ public partial class GameServerHost
         List<Proto_MapTravelEvent> note = client.player.List<Proto_MapTravelEvent>("GetMapTravelNote.EventList");
         foreach (Proto_MapTravelEvent e in note)
         {
-            client.player.Add(1, e.Money);
-            client.player.Add(2, e.Ticket);
+            client.player.Give(e.Money, e.Ticket, null);
             foreach (KeyValuePair<int, int> goods in e.Goods ?? new Dictionary<int, int>())
                 client.player.Add(goods.Key, goods.Value);
         }
@@ -182,12 +181,7 @@ public partial class GameServerHost
     private void Claim(Client client, List<Proto_MailItem> mails)
     {
         foreach (Proto_MailItem mail in mails)
-        {
-            client.player.Add(1, mail.Money);
-            client.player.Add(2, mail.Ticket);
-            foreach (Proto_GoodsItem goods in mail.goods ?? new List<Proto_GoodsItem>())
-                client.player.Add(goods.Gid, goods.Count);
-        }
+            client.player.Give(mail.Money, mail.Ticket, mail.goods);
     }
 
     /// <summary>
@@ -195,9 +189,7 @@ public partial class GameServerHost
     /// </summary>
     private void On(Client client, C2S_Msg_GetRoleAchieveInfo_Req req, S2C_Msg_GetRoleAchieveInfo_Ret ret)
     {
-        Dictionary<int, List<Proto_EventItem>> events = client.player.Get<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
-        if (events == null)
-            client.player.Set("RefreshEvents", events = new Dictionary<int, List<Proto_EventItem>>());
+        Dictionary<int, List<Proto_EventItem>> events = client.player.Keep<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
         int next = client.player.Get<int>("Refreshes") + 1;
         if (!events.ContainsKey(next))
             events[next] = new List<Proto_EventItem>();

@@ -87,14 +87,19 @@ public partial class GameServerHost
         }
 
         /// <summary>
-        /// A list of the record, kept in it: a new empty one where the record has none.
+        /// A value of the record, kept in it: a new empty one where the record has none.
         /// </summary>
+        public T Keep<T>(string key) where T : class, new()
+        {
+            T value = Get<T>(key);
+            if (value == null)
+                Set(key, value = new T());
+            return value;
+        }
+
         public List<T> List<T>(string key)
         {
-            List<T> list = Get<List<T>>(key);
-            if (list == null)
-                Set(key, list = new List<T>());
-            return list;
+            return Keep<List<T>>(key);
         }
 
         public void Set(string key, object value)
@@ -143,6 +148,17 @@ public partial class GameServerHost
                 return;
             }
             Add("Goods", gid, count);
+        }
+
+        /// <summary>
+        /// Gives coins, tickets and goods (none where the list is null).
+        /// </summary>
+        public void Give(int money, int ticket, List<Proto_GoodsItem> goods)
+        {
+            Money += money;
+            Ticket += ticket;
+            foreach (Proto_GoodsItem item in goods ?? new List<Proto_GoodsItem>())
+                Add(item.Gid, item.Count);
         }
 
         /// <summary>

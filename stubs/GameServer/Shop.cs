@@ -69,10 +69,7 @@ public partial class GameServerHost
         sign.Number = ret.Number;
         client.player.Get<Proto_OutDoorFullData>("OutDoorData").SignOption = Proto_SignState.Signed;
         client.player.Set("SignState", Proto_SignState.Signed);
-        client.player.Money += ret.Money;
-        client.player.Ticket += ret.Ticket;
-        foreach (Proto_GoodsItem goods in ret.goodsList)
-            client.player.Add(goods.Gid, goods.Count);
+        client.player.Give(ret.Money, ret.Ticket, ret.goodsList);
     }
 
     /// <summary>
@@ -99,8 +96,6 @@ public partial class GameServerHost
         client.player.Set("TotalAdPoint", ret.LeftAdPoint = points - box.Points);
         ret.Ticket = box.Ticket;
         ret.GoodList = box.GoodList;
-        client.player.Ticket += box.Ticket;
-        foreach (Proto_GoodsItem goods in box.GoodList)
-            client.player.Add(goods.Gid, goods.Count);
+        client.player.Give(0, box.Ticket, box.GoodList);
     }
 }

@@ -135,10 +135,7 @@ public partial class GameServerHost
     /// </summary>
     private static void Collect(Client client, Proto_SpriteItem sprite, DateTime ready)
     {
-        Dictionary<long, DateTime> readyAt = client.player.Get<Dictionary<long, DateTime>>("SpriteReady");
-        if (readyAt == null)
-            client.player.Set("SpriteReady", readyAt = new Dictionary<long, DateTime>());
-        readyAt[sprite.UID] = ready;
+        client.player.Keep<Dictionary<long, DateTime>>("SpriteReady")[sprite.UID] = ready;
         sprite.Status = SpriteCollecting;
         sprite.TotalTime = sprite.TotalTime ?? ready - DateTime.Now;
         SceneSprite(client, sprite.UID);
@@ -319,9 +316,7 @@ public partial class GameServerHost
                 Money = client.player.Get<int>("FlowerResearchFinish.Money"),
                 Amulets = client.player.Get<List<Proto_GoodsItem>>("FlowerResearchFinish.Amulets"),
             };
-            client.player.Money += finished.Money;
-            foreach (Proto_GoodsItem amulet in finished.Amulets)
-                client.player.Add(amulet.Gid, amulet.Count);
+            client.player.Give(finished.Money, 0, finished.Amulets);
             return finished;
         });
         ret.LeftTime = ret.TotalTime = research.Total;
