@@ -6,20 +6,12 @@ using Xunit;
 // the timeline's pop-ups.
 public class GardenTests
 {
-    static readonly string NoWindow = "windows: " + Environment.NewLine;
-
-    // A new role in the garden, the tutorials played.
-    static string ToGarden(GamePlayer player, string account)
-    {
-        return Steps.ToGarden(player, account);
-    }
-
     [Fact]
     public void TwoPlotsSownOneFertilisedAreHarvestedAndTheGardenerLevelsUp()
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "planter01");
+            Steps.ToGarden(player, "planter01");
             player.Tap("plant_enter_btn");
             string shown = Steps.WaitFor(player, "gardener_level/ratio: \"0/10\"");
             Assert.Contains("gardener_level/gardenName: \"园丁\"", shown);
@@ -43,7 +35,7 @@ public class GardenTests
             player.Tap("fert_btn");
             Steps.WaitFor(player, "ChooseFertUI/fert_1/count: \"1\"");
             player.Tap("ChooseFertUI/fert_1");
-            Steps.WaitFor(player, NoWindow);
+            Steps.WaitFor(player, Steps.NoWindow);
             for (int i = 0; i < 20 && PlantModel.GetPlantItemByIndex(1).status != PlantStatus.Mature; i++)
                 player.Wait(0.25f);
             // The plot takes taps again once the fertiliser's animation is over.
@@ -114,7 +106,7 @@ public class GardenTests
     {
         FreshGame.Play(player =>
         {
-            ToGarden(player, "visited01");
+            Steps.ToGarden(player, "visited01");
             Assert.DoesNotContain("friend_pos/friend2", player.Show());
             int coins = Singleton<PlayerData>.Instance.currency.money;
 
@@ -139,7 +131,7 @@ public class GardenTests
             player.Tap("TipsUI/big_bg");
 
             // The friend stands in the garden; fed the gift's specialty, it says so.
-            shown = Steps.WaitFor(player, NoWindow);
+            shown = Steps.WaitFor(player, Steps.NoWindow);
             Assert.Contains("friend_pos/friend2/pos0/friend2_0 [tap]", shown);
             player.Tap("friend2_0");
             Steps.WaitFor(player, "grid/500001");
@@ -153,7 +145,7 @@ public class GardenTests
             player.Tap("TipsUI/big_bg");
             Assert.Contains("tips/status4: \"杜小狼回家了\"", Steps.WaitFor(player, "status4"));
             player.Tap("TipsUI/big_bg");
-            Assert.DoesNotContain("friend2_0", Steps.WaitFor(player, NoWindow));
+            Assert.DoesNotContain("friend2_0", Steps.WaitFor(player, Steps.NoWindow));
         });
     }
 }

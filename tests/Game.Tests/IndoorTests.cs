@@ -5,8 +5,6 @@ using Xunit;
 // The indoor room, trips, the room's collections, mail and achievements, as a new player taps them on the record's data.
 public class IndoorTests
 {
-    static readonly string NoWindow = "windows: " + Environment.NewLine;
-
     // Taps a node, then waits until show holds the text and the new screen's buttons have started; gives that show.
     static string TapAndSee(GamePlayer player, string path, string text)
     {
@@ -78,7 +76,7 @@ public class IndoorTests
             player.Tap("luggage_lock_btn");
             player.Wait(0.5f);
             Assert.True(LuggageDeskModel.IsLuggageLock());
-            TapAndSee(player, "luggage_ok_btn", NoWindow);
+            TapAndSee(player, "luggage_ok_btn", Steps.NoWindow);
 
             Tip(player);
             Assert.Equal("travel", player.Find("TipRewardUI/tab_group").GetComponent<TabGroup>().curTabTransform.name);
@@ -193,7 +191,7 @@ public class IndoorTests
             TapAndSee(player, "DiaryDetailUI/share_btn", "content_lb: \"分享成功\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             TapAndSee(player, "DiaryDetailUI/delete_btn", "content_lb: \"确定要删除吗？\"");
-            shown = TapAndSee(player, "ok_cancel/ok_btn", NoWindow);
+            shown = TapAndSee(player, "ok_cancel/ok_btn", Steps.NoWindow);
             Assert.DoesNotContain("600001", shown);
             Assert.Equal(1, DiaryModel.GetDiaryCount());
         });
@@ -216,7 +214,7 @@ public class IndoorTests
             TapAndSee(player, "page1/grid/share_btn", "content_lb: \"分享成功\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             TapAndSee(player, "page1/grid/delete_btn", "content_lb: \"确定要删除吗？\"");
-            shown = TapAndSee(player, "ok_cancel/ok_btn", NoWindow);
+            shown = TapAndSee(player, "ok_cancel/ok_btn", Steps.NoWindow);
             Assert.DoesNotContain("[1]photo_item", shown);
 
             player.Tap("2tab_btn");
@@ -259,7 +257,7 @@ public class IndoorTests
             player.Wait(0.5f);
             Assert.Single(SoundModel.GetLikeSoundItemList(SoundType.Animal));
             TapAndSee(player, "SoundDetailUI/delete_btn", "content_lb: \"确定要删除吗？\"");
-            shown = TapAndSee(player, "ok_cancel/ok_btn", NoWindow);
+            shown = TapAndSee(player, "ok_cancel/ok_btn", Steps.NoWindow);
             Assert.DoesNotContain("1000001", shown);
             Assert.Contains("[0][1000002]item [tap]", shown);
         });

@@ -15,7 +15,7 @@ public class NewPlayerTests
             foreach (GuideType guide in new[] { GuideType.GuideHaveFlower, GuideType.GuideShop, GuideType.GuideToTravel, GuideType.GuideAllEntry })
                 Assert.False(GuideModel.CheckCanGuide(guide));
             Assert.Equal(2, Singleton<PlayerData>.Instance.guideData.guidePrize[GuideType.GuideAllEntry].Count);
-            Assert.StartsWith("scene: OutdoorScene", Steps.WaitFor(player, "windows: " + Environment.NewLine));
+            Assert.StartsWith("scene: OutdoorScene", Steps.WaitFor(player, Steps.NoWindow));
         });
     }
 

@@ -5,16 +5,6 @@ using Xunit;
 // flowers and energies: put in, a machine chosen, tasks refused and taken, and the rewards at the end.
 public class ResearchTests
 {
-    // Frames until what show prints holds the text, which it must, and one more.
-    static string Sees(GamePlayer player, string text, float seconds = 10f)
-    {
-        string shown = Steps.WaitFor(player, text, seconds);
-        Assert.Contains(text, shown);
-        // A node just made takes taps from its first frame on.
-        player.Wait(0.1f);
-        return shown;
-    }
-
     // Frames until what show prints no longer holds the text.
     static void Gone(GamePlayer player, string text)
     {
@@ -31,44 +21,44 @@ public class ResearchTests
             Steps.ToGarden(player, "research1");
             player.Tap("plant_enter_btn");
             player.Tap("research_btn");
-            Sees(player, "PlantResearchUI/autoput_btn");
+            Steps.Sees(player, "PlantResearchUI/autoput_btn");
             player.Tap("start_research_btn");
-            Sees(player, "content_lb: \"四个花位都放上花才能开始研究\"");
+            Steps.Sees(player, "content_lb: \"四个花位都放上花才能开始研究\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             // The first place from the basket, the others by autoput.
             player.Tap("flower1");
-            Sees(player, "FlowerBasketUI/grid/[0][1500001]item/count_root: \"30\"");
+            Steps.Sees(player, "FlowerBasketUI/grid/[0][1500001]item/count_root: \"30\"");
             // The basket takes taps once its reply is in.
             player.Wait(1);
             player.Tap("FlowerBasketUI/grid/[0][1500001]item");
-            Sees(player, "flower1/flower/count: \"10\"");
+            Steps.Sees(player, "flower1/flower/count: \"10\"");
             player.Tap("autoput_btn");
-            Sees(player, "flower4/flower/count: \"10\"");
+            Steps.Sees(player, "flower4/flower/count: \"10\"");
             // Without a machine the start offers them; the second costs more diamonds than a new player has.
             player.Tap("start_research_btn");
-            string shown = Sees(player, "StudyToolUI/ticket: \"当前钻石：5\"");
+            string shown = Steps.Sees(player, "StudyToolUI/ticket: \"当前钻石：5\"");
             Assert.Contains("[1]item/name: \"一号研究机\"", shown);
             player.Tap("[2]item/commit_btn");
-            Sees(player, "content_lb: \"钻石不足\"");
+            Steps.Sees(player, "content_lb: \"钻石不足\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             player.Tap("[1]item/commit_btn");
             player.Tap("start_research_btn");
-            Sees(player, "reserch_tab/processing/timer");
+            Steps.Sees(player, "reserch_tab/processing/timer");
 
             player.Tap("task_btn");
-            shown = Sees(player, "StudyTaskUI/goods/goods1/name: \"郁金香\"");
+            shown = Steps.Sees(player, "StudyTaskUI/goods/goods1/name: \"郁金香\"");
             Assert.Contains("StudyTaskUI/tip", shown);
             player.Tap("StudyTaskUI/refuse_btn");
             Gone(player, "bottom/task_btn");
-            Sees(player, "bottom/task_btn");
+            Steps.Sees(player, "bottom/task_btn");
             player.Tap("task_btn");
-            Sees(player, "StudyTaskUI/goods/goods1/name: \"郁金香\"");
+            Steps.Sees(player, "StudyTaskUI/goods/goods1/name: \"郁金香\"");
             player.Tap("StudyTaskUI/accept_btn");
-            Sees(player, "windows: PlantResearchUI, PlantStudyCompleteUI");
+            Steps.Sees(player, "windows: PlantResearchUI, PlantStudyCompleteUI");
             // The box takes taps once it has popped up.
             player.Wait(1);
             player.Tap("PlantStudyCompleteUI/open_btn");
-            shown = Sees(player, "gift_detail(Clone)/lb: \"金币×30\"");
+            shown = Steps.Sees(player, "gift_detail(Clone)/lb: \"金币×30\"");
             Assert.Contains("gift_detail(Clone)/lb: \"幸运砖×1\"", shown);
         });
     }
@@ -80,35 +70,35 @@ public class ResearchTests
         {
             Steps.ToGarden(player, "research2");
             player.Tap("drag_panel/sp_compound_scene_btn");
-            Sees(player, "SpriteMenuUICM/menu_root");
+            Steps.Sees(player, "SpriteMenuUICM/menu_root");
             player.Tap("SpriteMenuUICM/menu_root");
             player.Tap("EnergyBox_btn");
-            string shown = Sees(player, "[0][1600001]item/name_lb: \"精灵能量\"");
+            string shown = Steps.Sees(player, "[0][1600001]item/name_lb: \"精灵能量\"");
             Assert.Contains("[0][1600001]item/count_root: \"5\"", shown);
             player.Tap("SpriteEnegyBoxUI/close_btn");
 
             player.Tap("SpriteStudy_btn");
-            Sees(player, "SpriteStudyUI/bottomItem/start/startstudy_btn");
+            Steps.Sees(player, "SpriteStudyUI/bottomItem/start/startstudy_btn");
             player.Tap("startstudy_btn");
-            Sees(player, "content_lb: \"你没有填满四个能量哦!\"");
+            Steps.Sees(player, "content_lb: \"你没有填满四个能量哦!\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             // The automatic study fills the places from the energy box once its reply is in.
             string full = "energy4/full/count: \"1\"";
             for (int i = 0; i < 10 && !Steps.WaitFor(player, full, 1f).Contains(full); i++)
                 player.Tap("self_motion_study_btn");
-            Sees(player, full);
+            Steps.Sees(player, full);
             player.Tap("startstudy_btn");
-            Sees(player, "[1]item/name: \"一号能量研究机\"");
+            Steps.Sees(player, "[1]item/name: \"一号能量研究机\"");
             player.Tap("[1]item/commit_btn");
             player.Tap("startstudy_btn");
-            Sees(player, "schedule/timerLb");
+            Steps.Sees(player, "schedule/timerLb");
             player.Tap("speedUp_btn");
-            Sees(player, "StudyTaskUI/goods/goods1/name: \"精灵能量\"");
+            Steps.Sees(player, "StudyTaskUI/goods/goods1/name: \"精灵能量\"");
             player.Tap("StudyTaskUI/accept_btn");
-            Sees(player, "windows: SpriteStudyUI, PlantStudyCompleteUI");
+            Steps.Sees(player, "windows: SpriteStudyUI, PlantStudyCompleteUI");
             player.Wait(1);
             player.Tap("PlantStudyCompleteUI/open_btn");
-            Sees(player, "gift_detail(Clone)/lb: \"金币×20\"");
+            Steps.Sees(player, "gift_detail(Clone)/lb: \"金币×20\"");
         });
     }
 }

@@ -6,14 +6,6 @@ using Xunit;
 // stand-in's new-player record.
 public class ShopTests
 {
-    // Frames until what show prints holds the text, which it must.
-    static string Sees(GamePlayer player, string text)
-    {
-        string shown = Steps.WaitFor(player, text);
-        Assert.Contains(text, shown);
-        return shown;
-    }
-
     // The number a label shows, read from show.
     static int Number(string shown, string pattern)
     {
@@ -25,9 +17,9 @@ public class ShopTests
     {
         player.Tap(item);
         player.Tap(item);
-        string asked = Sees(player, "ok_cancel/ok_btn [tap]");
+        string asked = Steps.Sees(player, "ok_cancel/ok_btn [tap]");
         player.Tap("ok_cancel/ok_btn");
-        Sees(player, "content_lb: \"购买成功\"");
+        Steps.Sees(player, "content_lb: \"购买成功\"");
         player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
         return asked;
     }
@@ -39,7 +31,7 @@ public class ShopTests
         {
             Steps.ToGarden(player, "shopper01");
             player.Tap("drag_panel/shop_btn");
-            string shown = Sees(player, "[8][2][300001]goods_item/price_root/have: \"500\"");
+            string shown = Steps.Sees(player, "[8][2][300001]goods_item/price_root/have: \"500\"");
             // The shop the tutorial opened shows at once, and its list comes again (a refresh drops the selection).
             player.Wait(1f);
             int coins = Number(shown, "ShopScene/up_root/MoneyUICM: \"(\\d+)\"");
@@ -47,24 +39,24 @@ public class ShopTests
             Assert.Contains("goods_des: \"饭团：精灵们爱吃的食物\"", player.Show());
             player.Tap("tab_btn_group/luck");
             Assert.Contains("content_lb: \"确定购买幸运砖吗？\"", Buy(player, "[4][1][200001]goods_item"));
-            Sees(player, "ShopScene/up_root/MoneyUICM: \"" + (coins - 30) + "\"");
+            Steps.Sees(player, "ShopScene/up_root/MoneyUICM: \"" + (coins - 30) + "\"");
 
             // The tool costs more than the coins left: the shop offers the first recharge instead.
             player.Tap("tab_btn_group/tool");
             player.Tap("[8][2][300001]goods_item");
             player.Tap("[8][2][300001]goods_item");
-            Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
+            Steps.Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
             player.Tap("ok_cancel/ok_btn");
-            Sees(player, "FirstRechargeUI/close_btn [tap]");
+            Steps.Sees(player, "FirstRechargeUI/close_btn [tap]");
             player.Tap("FirstRechargeUI/close_btn");
 
             player.Tap("ShopScene/close_btn");
-            Sees(player, "OutdoorScene/hook_uicm_root/up_root/MoneyUICM: \"" + (coins - 30) + "\"");
+            Steps.Sees(player, "OutdoorScene/hook_uicm_root/up_root/MoneyUICM: \"" + (coins - 30) + "\"");
             player.Tap("menu_root");
             player.Tap("pack_btn");
-            Sees(player, "grid/100001/count: \"" + (food + 1) + "\"");
+            Steps.Sees(player, "grid/100001/count: \"" + (food + 1) + "\"");
             player.Tap("PackageUI/tab_btn_root/luck_tab_btn");
-            Sees(player, "grid/200001/count: \"2\"");
+            Steps.Sees(player, "grid/200001/count: \"2\"");
         });
     }
 
@@ -75,15 +67,15 @@ public class ShopTests
         {
             int coins = Number(Steps.ToGarden(player, "mystery02"), "up_root/MoneyUICM: \"(\\d+)\"");
             player.Tap("mystery_shop_root");
-            Sees(player, "[0]item/count_lb_root: \"x2\"");
+            Steps.Sees(player, "[0]item/count_lb_root: \"x2\"");
             player.Tap("[0]item");
-            Sees(player, "goods_des_root: \"神秘商人带来的幸运砖\"");
+            Steps.Sees(player, "goods_des_root: \"神秘商人带来的幸运砖\"");
             player.Tap("[0]item");
-            Sees(player, "content_lb: \"确定花费30金币购买2个幸运砖吗？\"");
+            Steps.Sees(player, "content_lb: \"确定花费30金币购买2个幸运砖吗？\"");
             player.Tap("ok_cancel/ok_btn");
-            Sees(player, "content_lb: \"购买成功\"");
-            Sees(player, "[0]item/count_lb_root: \"x0\"");
-            Sees(player, "up_root/MoneyUICM: \"" + (coins - 30) + "\"");
+            Steps.Sees(player, "content_lb: \"购买成功\"");
+            Steps.Sees(player, "[0]item/count_lb_root: \"x0\"");
+            Steps.Sees(player, "up_root/MoneyUICM: \"" + (coins - 30) + "\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
 
             // Sold out: another tap asks nothing.
@@ -101,39 +93,39 @@ public class ShopTests
             Steps.ToGarden(player, "drawer03");
             player.Tap("menu_root");
             player.Tap("MenuUICM/animation_root/lottery_btn");
-            Sees(player, "consume_des_lb: \"每次抽奖消耗2张凤凰币\"");
+            Steps.Sees(player, "consume_des_lb: \"每次抽奖消耗2张凤凰币\"");
             player.Tap("do_lottery_btn");
-            Sees(player, "windows: DoingLotteryUI");
+            Steps.Sees(player, "windows: DoingLotteryUI");
             player.Wait(2.1f);
             player.Tap("DoingLotteryUI/big_bg");
-            string shown = Sees(player, "page2/tips_lb: \"获得饭团\"");
+            string shown = Steps.Sees(player, "page2/tips_lb: \"获得饭团\"");
             Assert.Contains("page2/count: \"2\"", shown);
             Assert.Contains("TicketUICM: \"3\"", shown);
             player.Wait(2.1f);
             player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "windows: " + Environment.NewLine);
+            Steps.Sees(player, Steps.NoWindow);
 
             player.Shake();
-            Sees(player, "windows: DoingLotteryUI");
+            Steps.Sees(player, "windows: DoingLotteryUI");
             player.Wait(2.1f);
             player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "page2/tips_lb: \"获得幸运砖\"");
+            Steps.Sees(player, "page2/tips_lb: \"获得幸运砖\"");
             player.Wait(2.1f);
             player.Tap("DoingLotteryUI/big_bg");
-            Sees(player, "windows: " + Environment.NewLine);
+            Steps.Sees(player, Steps.NoWindow);
 
             // One ticket left, fewer than a draw takes.
             player.Tap("do_lottery_btn");
-            Sees(player, "content_lb: \"操作失败\"");
+            Steps.Sees(player, "content_lb: \"操作失败\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
 
             player.Tap("prize_detail_btn");
-            Sees(player, "grid/[1][300001]item");
+            Steps.Sees(player, "grid/[1][300001]item");
             player.Tap("PrizeDetailUI/tab_btn_group/4");
             player.Tap("grid/[4][100001]item");
-            Sees(player, "pop_des: \"饭团：精灵们爱吃的食物\"");
+            Steps.Sees(player, "pop_des: \"饭团：精灵们爱吃的食物\"");
             player.Tap("prob_btn");
-            Sees(player, "prob_lb: \"1% 5% 10% 24% 60%\"");
+            Steps.Sees(player, "prob_lb: \"1% 5% 10% 24% 60%\"");
         });
     }
 
@@ -144,9 +136,9 @@ public class ShopTests
         {
             Steps.ToGarden(player, "signer04");
             player.Tap("VipUICM/sign_btn");
-            Sees(player, "[0]item/mess/lb_1: \"第1天\"");
+            Steps.Sees(player, "[0]item/mess/lb_1: \"第1天\"");
             player.Tap("SignUI/scroll_view/grid/[0]item");
-            string shown = Sees(player, "GainUI/lb: \"获得幸运砖\"");
+            string shown = Steps.Sees(player, "GainUI/lb: \"获得幸运砖\"");
             Assert.Contains("luck_color/lb: \"红色\"", shown);
             Assert.Contains("luck_num/lb: \"7\"", shown);
             Assert.Contains("luck_constell/lb: \"白羊座\"", shown);
@@ -167,24 +159,24 @@ public class ShopTests
         {
             Steps.ToGarden(player, "payer05");
             player.Tap("FirstChUICM/sp");
-            string shown = Sees(player, "FirstRechargeUI/award/ticket/count: \"60\"");
+            string shown = Steps.Sees(player, "FirstRechargeUI/award/ticket/count: \"60\"");
             Assert.Contains("award/vip/count: \"7天\"", shown);
             Assert.Contains("award/egg/count: \"1\"", shown);
             player.Tap("FirstRechargeUI/pay_btn");
-            shown = Sees(player, "[3]item/item_duration/title: \"VIP月卡\"");
+            shown = Steps.Sees(player, "[3]item/item_duration/title: \"VIP月卡\"");
             Assert.Contains("[2]item/item_normal/title: \"自动收获\"", shown);
             Assert.DoesNotContain("[1]item", shown);
             player.Tap("[3]item");
             // Only a paid order closes the offers and ends the first recharge.
-            Assert.Contains("windows: MessageBoxUI, PayUI", Sees(player, "content_lb: \"支付未完成\""));
+            Assert.Contains("windows: MessageBoxUI, PayUI", Steps.Sees(player, "content_lb: \"支付未完成\""));
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             player.Tap("PayUI/close_btn");
 
             player.Tap("MoneyUICM/pay_btn");
-            Sees(player, "FirstRechargeUI/close_btn [tap]");
+            Steps.Sees(player, "FirstRechargeUI/close_btn [tap]");
             player.Tap("FirstRechargeUI/close_btn");
             player.Tap("TicketUICM/pay_btn");
-            Sees(player, "FirstRechargeUI/close_btn [tap]");
+            Steps.Sees(player, "FirstRechargeUI/close_btn [tap]");
         });
     }
 
@@ -195,15 +187,15 @@ public class ShopTests
         {
             int tickets = Number(Steps.ToGarden(player, "viewer06"), "up_root/TicketUICM: \"(\\d+)\"");
             player.Tap("ads_root");
-            Sees(player, "ADSUI/AdsPoint: \"0/1\"");
+            Steps.Sees(player, "ADSUI/AdsPoint: \"0/1\"");
             player.Tap("adsVideo_btn");
             player.Tap("ok_cancel/ok_btn");
-            Assert.Contains("ADSUI/schedule: \"积分：1\"", Sees(player, "VideoNoticeUI/Label: \"获得1积分\""));
+            Assert.Contains("ADSUI/schedule: \"积分：1\"", Steps.Sees(player, "VideoNoticeUI/Label: \"获得1积分\""));
             player.Tap("VideoNoticeUI/close_btn");
 
             player.Tap("exchangeLV1_btn");
             player.Tap("GiftLottoUI/lotto_btn");
-            string shown = Sees(player, "ADSGiftsUI/icon1/countBG/count: \"3\"");
+            string shown = Steps.Sees(player, "ADSGiftsUI/icon1/countBG/count: \"3\"");
             Assert.Contains("ADSGiftsUI/icon0/countBG/count: \"1\"", shown);
             Assert.Contains("ADSUI/schedule: \"积分：0\"", shown);
             Assert.Contains("up_root/TicketUICM: \"" + (tickets + 1) + "\"", shown);
@@ -212,10 +204,10 @@ public class ShopTests
 
             player.Tap("exchangeLV2_btn");
             player.Tap("GiftLottoUI/lotto_btn");
-            Sees(player, "windows: ADSUI, GiftLottoUI, ADSExchangeFailUI");
+            Steps.Sees(player, "windows: ADSUI, GiftLottoUI, ADSExchangeFailUI");
             // Its offer of another video holds to the day's one.
             player.Tap("ADSExchangeFailUI/nextVideo_btn");
-            Sees(player, "content_lb: \"" + LanguageModel.GetLabel(461) + "\"");
+            Steps.Sees(player, "content_lb: \"" + LanguageModel.GetLabel(461) + "\"");
         });
     }
 }

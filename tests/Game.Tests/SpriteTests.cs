@@ -5,22 +5,12 @@ using Xunit;
 // record's data.
 public class SpriteTests
 {
-    // Frames until what show prints holds the text, which it must, and one more.
-    static string Sees(GamePlayer player, string text)
-    {
-        string shown = Steps.WaitFor(player, text);
-        Assert.Contains(text, shown);
-        // A node just made takes taps from its first frame on.
-        player.Wait(0.1f);
-        return shown;
-    }
-
     // From a new player's garden, a tap on the button, then frames until the screen shows the text.
     static string Open(GamePlayer player, string button, string text)
     {
         Steps.ToGarden(player, "sprites1");
         player.Tap(button);
-        return Sees(player, text);
+        return Steps.Sees(player, text);
     }
 
     [Fact]
@@ -30,27 +20,27 @@ public class SpriteTests
         {
             Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
             player.Tap("lock_egg_root");
-            Sees(player, "content_lb: \"解锁这个孵化器需要20金币，确定解锁吗？\"");
+            Steps.Sees(player, "content_lb: \"解锁这个孵化器需要20金币，确定解锁吗？\"");
             player.Tap("ok_cancel/ok_btn");
-            Sees(player, "title_root/name: \"孵化器\"");
+            Steps.Sees(player, "title_root/name: \"孵化器\"");
             player.Tap("egg_btn");
-            Sees(player, "PackageUI/scroll_view/grid/800001/title_lb: \"小精灵\"");
+            Steps.Sees(player, "PackageUI/scroll_view/grid/800001/title_lb: \"小精灵\"");
             player.Tap("PackageUI/scroll_view/grid/800001");
             // The record's egg needs 20 taps; a second goes by each second, the keys and the egg take more.
-            Sees(player, "windows: " + Environment.NewLine);
+            Steps.Sees(player, Steps.NoWindow);
             player.Tap("piano_1");
             player.Wait(0.1f);
             player.Tap("piano_9");
             player.Wait(0.1f);
             player.Tap("egg_btn");
-            Sees(player, "click_combo_root/animation/num: \"3\"");
+            Steps.Sees(player, "click_combo_root/animation/num: \"3\"");
             player.Tap("hammer_btn");
-            Sees(player, "[2]hammer_item/count_root: \"1\"");
+            Steps.Sees(player, "[2]hammer_item/count_root: \"1\"");
             player.Tap("[2]hammer_item");
             player.Tap("hammer_click");
-            Sees(player, "GainSpriteUI/tips_lb: \"获得小精灵\"");
+            Steps.Sees(player, "GainSpriteUI/tips_lb: \"获得小精灵\"");
             player.Tap("GainSpriteUI/ok_btn");
-            Sees(player, "SpriteScene/sprite_drag_panel/pages/page/item/titile_root: \"小精灵\"");
+            Steps.Sees(player, "SpriteScene/sprite_drag_panel/pages/page/item/titile_root: \"小精灵\"");
         });
     }
 
@@ -61,14 +51,14 @@ public class SpriteTests
         {
             Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
             player.Tap("lock_egg_root");
-            Sees(player, "ok_cancel/ok_btn");
+            Steps.Sees(player, "ok_cancel/ok_btn");
             player.Tap("ok_cancel/ok_btn");
-            Sees(player, "up_root/lv_lb: \"Lv.01\"");
+            Steps.Sees(player, "up_root/lv_lb: \"Lv.01\"");
             player.Tap("lv_up_btn");
-            Sees(player, "content_lb: \"升级孵化器需要50金币，确定升级吗？\"");
+            Steps.Sees(player, "content_lb: \"升级孵化器需要50金币，确定升级吗？\"");
             player.Tap("ok_cancel/ok_btn");
-            Sees(player, "content_lb: \"孵化器升级成功！\"");
-            string shown = Sees(player, "title_root/name: \"高级孵化器\"");
+            Steps.Sees(player, "content_lb: \"孵化器升级成功！\"");
+            string shown = Steps.Sees(player, "title_root/name: \"高级孵化器\"");
             Assert.Contains("up_root/lv_lb: \"Lv.02\"", shown);
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             // The last level's button takes no tap.
@@ -76,7 +66,7 @@ public class SpriteTests
             player.Wait(0.5f);
             Assert.DoesNotContain("MessageBoxUI", player.Show());
             player.Tap("help_btn");
-            shown = Sees(player, "[1]item/price: \"50金币\"");
+            shown = Steps.Sees(player, "[1]item/price: \"50金币\"");
             Assert.Contains("[1]item/time_tick: \"0.5秒\"", shown);
         });
     }
@@ -87,41 +77,41 @@ public class SpriteTests
         FreshGame.Play(player =>
         {
             Open(player, "drag_panel/sp_compound_scene_btn", "sprite_compound_root/2 [tap]");
-            Sees(player, "gardener_level/ratio: \"2/4\"");
+            Steps.Sees(player, "gardener_level/ratio: \"2/4\"");
             // The first of the record's sprites dragged onto the second.
             UnityEngine.Vector3 apart = player.Find("sprite_compound_root/2").transform.localPosition - player.Find("sprite_compound_root/1").transform.localPosition;
             player.Drag("sprite_compound_root/1", apart.x, apart.y);
-            Sees(player, "SpriteCompoundSuccUI/confirm/lb: \"Lv.2 小精灵\"");
+            Steps.Sees(player, "SpriteCompoundSuccUI/confirm/lb: \"Lv.2 小精灵\"");
             player.Tap("SpriteCompoundSuccUI/confirm/ok_btn");
-            Sees(player, "gardener_level/ratio: \"1/4\"");
+            Steps.Sees(player, "gardener_level/ratio: \"1/4\"");
 
             player.Tap("SpritePackageUICM/Animation/open_close_btn/open_btn");
-            Sees(player, "[800001][1]item/lb: \"1\"");
+            Steps.Sees(player, "[800001][1]item/lb: \"1\"");
             player.Tap("[800001][1]item");
-            Sees(player, "sprite_compound_root/3 [tap]");
+            Steps.Sees(player, "sprite_compound_root/3 [tap]");
             player.Tap("sprite_compound_root/3");
-            Sees(player, "sprite_state/title/juneng: \"饿了\"");
+            Steps.Sees(player, "sprite_state/title/juneng: \"饿了\"");
             player.Tap("operation/weiyang_btn");
-            Sees(player, "FlowerBasketUI/grid/[0][1500001]item");
+            Steps.Sees(player, "FlowerBasketUI/grid/[0][1500001]item");
             // The basket takes taps once its reply is in.
             player.Wait(1);
             player.Tap("FlowerBasketUI/grid/[0][1500001]item");
-            Sees(player, "sprite_state/title/juneng: \"正在收集能量\"");
+            Steps.Sees(player, "sprite_state/title/juneng: \"正在收集能量\"");
             player.Tap("operation/jiasu_btn");
             player.Tap("speed_up_btn");
-            Sees(player, "content_lb: \"请先选择一朵花\"");
+            Steps.Sees(player, "content_lb: \"请先选择一朵花\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-            Sees(player, "[0][1500001]flower_item/count: \"29\"");
+            Steps.Sees(player, "[0][1500001]flower_item/count: \"29\"");
             player.Tap("[0][1500001]flower_item");
             player.Tap("speed_up_btn");
-            Sees(player, "sprite_state/title/juneng: \"能量满了\"");
+            Steps.Sees(player, "sprite_state/title/juneng: \"能量满了\"");
             player.Tap("operation/gain_full_btn");
-            Sees(player, "gardener_level/experience: \"2/10\"");
-            Sees(player, "sprite_state/title/juneng: \"饿了\"");
+            Steps.Sees(player, "gardener_level/experience: \"2/10\"");
+            Steps.Sees(player, "sprite_state/title/juneng: \"饿了\"");
             player.Tap("tack_back_bag_btn");
-            Sees(player, "SpBackNoticeUI/lb_Lv_name: \"把Lv.1的小精灵收回背包吗？\"");
+            Steps.Sees(player, "SpBackNoticeUI/lb_Lv_name: \"把Lv.1的小精灵收回背包吗？\"");
             player.Tap("SpBackNoticeUI/ok_btn");
-            Sees(player, "gardener_level/ratio: \"1/4\"");
+            Steps.Sees(player, "gardener_level/ratio: \"1/4\"");
         });
     }
 
@@ -133,15 +123,15 @@ public class SpriteTests
             Open(player, "drag_panel/sp_compound_scene_btn", "gardener_level/experience: \"0/10\"");
             player.Tap("SpriteMenuUICM/menu_root");
             player.Tap("SpritePoker_btn");
-            Sees(player, "content_lb: \"敬请期待\"");
+            Steps.Sees(player, "content_lb: \"敬请期待\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
             player.Tap("HelpInfo_btn");
-            Sees(player, "SpriteCombineHelpUI/close_btn");
+            Steps.Sees(player, "SpriteCombineHelpUI/close_btn");
             player.Tap("SpriteCombineHelpUI/close_btn");
             player.Tap("SpritePackageUICM/Animation/open_close_btn/open_btn");
-            Sees(player, "SpritePackageUICM/Animation/open_close_btn/close_btn");
+            Steps.Sees(player, "SpritePackageUICM/Animation/open_close_btn/close_btn");
             player.Tap("OutdoorInhomeUICM/animation/out_sp_tab_root/outdoor_btn");
-            Assert.StartsWith("scene: OutdoorScene", Sees(player, "scene: OutdoorScene"));
+            Assert.StartsWith("scene: OutdoorScene", Steps.Sees(player, "scene: OutdoorScene"));
         });
     }
 
@@ -153,23 +143,23 @@ public class SpriteTests
             Open(player, "plant_top/poke_btn", "[0]item/lb: \"雏菊\"");
             Assert.Contains("[1]item/lb: \"未解锁\"", player.Show());
             player.Tap("[0]item");
-            string shown = Sees(player, "[900001]item/plant_msg/des_lb: \"花语：天真与希望\"");
+            string shown = Steps.Sees(player, "[900001]item/plant_msg/des_lb: \"花语：天真与希望\"");
             Assert.Contains("plant_story/scroll_panel_root/mixed_lb/top/lb1: \"春天开放的小白花，好养又耐寒\"", shown);
             // The record's plant grew to a normal flower: that stage shows, the others stay dark.
             string stages = "[900001]item/plant_tree/mature/";
             Assert.Equal(UnityEngine.Color.white, player.Find(stages + "plant_2/icon").GetComponent<UITexture>().color);
             Assert.Equal(UnityEngine.Color.black, player.Find(stages + "plant_3/icon").GetComponent<UITexture>().color);
             player.Tap("PokedexScene/close_btn");
-            Sees(player, "scene: OutdoorScene");
+            Steps.Sees(player, "scene: OutdoorScene");
 
             player.Tap("drag_panel/sp_compound_scene_btn");
-            Sees(player, "gardener_level/experience: \"0/10\"");
+            Steps.Sees(player, "gardener_level/experience: \"0/10\"");
             player.Tap("level_exit/sprite_btn");
-            Sees(player, "[0][800001]lv0/lb: \"小精灵\"");
+            Steps.Sees(player, "[0][800001]lv0/lb: \"小精灵\"");
             player.Tap("[0]item");
-            Sees(player, "item/titile_root: \"小精灵\"");
+            Steps.Sees(player, "item/titile_root: \"小精灵\"");
             player.Tap("[0][800001]sprite_story_btn");
-            Sees(player, "SpriteStoryUI/story_scroll_view/story_lb: \"小精灵住在花园里。\"");
+            Steps.Sees(player, "SpriteStoryUI/story_scroll_view/story_lb: \"小精灵住在花园里。\"");
         });
     }
 }

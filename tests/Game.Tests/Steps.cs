@@ -6,6 +6,8 @@ using UnityEngine.Headless;
 // What a player does from the start, as the tests of the jobs need it: the login screen, role creation, the garden.
 public static class Steps
 {
+    public static readonly string NoWindow = "windows: " + Environment.NewLine;
+
     // Runs frames until what show prints holds the text, or the time is up; gives the last show.
     public static string WaitFor(GamePlayer player, string text, float seconds = 10f)
     {
@@ -15,6 +17,16 @@ public static class Steps
             player.Wait(0.25f);
             shown = player.Show();
         }
+        return shown;
+    }
+
+    // Frames until what show prints holds the text, which it must, and one more: a node just made takes taps from its first
+    // frame on.
+    public static string Sees(GamePlayer player, string text, float seconds = 10f)
+    {
+        string shown = WaitFor(player, text, seconds);
+        Xunit.Assert.Contains(text, shown);
+        player.Wait(0.1f);
         return shown;
     }
 
@@ -56,7 +68,7 @@ public static class Steps
         LogIn(player, account, "scene: GuideScene");
         CreateRole(player, "Lily");
         Tutorials(player);
-        return WaitFor(player, "windows: " + Environment.NewLine);
+        return WaitFor(player, NoWindow);
     }
 
     // The new role's first garden: the sign-in closed, then each tutorial played through as it comes (the shop's ends in the shop,
