@@ -1,6 +1,7 @@
 using System;
 using Object = UnityEngine.Object;
 using UnityEngine;
+using UnityEngine.Networking;
 using XLua;
 
 [Hotfix]

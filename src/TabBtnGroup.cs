@@ -1,4 +1,6 @@
 using UnityEngine;
+using UnityEngine.Networking;
+using UnityEngine.SocialPlatforms;
 using XLua;
 
 /// <summary>

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Sprites;
 using System.Collections;
 using System.Collections.Generic;
 

@@ -227,3 +227,17 @@ namespace UnityEngine
     }
 }
 
+// Namespaces the wrapper files import without using a type from them.
+namespace UnityEngine.Networking { internal static class Namespace { } }
+namespace UnityEngine.SocialPlatforms { internal static class Namespace { } }
+namespace UnityEngine.Sprites { internal static class Namespace { } }
+namespace UnityEngine.Analytics { internal static class Namespace { } }
+namespace UnityEngine.Assertions { internal static class Namespace { } }
+namespace UnityEngine.Audio { internal static class Namespace { } }
+namespace UnityEngine.Diagnostics { internal static class Namespace { } }
+namespace UnityEngine.Experimental.Rendering { internal static class Namespace { } }
+namespace UnityEngine.LowLevel { internal static class Namespace { } }
+namespace UnityEngine.Profiling { internal static class Namespace { } }
+namespace UnityEngine.Rendering { internal static class Namespace { } }
+namespace UnityEngine.Tilemaps { internal static class Namespace { } }
+namespace UnityEngine.Scripting { internal static class Namespace { } }

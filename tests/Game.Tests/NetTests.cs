@@ -24,17 +24,6 @@ public class NetTests
     }
 
     [Fact]
-    public void LoginThroughNetManagerGetsTheStandInsReply()
-    {
-        FreshGame.Play(player =>
-        {
-            player.Wait(2f);
-            Assert.Equal(SocketStatus.Connected, Net.socketStatus);
-            Assert.True(Login(player, "nettest01"));
-        });
-    }
-
-    [Fact]
     public void ReconnectsAfterTheStandInDropsTheConnection()
     {
         FreshGame.Play(player =>

@@ -253,3 +253,5 @@ namespace UnityEngine.Purchasing
     }
 }
 
+// Only imported, by some XLua wrappers.
+namespace UnityEngine.Purchasing.Security { internal static class Namespace { } }
