@@ -29,13 +29,15 @@ public partial class GameServerHost
             foreach (Proto_EventItem item in due)
                 Deliver(client, item);
         }
+        ret.Status = client.player.Get<Proto_RoleStatus>("Status");
         ret.money = client.player.Money;
         ret.Ticket = client.player.Ticket;
         ret.FriendStatus = garden.Friend;
     }
 
     /// <summary>
-    /// What an event brings goes into the record: coins, tickets, seeds and goods, the friend who comes or leaves.
+    /// What an event brings goes into the record: coins, tickets, seeds and goods, the friend who comes or leaves, the role back
+    /// home from a tip's trip (in its status before the trip, its luggage's food eaten and the luggage no longer locked).
     /// </summary>
     private void Deliver(Client client, Proto_EventItem item)
     {
@@ -53,6 +55,12 @@ public partial class GameServerHost
         }
         if (item.type == Proto_EventType.FriendLeave)
             garden.Friend = 0;
+        if (item.type == Proto_EventType.RoleToHome)
+        {
+            client.player.Set("Status", client.player.Get<Proto_RoleStatus>("HomeStatus"));
+            client.player.List<Proto_GoodsWithIndex>("GetLuggageInfo.GoodsList").RemoveAll(goods => goods.Index == 1);
+            client.player.Set("bCanGetOut", false);
+        }
     }
 
     /// <summary>

@@ -7,7 +7,8 @@ using CSProto;
 public partial class GameServerHost
 {
     /// <summary>
-    /// A tip costs the record's tip count of coins. The role goes out once it may (its luggage locked); else the tip gives the
+    /// A tip costs the record's tip count of coins. The role goes out once it may (its luggage locked): it is away (Status 0,
+    /// travelling) until the refresh the record's TripRefreshes later, which brings it home (RoleToHome). Else the tip gives the
     /// record's goods or tickets.
     /// </summary>
     private void On(Client client, C2S_Msg_SpareChange_Req req, S2C_Msg_SpareChange_Ret ret)
@@ -17,6 +18,9 @@ public partial class GameServerHost
         {
             ret.Type = Proto_SpareChangeType.ToTravel;
             ret.Goods = null;
+            client.player.Set("HomeStatus", client.player.Get<Proto_RoleStatus>("Status"));
+            client.player.Set("Status", (Proto_RoleStatus)0);
+            Coming(client, client.player.Get<int>("TripRefreshes")).Add(new Proto_EventItem { type = Proto_EventType.RoleToHome });
             return;
         }
         if (ret.Type == Proto_SpareChangeType.Goods)
@@ -116,16 +120,25 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// The trip's prizes are given and the role is back in the status the reply names.
+    /// The trip's prizes are given, its postcard (an event's, with the trip's map and theme) kept with the record's postcards, and
+    /// the role is back in the status the reply names.
     /// </summary>
     private void On(Client client, C2S_Msg_FinishMapTravel_Req req, S2C_Msg_FinishMapTravel_Ret ret)
     {
         List<Proto_MapTravelEvent> note = client.player.List<Proto_MapTravelEvent>("GetMapTravelNote.EventList");
+        List<Proto_PostcardItem> postcards = client.player.List<Proto_PostcardItem>("GetPostcard.Postcard");
         foreach (Proto_MapTravelEvent e in note)
         {
             client.player.Give(e.Money, e.Ticket, null);
             foreach (KeyValuePair<int, int> goods in e.Goods ?? new Dictionary<int, int>())
                 client.player.Add(goods.Key, goods.Value);
+            if (!e.bPostcard)
+                continue;
+            long uid = 1;
+            foreach (Proto_PostcardItem postcard in postcards)
+                uid = Math.Max(uid, postcard.Uid + 1);
+            postcards.Add(new Proto_PostcardItem { Uid = uid, Type = Proto_PostcardType.MapTravel, Theme = (int)client.player.Get<Proto_MapTravelType>("GetMapTravelNote.TravelMap"),
+                plotIdx = client.player.Get<int>("GetMapTravelNote.Index"), Friend = e.FriendType });
         }
         note.Clear();
         client.player.Set("Status", ret.RoleStatus);
@@ -185,16 +198,24 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// The record's achievement upgrades come with the next garden refresh (the record's events for that refresh's number).
+    /// The record's achievement upgrades come with the next garden refresh.
     /// </summary>
     private void On(Client client, C2S_Msg_GetRoleAchieveInfo_Req req, S2C_Msg_GetRoleAchieveInfo_Ret ret)
     {
-        Dictionary<int, List<Proto_EventItem>> events = client.player.Keep<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
-        int next = client.player.Get<int>("Refreshes") + 1;
-        if (!events.ContainsKey(next))
-            events[next] = new List<Proto_EventItem>();
         List<Proto_EventItem> upgrades = client.player.List<Proto_EventItem>("AchieveUpgrade");
-        events[next].AddRange(upgrades);
+        Coming(client, 1).AddRange(upgrades);
         upgrades.Clear();
+    }
+
+    /// <summary>
+    /// The record's events for the garden refresh that many refreshes from now (RefreshEvents, by the refresh's number).
+    /// </summary>
+    private List<Proto_EventItem> Coming(Client client, int refreshes)
+    {
+        Dictionary<int, List<Proto_EventItem>> events = client.player.Keep<Dictionary<int, List<Proto_EventItem>>>("RefreshEvents");
+        int refresh = client.player.Get<int>("Refreshes") + refreshes;
+        if (!events.ContainsKey(refresh))
+            events[refresh] = new List<Proto_EventItem>();
+        return events[refresh];
     }
 }

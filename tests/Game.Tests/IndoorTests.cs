@@ -58,7 +58,7 @@ public class IndoorTests
     }
 
     [Fact]
-    public void ATipGivesGoodsAndOnceFoodIsPackedAndLockedSendsTheRoleOut()
+    public void ATipGivesGoodsAndOnceFoodIsPackedAndLockedSendsTheRoleOutTillAGardenRefreshBringsItHome()
     {
         FreshGame.Play(player =>
         {
@@ -83,6 +83,17 @@ public class IndoorTests
             Assert.Equal(RoleStatus.Travel, RoleModel.GetRoleStatus());
             Assert.Equal(coins - 2, CurrencyModel.GetMoney());
             Assert.StartsWith("scene: OutdoorScene", TapAndSee(player, "TipRewardUI/close_btn", "TipsUI/tips/status1: \"Lily出门旅行去了\""));
+
+            // Away across the garden's refreshes (the timer's), home with the third after the tip, its food eaten.
+            player.Tap("TipsUI/big_bg");
+            OutdoorModel.RefreshOutDoorLogicReq();
+            player.Wait(0.5f);
+            Assert.Equal(RoleStatus.Travel, RoleModel.GetRoleStatus());
+            OutdoorModel.RefreshOutDoorLogicReq();
+            Steps.Sees(player, "TipsUI/tips/status2: \"Lily旅行回来了\"");
+            Assert.Equal(RoleStatus.Eat, RoleModel.GetRoleStatus());
+            player.Tap("TipsUI/big_bg");
+            Assert.Contains("role_eat_pos [tap]", TapAndSee(player, "inhome_btn", "m_put_food_notice_root [tap]"));
         });
     }
 
@@ -143,6 +154,13 @@ public class IndoorTests
             Assert.Equal(coins + 5, CurrencyModel.GetMoney());
             Assert.Equal(tickets + 1, CurrencyModel.GetTicket());
             Assert.True(RoleModel.IsInHome());
+
+            // The trip's postcard is kept: the photos' map-trip tab lists it after the record's three.
+            player.Tap("PhotoDetailUI/close_btn");
+            player.Tap("MenuUICM/menu_root");
+            TapAndSee(player, "MenuUICM/animation_root/inside_room_btn", "InsideRoomUI/close_btn");
+            TapAndSee(player, "photo_btn", "6tab_btn [tap]");
+            Assert.Contains("drag_panel_horized/pages/page_grid/[0][4]photo_item [tap]", TapAndSee(player, "6tab_btn", "[0][4]photo_item"));
         });
     }
 
