@@ -203,7 +203,7 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// A full sprite reaped is hungry again: its energy (the record's) goes to the energy box, the trainer gains the record's experience.
+    /// A full sprite reaped is hungry again: its energy (the record's) goes to the energy box, the trainer takes the record's next state.
     /// </summary>
     private void On(Client client, C2S_Msg_ReapSprite_Req req, S2C_Msg_ReapSprite_Ret ret)
     {
@@ -212,8 +212,15 @@ public partial class GameServerHost
         sprite.TotalTime = sprite.LeftTime = null;
         client.player.Get<Dictionary<long, DateTime>>("SpriteReady").Remove(sprite.UID);
         client.player.Add("GetAllSpriteEnegy.GoodsList", ret.SpEnegy.Gid, ret.SpEnegy.Count);
-        client.player.Set("SpriteTrainerExp", ret.CurrentExp = client.player.Get<int>("SpriteTrainerExp") + client.player.Get<int>("ReapSprite.Exp"));
+        List<S2C_Msg_GetSpriteSceneBaseInfo_Ret> trainer = client.player.List<S2C_Msg_GetSpriteSceneBaseInfo_Ret>("SpriteTrainer");
+        if (trainer.Count > 0)
+        {
+            client.player.Set("SpriteTrainerLv", trainer[0].SpriteTrainerLv);
+            client.player.Set("SpriteTrainerExp", trainer[0].SpriteTrainerExp);
+            trainer.RemoveAt(0);
+        }
         ret.TrainerLv = client.player.Get<int>("SpriteTrainerLv");
+        ret.CurrentExp = client.player.Get<int>("SpriteTrainerExp");
     }
 
     /// <summary>
@@ -321,6 +328,7 @@ public partial class GameServerHost
         });
         ret.LeftTime = ret.TotalTime = research.Total;
         ret.RequstFlowerGids = research.Task;
+        ret.Tools = req.ResearchTools;
     }
 
     private void On(Client client, C2S_Msg_SpeedUpFr_Req req, S2C_Msg_SpeedUpFr_Ret ret)

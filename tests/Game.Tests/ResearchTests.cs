@@ -44,6 +44,7 @@ public class ResearchTests
             player.Tap("[1]item/commit_btn");
             player.Tap("start_research_btn");
             Steps.Sees(player, "reserch_tab/processing/timer");
+            Assert.True(player.Find("bottom/machine/lv1").activeInHierarchy);
 
             player.Tap("task_btn");
             shown = Steps.Sees(player, "StudyTaskUI/goods/goods1/name: \"郁金香\"");

@@ -84,6 +84,18 @@ public class SpriteTests
             Steps.Sees(player, "SpriteCompoundSuccUI/confirm/lb: \"Lv.2 小精灵\"");
             player.Tap("SpriteCompoundSuccUI/confirm/ok_btn");
             Steps.Sees(player, "gardener_level/ratio: \"1/4\"");
+            // The feeding mode: a flower of the basket dropped into the garden, where the new sprite eats it.
+            player.Tap("SpriteMenuUICM/menu_root");
+            player.Tap("SpriteFeed_btn");
+            Steps.Sees(player, "FlowerBasketUI/grid/[0][1500001]item");
+            player.Wait(1);
+            player.Tap("FlowerBasketUI/grid/[0][1500001]item");
+            Steps.Sees(player, "feeding_status/flower_root/count_root: \"30\"");
+            player.Tap("feeding_full_screen");
+            Steps.Sees(player, "feeding_status/flower_root/count_root: \"29\"");
+            player.Tap("exit_feeding_btn");
+            player.Tap("sprite_compound_root/4");
+            Steps.Sees(player, "sprite_state/title/juneng: \"正在收集能量\"");
 
             player.Tap("SpritePackageUICM/Animation/open_close_btn/open_btn");
             Steps.Sees(player, "[800001][1]item/lb: \"1\"");
@@ -101,17 +113,21 @@ public class SpriteTests
             player.Tap("speed_up_btn");
             Steps.Sees(player, "content_lb: \"请先选择一朵花\"");
             player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
-            Steps.Sees(player, "[0][1500001]flower_item/count: \"29\"");
+            Steps.Sees(player, "[0][1500001]flower_item/count: \"28\"");
             player.Tap("[0][1500001]flower_item");
             player.Tap("speed_up_btn");
             Steps.Sees(player, "sprite_state/title/juneng: \"能量满了\"");
             player.Tap("operation/gain_full_btn");
-            Steps.Sees(player, "gardener_level/experience: \"2/10\"");
+            // The trainer's first reap takes it to level 2, whose garden holds more sprites.
+            string shown = Steps.Sees(player, "SpriteLevelUpNoticeUI/lb: \"驯养师升到了2级：驯养师\"");
+            Assert.Contains("SpriteLevelUpNoticeUI/tips_lb: \"花园里可以放6只精灵了\"", shown);
+            player.Tap("SpriteLevelUpNoticeUI/close_btn");
+            Steps.Sees(player, "gardener_level/experience: \"0/20\"");
             Steps.Sees(player, "sprite_state/title/juneng: \"饿了\"");
             player.Tap("tack_back_bag_btn");
             Steps.Sees(player, "SpBackNoticeUI/lb_Lv_name: \"把Lv.1的小精灵收回背包吗？\"");
             player.Tap("SpBackNoticeUI/ok_btn");
-            Steps.Sees(player, "gardener_level/ratio: \"1/4\"");
+            Steps.Sees(player, "gardener_level/ratio: \"1/6\"");
         });
     }
 
