@@ -85,6 +85,7 @@ public partial class GameServerHost
         List<Proto_MapTravelEvent> note = client.player.List<Proto_MapTravelEvent>("GetMapTravelNote.EventList");
         note.Clear();
         note.AddRange(Happen(client.player.List<Proto_MapTravelEvent>("MapTravelEvents")));
+        client.player.Set("GetStatisticsInfo.TravelCount", client.player.Get<int>("GetStatisticsInfo.TravelCount") + 1);
     }
 
     private void On(Client client, C2S_Msg_GetMapTravelNote_Req req, S2C_Msg_GetMapTravelNote_Ret ret)

@@ -52,6 +52,7 @@ public partial class GameServerHost
         ret.Count = draw.Count;
         client.player.Ticket -= client.player.Get<int>("LottoTicket");
         client.player.Add(draw.Gid, draw.Count);
+        client.player.Set("GetStatisticsInfo.lotteryCount", client.player.Get<int>("GetStatisticsInfo.lotteryCount") + 1);
     }
 
     /// <summary>
@@ -79,6 +80,7 @@ public partial class GameServerHost
     {
         client.player.Set("TotalAdPoint", client.player.Get<int>("TotalAdPoint") + ret.GainPoint);
         client.player.Set("TodayCount", client.player.Get<int>("TodayCount") + 1);
+        client.player.Set("GetStatisticsInfo.PlayAdCount", client.player.Get<int>("GetStatisticsInfo.PlayAdCount") + 1);
     }
 
     /// <summary>

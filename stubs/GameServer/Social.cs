@@ -1,4 +1,5 @@
-// Stand-in for the game server: what the friends' letters and stories, the pen pals' requests and the titles change in the player's record.
+// Stand-in for the game server: what the friends' letters and stories, the pen pals' requests and the titles change in the player's record,
+// and the profile's statistics.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,11 +55,48 @@ public partial class GameServerHost
     }
 
     /// <summary>
-    /// A letter to a matched pen pal starts a bond that waits for the reply (Status 0) for the record's SurplusEstablishTime;
-    /// the pen pal leaves the matches.
+    /// The statistics of the profile: the titles, postcards and sounds the record holds and the signs its sign data counts; the
+    /// draws, trips, egg taps, hammers and videos are the record's own counts (GetStatisticsInfo.*), kept by the requests that do them.
+    /// </summary>
+    private void On(Client client, C2S_Msg_GetStatisticsInfo_Req req, S2C_Msg_GetStatisticsInfo_Ret ret)
+    {
+        ret.TitleCount = client.player.List<int>("TitleList").Count;
+        ret.PostcardCount = client.player.List<Proto_PostcardItem>("GetPostcard.Postcard").Count;
+        ret.VoiceCount = client.player.List<Proto_SoundItem>("GetSoundInfo.Sounds").Count;
+        ret.SignCount = client.player.Get<Proto_SignData>("SignData").SignCount;
+    }
+
+    /// <summary>
+    /// A letter's draft is kept for its receiver until it is sent; GetMail gives it back.
+    /// </summary>
+    private void On(Client client, C2S_Msg_SaveMail_Req req, S2C_Msg_SaveMail_Ret ret)
+    {
+        client.player.Keep<Dictionary<int, C2S_Msg_SaveMail_Req>>("Drafts")[req.ReceiverId] = req;
+    }
+
+    private void On(Client client, C2S_Msg_GetMail_Req req, S2C_Msg_GetMail_Ret ret)
+    {
+        C2S_Msg_SaveMail_Req draft;
+        if (!client.player.Keep<Dictionary<int, C2S_Msg_SaveMail_Req>>("Drafts").TryGetValue(req.ReceiverId, out draft))
+            return;
+        ret.Content = draft.Content;
+        ret.EnvelopeId = draft.EnvelopeId;
+        ret.Uid = draft.Uid ?? 0;
+    }
+
+    /// <summary>
+    /// A letter sent leaves the drafts. To a bonded pen pal it counts in the bond's letters; to a matched one it starts a bond
+    /// that waits for the reply (Status 0) for the record's SurplusEstablishTime, and the pen pal leaves the matches.
     /// </summary>
     private void On(Client client, C2S_Msg_SendFriendMail_Req req, S2C_Msg_SendFriendMail_Ret ret)
     {
+        client.player.Keep<Dictionary<int, C2S_Msg_SaveMail_Req>>("Drafts").Remove(req.ReceiverId);
+        Proto_FriendsInfo bond = client.player.List<Proto_FriendsInfo>("FriendsInfos").Find(b => b.RoleId == req.ReceiverId);
+        if (bond != null)
+        {
+            bond.MailCount++;
+            return;
+        }
         List<Proto_FriendsBase> matches = client.player.List<Proto_FriendsBase>("MatchingFriends.List");
         Proto_FriendsBase match = matches.Find(m => m.RoleId == req.ReceiverId);
         if (match == null)

@@ -56,6 +56,7 @@ public partial class GameServerHost
     {
         S2C_Msg_GetIncubatorInfo_Ret incubator = Incubator(client, req.index);
         incubator.ClickCount = Math.Max(0, incubator.ClickCount - req.HitCount);
+        client.player.Set("GetStatisticsInfo.EggHitCount", client.player.Get<int>("GetStatisticsInfo.EggHitCount") + req.HitCount);
     }
 
     /// <summary>
@@ -68,6 +69,7 @@ public partial class GameServerHost
         incubator.ClickCount -= client.player.Get<Dictionary<string, int>>("HammerDamage")[req.HammerGid.ToString()];
         if (incubator.ClickCount <= 0)
             Hatch(client, incubator);
+        client.player.Set("GetStatisticsInfo.UseHammerCount", client.player.Get<int>("GetStatisticsInfo.UseHammerCount") + 1);
     }
 
     private void On(Client client, C2S_Msg_BreakIncubator_Req req, S2C_Msg_BreakIncubator_Ret ret)

@@ -100,6 +100,7 @@ public class ShopTests
             player.Tap("DoingLotteryUI/big_bg");
             string shown = Steps.Sees(player, "page2/tips_lb: \"获得饭团\"");
             Assert.Contains("page2/count: \"2\"", shown);
+            Assert.Contains("lb_group/4: \"四等奖\"", shown);
             Assert.Contains("TicketUICM: \"3\"", shown);
             player.Wait(2.1f);
             player.Tap("DoingLotteryUI/big_bg");

@@ -7,15 +7,47 @@ public class SocialTests
     const string OkCancelOk = "MessageBoxUI/content/btn_tab_root/ok_cancel/ok_btn";
 
     [Fact]
-    public void ProfileShowsTheStatisticsAndRenamesTheRole()
+    public void ProfileCountsASignADrawAndATripAndRenamesTheRole()
     {
         FreshGame.Play(player =>
         {
             Steps.ToGarden(player, "profile1");
+            player.Tap("VipUICM/sign_btn");
+            Steps.Sees(player, "SignUI/scroll_view/grid/[0]item [tap]");
+            player.Tap("SignUI/scroll_view/grid/[0]item");
+            Steps.Sees(player, "GainUI/close_btn [tap]");
+            player.Tap("GainUI/close_btn");
+            player.Tap("SignUI/close_btn");
+            player.Tap("MenuUICM/menu_root");
+            player.Tap("MenuUICM/animation_root/lottery_btn");
+            Steps.Sees(player, "do_lottery_btn [tap]");
+            player.Tap("do_lottery_btn");
+            Steps.Sees(player, "windows: DoingLotteryUI");
+            player.Wait(2.1f);
+            player.Tap("DoingLotteryUI/big_bg");
+            player.Wait(2.1f);
+            player.Tap("DoingLotteryUI/big_bg");
+            Steps.Sees(player, Steps.NoWindow);
+            player.Tap("clost_btn");
+            Steps.Sees(player, "OutdoorScene/hook_uicm_root/down_root/MenuUICM/menu_root [tap]");
+            player.Tap("MenuUICM/menu_root");
+            player.Tap("MenuUICM/animation_root/pack_btn");
+            Steps.Sees(player, "map_tab_btn [tap]");
+            player.Tap("map_tab_btn");
+            Steps.Sees(player, "grid/400/use_btn [tap]");
+            player.Tap("grid/400/use_btn");
+            Steps.Sees(player, "TipsUI/big_bg [tap]");
+            player.Tap("TipsUI/big_bg");
+            Steps.Sees(player, "MapTTUI/close_btn [tap]");
+            player.Tap("MapTTUI/close_btn");
             player.Tap("role_info_btn");
-            string shown = Steps.WaitFor(player, "role_id_root: \"ID:" + RoleModel.GetRoleID() + "\"");
+            string shown = Steps.WaitFor(player, "lottery_item/num_lb: \"1\"");
+            Assert.Contains("role_id_root: \"ID:" + RoleModel.GetRoleID() + "\"", shown);
             Assert.Contains("day_item/num_lb: \"1\"", shown);
-            Assert.Contains("travel_item/num_lb: \"0\"", shown);
+            Assert.Contains("sign_time_item/num_lb: \"1\"", shown);
+            Assert.Contains("lottery_item/num_lb: \"1\"", shown);
+            Assert.Contains("travel_item/num_lb: \"1\"", shown);
+            Assert.Contains("title_item/num_lb: \"2\"", shown);
             player.Tap("name_select_btn");
             Steps.WaitFor(player, "windows: RenameUI");
             player.Type("name_input", "Rosa");
@@ -27,7 +59,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void TheUnlockedTitleIsOfferedAndChosen()
+    public void TheUnlockedTitleIsChosenAndTheStartingOneChosenBack()
     {
         FreshGame.Play(player =>
         {
@@ -36,11 +68,15 @@ public class SocialTests
             Steps.WaitFor(player, "StatisticsUI/title_root/title_select_btn");
             player.Tap("title_select_btn");
             string shown = Steps.WaitFor(player, "[1][1100002]item/lb: \"花园新星\"");
-            Assert.Contains("[0][0]item/lb: \"未解锁\"", shown);
+            Assert.Contains("[0][1100001]item/lb: \"见习园丁\"", shown);
             player.Tap("[1][1100002]item");
             shown = Steps.WaitFor(player, "title_select_btn/lb: \"花园新星\"");
             Assert.Contains("title_select_btn/lb: \"花园新星\"", shown);
             Assert.DoesNotContain("TitleSelectUI", shown);
+            player.Tap("title_select_btn");
+            Steps.Sees(player, "[0][1100001]item [tap]");
+            player.Tap("[0][1100001]item");
+            Assert.Contains("title_select_btn/lb: \"见习园丁\"", Steps.WaitFor(player, "title_select_btn/lb: \"见习园丁\""));
         });
     }
 
@@ -288,8 +324,8 @@ public class SocialTests
         });
     }
 
-    // On FetterDetailScene: the letter written, on the first paper, and sent; back in FetterScene.
-    static string WriteAndSend(GamePlayer player, string text)
+    // On FetterDetailScene: the letter written, its draft saved.
+    static void Write(GamePlayer player, string text)
     {
         player.Tap("intruduce_bg");
         Steps.WaitFor(player, "FetterWriteScene/ok_btn");
@@ -297,6 +333,11 @@ public class SocialTests
         player.Type("FetterWriteScene/rename_input_root", text);
         player.Tap("FetterWriteScene/ok_btn");
         Steps.WaitFor(player, "intruduce_bg/lb: \"" + text + "\"");
+    }
+
+    // On FetterDetailScene: the letter, on the first paper, sent; back in FetterScene.
+    static string Send(GamePlayer player)
+    {
         player.Tap("letters_btn");
         string shown = Steps.WaitFor(player, "FetterLetterUI/drag_panel");
         Assert.Contains("[0][]item/name: \"普通信纸\"", shown);
@@ -321,13 +362,14 @@ public class SocialTests
             FillPenPalProfile(player);
             player.Tap("animation_tab/close_btn");
             player.Tap("find_btn");
-            Steps.WaitFor(player, "FetterSearchUI/name: \"Star\"");
-            player.Wait(1f);
+            Assert.Contains("tab1/btn/lb_2: \"寻找笔友中...\"", Steps.WaitFor(player, "FetterSearchUI/name: \"Star\""));
+            Steps.Sees(player, "tab1/btn/lb: \"就是TA了\"");
             player.Tap("FetterSearchUI/tab/tab1/btn");
             Steps.WaitFor(player, "FetterSearchUI/tab/tab2/ok_btn");
             player.Tap("FetterSearchUI/tab/tab2/ok_btn");
             Assert.Contains("FetterDetailScene/name_lb: \"Star\"", Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\""));
-            WriteAndSend(player, "Hello Star");
+            Write(player, "Hello Star");
+            Send(player);
             // The search window comes back with the scene it was opened in.
             Steps.WaitFor(player, "FetterSearchUI/close_btn");
             player.Tap("FetterSearchUI/close_btn");
@@ -349,7 +391,17 @@ public class SocialTests
             player.Tap("letter/down_root/fold_tab_btn");
             player.Tap("reply_btn");
             Assert.Contains("FetterDetailScene/name_lb: \"Rain\"", Steps.WaitFor(player, "intruduce_bg/lb: \"点击这里写信\""));
-            WriteAndSend(player, "Hello Rain");
+            Write(player, "Hello Rain");
+            // The draft comes back from the record when the reply is opened again.
+            player.Tap("FetterDetailScene/close_btn");
+            Steps.Sees(player, "[0][]item/full/name: \"Rain\"");
+            player.Tap("[0][]item");
+            Steps.Sees(player, "reply_btn [tap]");
+            player.Tap("reply_btn");
+            Steps.Sees(player, "intruduce_bg/lb: \"Hello Rain\"");
+            Send(player);
+            // The reply counts in the bond's letters.
+            Assert.Contains("[0][]item/full/lb2: \"2封信\"", Steps.WaitFor(player, "[0][]item/full/lb2: \"2封信\""));
             player.Tap("[0][]item");
             Steps.WaitFor(player, "FetterLettersDetailUI/relieve_btn");
             // The bond's letters come back from the record: the reply read.

@@ -18,7 +18,7 @@ public class SpriteTests
     {
         FreshGame.Play(player =>
         {
-            Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
+            Assert.Contains("title_root/locked: \"未解锁\"", Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\""));
             player.Tap("lock_egg_root");
             Steps.Sees(player, "content_lb: \"解锁这个孵化器需要20金币，确定解锁吗？\"");
             player.Tap("ok_cancel/ok_btn");
