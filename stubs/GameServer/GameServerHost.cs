@@ -163,7 +163,8 @@ public partial class GameServerHost
     /// <summary>
     /// C2S_Msg_X_Req gets S2C_Msg_X_Ret with bSucc (and any other ...Succ flag) true; each other field of the reply is taken by name from the
     /// request, else from the player record ("X.Field", then "Field"), and a message field left empty gets an empty message. Then the
-    /// request's own method On(Client, C2S_Msg_X_Req, S2C_Msg_X_Ret), where there is one, changes the record and the reply.
+    /// request's own method On(Client, C2S_Msg_X_Req, S2C_Msg_X_Ret), where there is one, changes the record and the reply; where it
+    /// throws a Refusal (before it changes the record) every ...Succ flag is false and ErrorMsg gives the reason.
     /// </summary>
     private object Answer(Client client, object req)
     {
@@ -224,8 +225,33 @@ public partial class GameServerHost
             }
             MethodInfo on = GetType().GetMethod("On", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(Client), req.GetType(), retType }, null);
             if (on != null)
-                on.Invoke(this, new[] { client, req, ret });
+            {
+                try
+                {
+                    on.Invoke(this, new[] { client, req, ret });
+                }
+                catch (TargetInvocationException e) when (e.InnerException is Refusal)
+                {
+                    foreach (FieldInfo field in retType.GetFields())
+                    {
+                        if (field.Name.EndsWith("Succ"))
+                            field.SetValue(ret, false);
+                        else if (field.Name == "ErrorMsg")
+                            field.SetValue(ret, e.InnerException.Message);
+                    }
+                }
+            }
             return ret;
+        }
+    }
+
+    /// <summary>
+    /// A request the record can't meet (a wrong password, a taken account, a price above what it holds).
+    /// </summary>
+    public class Refusal : Exception
+    {
+        public Refusal(string reason) : base(reason)
+        {
         }
     }
 

@@ -12,7 +12,7 @@ public partial class GameServerHost
     /// </summary>
     private void On(Client client, C2S_Msg_SpareChange_Req req, S2C_Msg_SpareChange_Ret ret)
     {
-        client.player.Money -= client.player.Get<int>("SpareChangeCount");
+        client.player.Give(-client.player.Get<int>("SpareChangeCount"), 0, null);
         if (client.player.Get<bool>("bCanGetOut"))
         {
             ret.Type = Proto_SpareChangeType.ToTravel;

@@ -28,6 +28,7 @@ public partial class GameServerHost
         private static JsonMap s_newPlayer;
 
         public string Account;
+        public string Password;
         public int RoleID = -1;
         public string Name;
         public bool bMan;
@@ -151,10 +152,13 @@ public partial class GameServerHost
         }
 
         /// <summary>
-        /// Gives coins, tickets and goods (none where the list is null).
+        /// Gives (or with negative counts takes) coins, tickets and goods (none where the list is null); coins or tickets the record
+        /// can't cover refuse the request and change nothing.
         /// </summary>
         public void Give(int money, int ticket, List<Proto_GoodsItem> goods)
         {
+            if (Money + money < 0 || Ticket + ticket < 0)
+                throw new Refusal("not enough coins or tickets");
             Money += money;
             Ticket += ticket;
             foreach (Proto_GoodsItem item in goods ?? new List<Proto_GoodsItem>())

@@ -20,7 +20,7 @@ public partial class GameServerHost
     private void On(Client client, C2S_Msg_BuyShopGoods_Req req, S2C_Msg_BuyShopGoods_Ret ret)
     {
         Proto_ShopGoodsItem goods = client.player.List<Proto_ShopGoodsItem>("GetShopInfo.GoodsItems").Find(g => g.Index == req.Index);
-        client.player.Money -= goods.Price;
+        client.player.Give(-goods.Price, 0, null);
         client.player.Add(goods.gid, 1);
         ret.GoodsGid = goods.gid;
     }
@@ -31,8 +31,7 @@ public partial class GameServerHost
     private void On(Client client, C2S_Msg_BuyMysteryShopGoods_Req req, S2C_Msg_BuyMysteryShopGoods_Ret ret)
     {
         Proto_MysteryShopGoodsItem goods = client.player.List<Proto_MysteryShopGoodsItem>("GetMysteryShopInfo.GoodsItems").Find(g => g.Index == req.Index);
-        client.player.Money -= goods.Price;
-        client.player.Ticket -= goods.TicketPrice;
+        client.player.Give(-goods.Price, -goods.TicketPrice, null);
         client.player.Add(goods.gid, goods.Count);
         ret.Goods = new Proto_GoodsItem { Gid = goods.gid, Count = goods.Count };
         goods.Count = 0;
@@ -43,6 +42,7 @@ public partial class GameServerHost
     /// </summary>
     private void On(Client client, C2S_Msg_Dolottery_Req req, S2C_Msg_Dolottery_Ret ret)
     {
+        client.player.Give(0, -client.player.Get<int>("LottoTicket"), null);
         List<S2C_Msg_Dolottery_Ret> draws = client.player.List<S2C_Msg_Dolottery_Ret>("LottoDraws");
         S2C_Msg_Dolottery_Ret draw = draws[0];
         draws.RemoveAt(0);
@@ -50,7 +50,6 @@ public partial class GameServerHost
         ret.Type = draw.Type;
         ret.Gid = draw.Gid;
         ret.Count = draw.Count;
-        client.player.Ticket -= client.player.Get<int>("LottoTicket");
         client.player.Add(draw.Gid, draw.Count);
     }
 

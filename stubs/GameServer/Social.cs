@@ -54,6 +54,19 @@ public partial class GameServerHost
     }
 
     /// <summary>
+    /// A pen name that one of the record's pen pals (matched or bonded) holds is taken.
+    /// </summary>
+    private void On(Client client, C2S_Msg_CheckNick_Req req, S2C_Msg_CheckNick_Ret ret)
+    {
+        if (client.player.List<Proto_FriendsBase>("MatchingFriends.List").Any(f => f.Nick == req.Nick)
+            || client.player.List<Proto_FriendsInfo>("FriendsInfos").Any(f => f.Nick == req.Nick))
+        {
+            ret.nickSucc = false;
+            ret.nickErrorMsg = "pen name taken";
+        }
+    }
+
+    /// <summary>
     /// A letter to a matched pen pal starts a bond that waits for the reply (Status 0) for the record's SurplusEstablishTime;
     /// the pen pal leaves the matches.
     /// </summary>

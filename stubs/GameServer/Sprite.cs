@@ -27,8 +27,8 @@ public partial class GameServerHost
     /// </summary>
     private void On(Client client, C2S_Msg_UnLockIncubator_Req req, S2C_Msg_UnLockIncubator_Ret ret)
     {
+        client.player.Give(-client.player.Get<int>("IncubatorUnlockCost"), 0, null);
         Incubator(client, req.index).Lv = 1;
-        client.player.Money -= client.player.Get<int>("IncubatorUnlockCost");
     }
 
     /// <summary>
@@ -37,7 +37,7 @@ public partial class GameServerHost
     private void On(Client client, C2S_Msg_UpgradIncubator_Req req, S2C_Msg_UpgradIncubator_Ret ret)
     {
         S2C_Msg_GetIncubatorInfo_Ret incubator = Incubator(client, req.Index);
-        client.player.Money -= client.player.List<int>("IncubatorUpgradeCost")[incubator.Lv - 1];
+        client.player.Give(-client.player.List<int>("IncubatorUpgradeCost")[incubator.Lv - 1], 0, null);
         incubator.Lv++;
     }
 

@@ -40,6 +40,27 @@ public class LoginTests
     }
 
     [Fact]
+    public void ARegisteredAccountRefusesASecondRegistrationAndAWrongPassword()
+    {
+        FreshGame.Play(player =>
+        {
+            Steps.WaitFor(player, "change_tab_btn");
+            player.Tap("change_tab_btn");
+            player.Type("account", "register1");
+            player.Type("password", "secret1");
+            player.Tap("register_btn");
+            Steps.Sees(player, "content_lb: \"注册账号成功\"");
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            player.Tap("register_btn");
+            Steps.Sees(player, "content_lb: \"account already registered\"");
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            player.Type("password", "secret2");
+            player.Tap("confirm_btn");
+            Assert.StartsWith("scene: LoginScene", Steps.Sees(player, "content_lb: \"wrong password\""));
+        });
+    }
+
+    [Fact]
     public void AnEmptyAccountGetsTheGamesMessageBox()
     {
         FreshGame.Play(player =>

@@ -72,6 +72,44 @@ public class SpriteTests
     }
 
     [Fact]
+    public void TheThirdIncubatorWithTooFewCoinsLeftIsRefusedAndTheCoinsStay()
+    {
+        FreshGame.Play(player =>
+        {
+            Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
+            player.Tap("lock_egg_root");
+            Steps.Sees(player, "ok_cancel/ok_btn");
+            player.Tap("ok_cancel/ok_btn");
+            Steps.Sees(player, "up_root/lv_lb: \"Lv.01\"");
+            player.Tap("lv_up_btn");
+            Steps.Sees(player, "ok_cancel/ok_btn");
+            player.Tap("ok_cancel/ok_btn");
+            Steps.Sees(player, "content_lb: \"孵化器升级成功！\"");
+            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            player.Tap("next_page_btn");
+            Steps.Sees(player, "up_root/lv_lb: \"Lv.00\"");
+            player.Tap("lock_egg_root");
+            Steps.Sees(player, "ok_cancel/ok_btn");
+            player.Tap("ok_cancel/ok_btn");
+            Steps.Sees(player, "up_root/lv_lb: \"Lv.01\"");
+            // No coins left, the third incubator takes 20: the game's not-enough box, and the record's coins stay (the garden's
+            // refresh brings them).
+            player.Tap("next_page_btn");
+            Steps.Sees(player, "up_root/lv_lb: \"Lv.00\"");
+            player.Tap("lock_egg_root");
+            Steps.Sees(player, "ok_cancel/ok_btn");
+            player.Tap("ok_cancel/ok_btn");
+            string shown = Steps.Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
+            Assert.Contains("up_root/lv_lb: \"Lv.00\"", shown);
+            Assert.DoesNotContain("MoneyUICM: \"-", shown);
+            player.Tap("ok_cancel/cancel_btn");
+            player.Tap("up_root/close_btn");
+            Steps.Sees(player, "scene: OutdoorScene");
+            Steps.Sees(player, "MoneyUICM: \"0\"");
+        });
+    }
+
+    [Fact]
     public void TwoSpritesMergeAndOneFromTheBagIsFedSpedUpReapedAndSentHome()
     {
         FreshGame.Play(player =>
