@@ -55,6 +55,19 @@ public partial class GameServerHost
     }
 
     /// <summary>
+    /// A pen name that one of the record's pen pals (matched or bonded) holds is taken.
+    /// </summary>
+    private void On(Client client, C2S_Msg_CheckNick_Req req, S2C_Msg_CheckNick_Ret ret)
+    {
+        if (client.player.List<Proto_FriendsBase>("MatchingFriends.List").Any(f => f.Nick == req.Nick)
+            || client.player.List<Proto_FriendsInfo>("FriendsInfos").Any(f => f.Nick == req.Nick))
+        {
+            ret.nickSucc = false;
+            ret.nickErrorMsg = "pen name taken";
+        }
+    }
+
+    /// <summary>
     /// The statistics of the profile: the titles, postcards and sounds the record holds and the signs its sign data counts; the
     /// draws, trips, egg taps, hammers and videos are the record's own counts (GetStatisticsInfo.*), kept by the requests that do them.
     /// </summary>
