@@ -45,7 +45,7 @@ public class SpriteTests
     }
 
     [Fact]
-    public void AnIncubatorUpgradesForItsPriceUpToItsLastLevel()
+    public void AnIncubatorUpgradesForItsPriceUpToItsLastLevelAndTheThirdWithTooFewCoinsLeftIsRefused()
     {
         FreshGame.Play(player =>
         {
@@ -68,24 +68,8 @@ public class SpriteTests
             player.Tap("help_btn");
             shown = Steps.Sees(player, "[1]item/price: \"50金币\"");
             Assert.Contains("[1]item/time_tick: \"0.5秒\"", shown);
-        });
-    }
-
-    [Fact]
-    public void TheThirdIncubatorWithTooFewCoinsLeftIsRefusedAndTheCoinsStay()
-    {
-        FreshGame.Play(player =>
-        {
-            Open(player, "MenuUICM/animation_root/incubater_btn", "up_root/lv_lb: \"Lv.00\"");
-            player.Tap("lock_egg_root");
-            Steps.Sees(player, "ok_cancel/ok_btn");
-            player.Tap("ok_cancel/ok_btn");
-            Steps.Sees(player, "up_root/lv_lb: \"Lv.01\"");
-            player.Tap("lv_up_btn");
-            Steps.Sees(player, "ok_cancel/ok_btn");
-            player.Tap("ok_cancel/ok_btn");
-            Steps.Sees(player, "content_lb: \"孵化器升级成功！\"");
-            player.Tap("MessageBoxUI/content/btn_tab_root/ok/ok_btn");
+            player.Tap("IncubatorPromptUI/close_btn");
+            Steps.Sees(player, Steps.NoWindow);
             player.Tap("next_page_btn");
             Steps.Sees(player, "up_root/lv_lb: \"Lv.00\"");
             player.Tap("lock_egg_root");
@@ -99,7 +83,7 @@ public class SpriteTests
             player.Tap("lock_egg_root");
             Steps.Sees(player, "ok_cancel/ok_btn");
             player.Tap("ok_cancel/ok_btn");
-            string shown = Steps.Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
+            shown = Steps.Sees(player, "content_lb: \"金币不足，是否前往充值？\"");
             Assert.Contains("up_root/lv_lb: \"Lv.00\"", shown);
             Assert.DoesNotContain("MoneyUICM: \"-", shown);
             player.Tap("ok_cancel/cancel_btn");
