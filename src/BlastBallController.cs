@@ -249,9 +249,9 @@ public class FighterController : MonoBehaviour
             bPress = true;
             // Resetting the timer on press makes the first shot wait one full interval.
             timeScale = 0;
-            // Converts the screen pixel x to a local x centred on the screen, on the assumption
-            // that NGUI units match screen pixels.
-            targetPos = Input.mousePosition.x - AppSettingModel.NGUIRealSize.x / 2;
+            // Converts the screen pixel x to NGUI units (pixels over NGUI2ScreenRatio), then to a
+            // local x centred on the screen.
+            targetPos = Input.mousePosition.x / AppSettingModel.NGUI2ScreenRatio - AppSettingModel.NGUIRealSize.x / 2;
             moveAni = StartCoroutine(MoveAni());
         }
         else if (Input.GetMouseButtonUp(0))
@@ -268,7 +268,7 @@ public class FighterController : MonoBehaviour
 
         if (bPress)
         {
-            targetPos = Input.mousePosition.x - AppSettingModel.NGUIRealSize.x / 2;
+            targetPos = Input.mousePosition.x / AppSettingModel.NGUI2ScreenRatio - AppSettingModel.NGUIRealSize.x / 2;
         }
 
         // A 5-unit dead zone: inside it the cannon snaps to the target so it does not shake back

@@ -49,7 +49,22 @@ public class GamePlayer
 
     float FrameTime { get { return Application.targetFrameRate > 0 ? 1f / Application.targetFrameRate : 1f / 30f; } }
 
-    void Frame() { Host.Frame(FrameTime); }
+    // The node the screen is pressed over, until the game time m_pressedUntil: each frame the pointer is where the node shows (NGUI's
+    // units scaled to pixels from the screen's centre), then the press is up.
+    Transform m_pressed;
+    float m_pressedUntil = -1;
+
+    void Frame()
+    {
+        if (m_pressedUntil >= 0 && Time.unscaledTime >= m_pressedUntil)
+        {
+            Input.ReleaseKey(KeyCode.Mouse0);
+            m_pressedUntil = -1;
+        }
+        else if (m_pressedUntil >= 0 && m_pressed != null)
+            Input.mousePosition = new Vector3(Screen.width / 2f + m_pressed.position.x * AppSettingModel.NGUI2ScreenRatio, Screen.height / 2f + m_pressed.position.y * AppSettingModel.NGUI2ScreenRatio, 0);
+        Host.Frame(FrameTime);
+    }
 
     // Runs frames for the given seconds of real time, at the game's frame rate.
     public void Wait(float seconds)
@@ -204,6 +219,16 @@ public class GamePlayer
             Wait(seconds);
             Input.ReleaseKey(key);
         }
+        Frame();
+    }
+
+    // The screen pressed over a node for the given seconds of play, the pointer following the node as it moves; pressed again while
+    // down, the finger slides to the new node.
+    public void Press(string path, float seconds)
+    {
+        m_pressed = Find(path).transform;
+        if (m_pressedUntil < 0) Input.PressKey(KeyCode.Mouse0, true);
+        m_pressedUntil = Time.unscaledTime + seconds;
         Frame();
     }
 

@@ -40,6 +40,7 @@ public static class Program
                         string path = string.Join(" ", d, 1, d.Length - 3);
                         player.Drag(path, float.Parse(d[d.Length - 2], CultureInfo.InvariantCulture), float.Parse(d[d.Length - 1], CultureInfo.InvariantCulture));
                         break;
+                    case "press": player.Press(parts[1], float.Parse(parts[2], CultureInfo.InvariantCulture)); break;
                     case "key": player.Key(parts[1], parts.Length > 2 ? float.Parse(parts[2], CultureInfo.InvariantCulture) : 0); break;
                     case "shake": player.Shake(); break;
                     case "wait": player.Wait(float.Parse(parts[1], CultureInfo.InvariantCulture)); break;

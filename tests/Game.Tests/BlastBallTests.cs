@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -36,52 +37,71 @@ public class BlastBallTests
         });
     }
 
+    // The mini-game entered, a mode chosen and the slider tapped: the level starts with its first ball.
+    static string StartLevel(GamePlayer player, string account)
+    {
+        ToMenu(player, account);
+        player.Tap("进入小游戏");
+        Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
+        player.Tap("pattern_1");
+        Steps.WaitFor(player, "windows: BlastBallSliderUI");
+        player.Tap("big_bg");
+        return Steps.WaitFor(player, "/score: \"1\"");
+    }
+
+    // Pressed over a ball, the fighter moves under it and fires until it bursts; pressed on over one ball after another (one split
+    // from the last while there is one), it bursts every ball of the level, and the level is passed. A level lost to a ball that
+    // reached the fighter first is played again.
     [Fact]
-    public void MiniGameStartsInAModeAndTheFighterBurstsABall()
+    public void PressedUnderEachBallTheFighterWinsTheLevel()
     {
         FreshGame.Play(player =>
         {
-            ToMenu(player, "blast1");
-            player.Tap("进入小游戏");
-            Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
-            player.Tap("pattern_1");
-            Steps.WaitFor(player, "windows: BlastBallSliderUI");
-            player.Tap("big_bg");
-            Assert.Contains("BlastBallScene/ball_root/", Steps.WaitFor(player, "/score: \"1\""));
+            string shown = StartLevel(player, "blast1");
             Assert.Equal(BlastBallGameState.Processing, BlastBallGameManager.Instance.state);
-
-            // Held down, the fighter fires at a new player's power until its bullets burst a ball for its score; a level
-            // lost to a ball that reached the fighter first is played again.
-            for (int i = 0; i < 80 && PlayerData.Instance.blastBallData.score == 0; i++)
+            string ball = null;
+            for (int i = 0; i < 600 && !shown.Contains("windows: BlastBallGameSucUI"); i++)
             {
-                if (BlastBallGameManager.Instance.state == BlastBallGameState.Fail)
+                if (shown.Contains("windows: BlastBallGameFailUI"))
                 {
                     player.Tap("BlastBallGameFailUI/restart");
                     Steps.WaitFor(player, "windows: BlastBallSliderUI");
                     player.Tap("big_bg");
+                    shown = player.Show();
                 }
-                player.Key("Mouse0", 0.5f);
+                if (ball == null || !shown.Contains(ball + "/score"))
+                {
+                    Match next = Regex.Match(shown, (ball == null ? "ball_root/" : Regex.Escape(ball) + "_") + @"[\d_]+(?=/score)");
+                    ball = next.Success ? next.Value : Regex.Match(shown, @"ball_root/[\d_]+(?=/score)").Value;
+                }
+                if (ball != "") player.Press(ball, 0.5f);
+                player.Wait(0.25f);
+                shown = player.Show();
             }
-            Assert.True(PlayerData.Instance.blastBallData.score > 0);
-            Assert.Contains("BlastBallScene/scoreProgress/lb: \"" + PlayerData.Instance.blastBallData.score + "\"", player.Show());
+            Assert.Contains("BlastBallGameSucUI/next [tap]", shown);
+            Assert.Equal(BlastBallGameState.Succ, BlastBallGameManager.Instance.state);
+            Assert.Contains("BlastBallScene/scoreProgress/lb: \"" + PlayerData.Instance.blastBallData.score + "\"", shown);
         });
     }
 
-    // Left alone, the fighter fires nothing and a bouncing ball comes down on it: the level is lost.
+    // Pressed over a ball in taps too short for a shot (the first waits a full interval), the fighter goes under it unarmed and is
+    // struck at each bounce until its hp is gone: the level is lost.
     [Fact]
     public void ABallReachingTheFighterLosesTheLevel()
     {
         FreshGame.Play(player =>
         {
-            ToMenu(player, "blast2");
-            player.Tap("进入小游戏");
-            Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
-            player.Tap("pattern_1");
-            Steps.WaitFor(player, "windows: BlastBallSliderUI");
-            player.Tap("big_bg");
-            string shown = Steps.WaitFor(player, "windows: BlastBallGameFailUI", 30f);
+            string shown = StartLevel(player, "blast2");
+            for (int i = 0; i < 100 && !shown.Contains("windows: BlastBallGameFailUI"); i++)
+            {
+                Match ball = Regex.Match(shown, @"ball_root/[\d_]+(?=/score)");
+                if (ball.Success) player.Press(ball.Value, 0.3f);
+                player.Wait(0.4f);
+                shown = player.Show();
+            }
             Assert.Contains("BlastBallGameFailUI/restart [tap]", shown);
             Assert.Equal(BlastBallGameState.Fail, BlastBallGameManager.Instance.state);
+            Assert.Equal(0, PlayerData.Instance.blastBallData.score);
         });
     }
 }
