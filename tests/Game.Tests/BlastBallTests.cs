@@ -50,7 +50,7 @@ public class BlastBallTests
     }
 
     // Pressed over a ball, the fighter moves under it and fires until it bursts; pressed on over one ball after another (one split
-    // from the last while there is one), it bursts every ball of the level, and the level is passed. A level lost to a ball that
+    // from the last while there is one), it bursts every ball of the level, and the level is passed: the next comes. A level lost to a ball that
     // reached the fighter first is played again.
     [Fact]
     public void PressedUnderEachBallTheFighterWinsTheLevel()
@@ -81,6 +81,8 @@ public class BlastBallTests
             Assert.Contains("BlastBallGameSucUI/next [tap]", shown);
             Assert.Equal(BlastBallGameState.Succ, BlastBallGameManager.Instance.state);
             Assert.Contains("BlastBallScene/scoreProgress/lb: \"" + PlayerData.Instance.blastBallData.score + "\"", shown);
+            // The pass's reply brings the next level.
+            Steps.Sees(player, "BlastBallScene/scoreProgress/cur: \"2\"");
         });
     }
 
