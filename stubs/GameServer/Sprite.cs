@@ -305,6 +305,7 @@ public partial class GameServerHost
     {
         Research research = client.player.Get<Research>("FlowerResearch");
         ret.bResearching = research != null;
+        ret.Flowers = null;
         ret.RequstFlowerGids = null;
         if (research == null)
             return;
