@@ -1,5 +1,5 @@
 // Stand-in for the game server: what the indoor room's requests change in the player's record (tips, luggage and desk, trips,
-// the room's collections, mail, achievements).
+// the room's collections, mail and gift codes, achievements).
 using System;
 using System.Collections.Generic;
 using CSProto;
@@ -196,6 +196,19 @@ public partial class GameServerHost
     {
         foreach (Proto_MailItem mail in mails)
             client.player.Give(mail.Money, mail.Ticket, mail.goods);
+    }
+
+    /// <summary>
+    /// A gift code the record holds (Cdkeys) adds its mail to the record's mail and is used up; any other code is refused.
+    /// </summary>
+    private void On(Client client, C2S_Msg_ExchangeCdkey_Req req, S2C_Msg_ExchangeCdkey_Ret ret)
+    {
+        Dictionary<string, Proto_MailItem> codes = client.player.Keep<Dictionary<string, Proto_MailItem>>("Cdkeys");
+        Proto_MailItem mail;
+        if (!codes.TryGetValue(req.CdKey, out mail))
+            throw new Refusal("wrong or used gift code");
+        codes.Remove(req.CdKey);
+        client.player.List<Proto_MailItem>("GetMailDetailInfo.MailList").Add(mail);
     }
 
     /// <summary>

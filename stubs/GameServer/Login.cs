@@ -1,4 +1,4 @@
-// Stand-in for the game server: what the account's requests (registration, login) check in the player's record.
+// Stand-in for the game server: what the account's requests (registration, login, the role's rename) check and change in the player's record.
 using CSProto;
 
 public partial class GameServerHost
@@ -22,5 +22,13 @@ public partial class GameServerHost
             client.player.Password = req.Password;
         else if (client.player.Password != req.Password)
             throw new Refusal("wrong password");
+    }
+
+    /// <summary>
+    /// The role keeps its new name: the next login's GetRoleBaseInfo gives it.
+    /// </summary>
+    private void On(Client client, C2S_Msg_RenameRole_Req req, S2C_Msg_RenameRole_Ret ret)
+    {
+        client.player.Name = req.NewName;
     }
 }

@@ -81,7 +81,7 @@ public class SocialTests
     }
 
     [Fact]
-    public void SettingsKeepTheVolumeRedeemACodeAndSendFeedbackButNotAnEmptyOne()
+    public void SettingsKeepTheVolumeRedeemACodeButNotAWrongOneAndSendFeedbackButNotAnEmptyOne()
     {
         FreshGame.Play(player =>
         {
@@ -95,9 +95,15 @@ public class SocialTests
             Assert.Contains("bgm_slider = 0.25", Steps.WaitFor(player, "windows: SettingUI"));
             player.Tap("code_exchange_root");
             Steps.WaitFor(player, "CodeExchangeUI/ok_btn");
+            player.Type("code_input", "zzz");
+            player.Tap("CodeExchangeUI/ok_btn");
+            string shown = Steps.WaitFor(player, "content_lb: \"wrong or used gift code\"");
+            Assert.Contains("content_lb: \"wrong or used gift code\"", shown);
+            Assert.Contains("CodeExchangeUI/ok_btn", shown);
+            player.Tap(Ok);
             player.Type("code_input", "GIFT1");
             player.Tap("CodeExchangeUI/ok_btn");
-            string shown = Steps.WaitFor(player, "content_lb: \"兑换成功，奖励已发到邮箱\"");
+            shown = Steps.WaitFor(player, "content_lb: \"兑换成功，奖励已发到邮箱\"");
             Assert.Contains("content_lb: \"兑换成功，奖励已发到邮箱\"", shown);
             Assert.DoesNotContain("CodeExchangeUI/ok_btn", shown);
             player.Tap(Ok);
