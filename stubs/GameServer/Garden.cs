@@ -7,8 +7,8 @@ using ProtoBuf;
 public partial class GameServerHost
 {
     /// <summary>
-    /// The refresh brings the record's coming grass into the garden, in the record's time of day, and the events the record
-    /// holds for this refresh's number; the visiting friend is the garden's.
+    /// The refresh brings the record's coming grass into the garden, in the record's time of day, and the events and the elf the
+    /// record holds for this refresh's number; the elf stays till it is tapped; the visiting friend is the garden's.
     /// </summary>
     private void On(Client client, C2S_Msg_RefreshOutDoorLogic_Req req, S2C_Msg_RefreshOutDoorLogic_Ret ret)
     {
@@ -29,6 +29,11 @@ public partial class GameServerHost
             foreach (Proto_EventItem item in due)
                 Deliver(client, item);
         }
+        Dictionary<int, int> elves = client.player.Get<Dictionary<int, int>>("ElfRefreshes");
+        int elf;
+        if (elves != null && elves.TryGetValue(refresh, out elf))
+            client.player.Set("Elf", elf);
+        ret.OutDoorUpdateData.SpGid = client.player.Get<int?>("Elf");
         ret.Status = client.player.Get<Proto_RoleStatus>("Status");
         ret.money = client.player.Money;
         ret.Ticket = client.player.Ticket;
@@ -61,6 +66,17 @@ public partial class GameServerHost
             client.player.List<Proto_GoodsWithIndex>("GetLuggageInfo.GoodsList").RemoveAll(goods => goods.Index == 1);
             client.player.Set("bCanGetOut", false);
         }
+    }
+
+    /// <summary>
+    /// Tapping the elf gives the record's prize for it (ColletSpSurprise's money and ticket), and the elf leaves the garden.
+    /// </summary>
+    private void On(Client client, C2S_Msg_ColletSpSurprise_Req req, S2C_Msg_ColletSpSurprise_Ret ret)
+    {
+        if (client.player.Get<int?>("Elf") == null)
+            throw new Refusal("no elf in the garden");
+        client.player.Give(ret.money, ret.ticket, null);
+        client.player.Set("Elf", null);
     }
 
     /// <summary>

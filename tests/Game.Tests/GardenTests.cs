@@ -3,7 +3,7 @@ using CSProto;
 using Xunit;
 
 // The garden's own jobs from the start: plots and the gardener, the flower basket, the visiting friend and
-// the timeline's pop-ups.
+// the timeline's pop-ups and the elf.
 public class GardenTests
 {
     [Fact]
@@ -102,7 +102,7 @@ public class GardenTests
     }
 
     [Fact]
-    public void TheRecordsEventsPopUpInTurnAndTheVisitingFriendIsFed()
+    public void TheRecordsEventsPopUpInTurnTheVisitingFriendIsFedAndTheElfGivesItsPrize()
     {
         FreshGame.Play(player =>
         {
@@ -146,6 +146,17 @@ public class GardenTests
             Assert.Contains("tips/status4: \"杜小狼回家了\"", Steps.WaitFor(player, "status4"));
             player.Tap("TipsUI/big_bg");
             Assert.DoesNotContain("friend2_0", Steps.WaitFor(player, Steps.NoWindow));
+
+            // The 12th: the elf comes; tapped, it gives its 15 coins, kept by the next refresh, and is gone.
+            Refresh(player, 1);
+            Steps.Sees(player, "/elf [tap]");
+            coins = Singleton<PlayerData>.Instance.currency.money;
+            player.Tap("elf");
+            Assert.Contains("SmallItemPrizeUI/lb: \"金币×15\"", Steps.WaitFor(player, "windows: SmallItemPrizeUI"));
+            player.Tap("SmallItemPrizeUI/close_btn");
+            Refresh(player, 1);
+            Assert.DoesNotContain("/elf [tap]", player.Show());
+            Assert.Equal(coins + 15, Singleton<PlayerData>.Instance.currency.money);
         });
     }
 }
