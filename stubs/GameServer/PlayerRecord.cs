@@ -58,7 +58,7 @@ public partial class GameServerHost
         }
 
         /// <summary>
-        /// The record's value under the key as the type asks, or null when the record has none of that type.
+        /// The record's value under the key as the type asks (a number as any numeric type), or null when the record has none of that type.
         /// </summary>
         public object Get(string key, Type type)
         {
@@ -78,7 +78,14 @@ public partial class GameServerHost
                 }
                 m_values[key] = value;
             }
+            if (value != null && IsNumber(value.GetType()) && IsNumber(type))
+                return Convert.ChangeType(value, type);
             return type.IsInstanceOfType(value) ? value : null;
+        }
+
+        private static bool IsNumber(Type type)
+        {
+            return type.IsPrimitive && type != typeof(bool) && type != typeof(char);
         }
 
         public T Get<T>(string key)

@@ -86,24 +86,43 @@ public class BlastBallTests
         });
     }
 
-    // Pressed over a ball in taps too short for a shot (the first waits a full interval), the fighter goes under it unarmed and is
-    // struck at each bounce until its hp is gone: the level is lost.
+    // Pressed under the balls until a burst ball's coin is caught, the fighter earns the mini-game's money; then pressed over a ball
+    // in taps too short for a shot (the first waits a full interval), it goes under it unarmed and is struck at each bounce until its
+    // hp is gone: the level is lost. The mini-game entered again from the garden shows the money the lost level reported.
     [Fact]
     public void ABallReachingTheFighterLosesTheLevel()
     {
         FreshGame.Play(player =>
         {
             string shown = StartLevel(player, "blast2");
-            for (int i = 0; i < 100 && !shown.Contains("windows: BlastBallGameFailUI"); i++)
+            for (int i = 0; i < 100 && shown.Contains("BlastBallScene/money: \"0\""); i++)
+            {
+                Match ball = Regex.Match(shown, @"ball_root/[\d_]+(?=/score)");
+                if (ball.Success) player.Press(ball.Value, 0.5f);
+                player.Wait(0.25f);
+                shown = player.Show();
+            }
+            for (int i = 0; i < 100 && BlastBallGameManager.Instance.state == BlastBallGameState.Processing; i++)
             {
                 Match ball = Regex.Match(shown, @"ball_root/[\d_]+(?=/score)");
                 if (ball.Success) player.Press(ball.Value, 0.3f);
                 player.Wait(0.4f);
                 shown = player.Show();
             }
+            shown = Steps.WaitFor(player, "windows: BlastBallGameFailUI");
             Assert.Contains("BlastBallGameFailUI/restart [tap]", shown);
             Assert.Equal(BlastBallGameState.Fail, BlastBallGameManager.Instance.state);
-            Assert.Equal(0, PlayerData.Instance.blastBallData.score);
+            string money = Regex.Match(shown, "BlastBallScene/money: \"[1-9][0-9]*\"").Value;
+            Assert.NotEqual("", money);
+
+            // Back in the garden and into the mini-game again: the stand-in's base info brings the money back.
+            player.Tap("BlastBallGameFailUI/close_btn");
+            Steps.WaitFor(player, "scene: OutdoorScene");
+            Steps.Sees(player, Steps.NoWindow);
+            player.Tap("进入小游戏");
+            Steps.WaitFor(player, "windows: BlastBallChoosePatternUI");
+            player.Wait(1f);
+            Assert.Contains(money, player.Show());
         });
     }
 }
