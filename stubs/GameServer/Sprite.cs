@@ -281,11 +281,22 @@ public partial class GameServerHost
     }
 
     /// <summary>
+    /// The research under way in the record; a request for one that has ended (its task done or refused, its next task) is refused.
+    /// </summary>
+    private static Research Running(Client client, string key)
+    {
+        Research research = client.player.Get<Research>(key);
+        if (research == null)
+            throw new Refusal("no research under way");
+        return research;
+    }
+
+    /// <summary>
     /// The task's goods are given: the research ends the record's seconds sooner, and asks again after the record's wait.
     /// </summary>
     private static Research SpeedUpResearch(Client client, string key, string goodsKey)
     {
-        Research research = client.player.Get<Research>(key);
+        Research research = Running(client, key);
         foreach (int gid in research.Task)
             client.player.Add(goodsKey, gid, -1);
         research.End -= TimeSpan.FromSeconds(client.player.Get<int>("ResearchSpeedUpSeconds"));
@@ -295,7 +306,7 @@ public partial class GameServerHost
 
     private static Research CancelTask(Client client, string key)
     {
-        Research research = client.player.Get<Research>(key);
+        Research research = Running(client, key);
         research.Task = null;
         research.NextTask = DateTime.Now.AddSeconds(client.player.Get<int>("ResearchTaskSeconds"));
         return research;
@@ -336,7 +347,7 @@ public partial class GameServerHost
 
     private void On(Client client, C2S_Msg_SpeedUpFr_Req req, S2C_Msg_SpeedUpFr_Ret ret)
     {
-        ret.FlowerGids = client.player.Get<Research>("FlowerResearch").Task;
+        ret.FlowerGids = Running(client, "FlowerResearch").Task;
         Research research = SpeedUpResearch(client, "FlowerResearch", "GetAllFlower.GoodsList");
         ret.LeftTime = research.Left;
         ret.NextRequstLeftTime = research.NextTaskLeft;
@@ -349,7 +360,7 @@ public partial class GameServerHost
 
     private void On(Client client, C2S_Msg_CreateNextRequstFlower_Req req, S2C_Msg_CreateNextRequstFlower_Ret ret)
     {
-        client.player.Get<Research>("FlowerResearch").Task = ret.RequstFlowerGids;
+        Running(client, "FlowerResearch").Task = ret.RequstFlowerGids;
     }
 
     private void On(Client client, C2S_Msg_GetSpriteResearchInfo_Req req, S2C_Msg_GetSpriteResearchInfo_Ret ret)
@@ -382,7 +393,7 @@ public partial class GameServerHost
 
     private void On(Client client, C2S_Msg_SpeedUpSp_Req req, S2C_Msg_SpeedUpSp_Ret ret)
     {
-        ret.RequstGids = client.player.Get<Research>("SpriteResearch").Task;
+        ret.RequstGids = Running(client, "SpriteResearch").Task;
         Research research = SpeedUpResearch(client, "SpriteResearch", "GetAllSpriteEnegy.GoodsList");
         ret.LeftTime = research.Left;
         ret.NextRequstLeftTime = research.NextTaskLeft;
@@ -395,6 +406,6 @@ public partial class GameServerHost
 
     private void On(Client client, C2S_Msg_CreateNextRequstSpEnergy_Req req, S2C_Msg_CreateNextRequstSpEnergy_Ret ret)
     {
-        client.player.Get<Research>("SpriteResearch").Task = ret.RequstSpEnergyGids;
+        Running(client, "SpriteResearch").Task = ret.RequstSpEnergyGids;
     }
 }
