@@ -1,5 +1,6 @@
 // Stand-in for the game server: what the mini-game's levels and the fighter's upgrades change in the player's record.
 using System.Collections.Generic;
+using System.Reflection;
 using CSProto;
 
 public partial class GameServerHost
@@ -23,10 +24,10 @@ public partial class GameServerHost
 
     /// <summary>
     /// The fighter's upgrade of a kind (Atk, AtkSp, MoveSp, EnergyBonus): its price (the record's kind + "AddCost") is taken from the
-    /// mini-game's money, and the kind's value and next price are the record's next step ("AtkUpgrades"...); a price above the money
-    /// held, or no step left, refuses it.
+    /// mini-game's money, and the kind's value and next price are the record's next step ("AtkUpgrades"...), which the reply's fields
+    /// of those names give; a price above the money held, or no step left, refuses it.
     /// </summary>
-    private static void Upgrade(Client client, string kind)
+    private static void Upgrade(Client client, string kind, object ret)
     {
         int money = client.player.Get<int>("BlastMoney") - client.player.Get<int>(kind + "AddCost");
         List<Dictionary<string, float>> steps = client.player.List<Dictionary<string, float>>(kind + "Upgrades");
@@ -36,35 +37,31 @@ public partial class GameServerHost
             throw new Refusal("no upgrade left");
         client.player.Set("BlastMoney", money);
         foreach (KeyValuePair<string, float> value in steps[0])
+        {
             client.player.Set(value.Key, value.Value);
+            FieldInfo field = ret.GetType().GetField(value.Key);
+            field.SetValue(ret, client.player.Get(value.Key, field.FieldType));
+        }
         steps.RemoveAt(0);
     }
 
     private void On(Client client, C2S_Msg_AddBlastBallAtk_Req req, S2C_Msg_AddBlastBallAtk_Ret ret)
     {
-        Upgrade(client, "Atk");
-        ret.Atk = client.player.Get<float>("Atk");
-        ret.AtkAddCost = client.player.Get<float>("AtkAddCost");
+        Upgrade(client, "Atk", ret);
     }
 
     private void On(Client client, C2S_Msg_AddBlastBallAtkSp_Req req, S2C_Msg_AddBlastBallAtkSp_Ret ret)
     {
-        Upgrade(client, "AtkSp");
-        ret.AtkSp = client.player.Get<float>("AtkSp");
-        ret.AtkSpAddCost = client.player.Get<int>("AtkSpAddCost");
+        Upgrade(client, "AtkSp", ret);
     }
 
     private void On(Client client, C2S_Msg_AddBlastBallMoveSp_Req req, S2C_Msg_AddBlastBallMoveSp_Ret ret)
     {
-        Upgrade(client, "MoveSp");
-        ret.MoveSp = client.player.Get<float>("MoveSp");
-        ret.MoveSpAddCost = client.player.Get<int>("MoveSpAddCost");
+        Upgrade(client, "MoveSp", ret);
     }
 
     private void On(Client client, C2S_Msg_AddEnergyBonus_Req req, S2C_Msg_AddEnergyBonus_Ret ret)
     {
-        Upgrade(client, "EnergyBonus");
-        ret.EnergyBonus = client.player.Get<float>("EnergyBonus");
-        ret.EnergyBonusAddCost = client.player.Get<int>("EnergyBonusAddCost");
+        Upgrade(client, "EnergyBonus", ret);
     }
 }
