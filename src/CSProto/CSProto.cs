@@ -123,6 +123,7 @@ namespace CSProto
             }
         }
 
+        [ProtoMember(1)]
         public int BlastMoney
         {
             get

@@ -82,7 +82,18 @@ public class BlastBallTests
             Assert.Equal(BlastBallGameState.Succ, BlastBallGameManager.Instance.state);
             Assert.Contains("BlastBallScene/scoreProgress/lb: \"" + PlayerData.Instance.blastBallData.score + "\"", shown);
             // The pass's reply brings the next level.
-            Steps.Sees(player, "BlastBallScene/scoreProgress/cur: \"2\"");
+            shown = Steps.Sees(player, "BlastBallScene/scoreProgress/cur: \"2\"");
+
+            // The won money, which the pass reported, buys the power upgrade: a whole step up; the fire-rate tab has the buy
+            // button too, at its own price.
+            int money = int.Parse(Regex.Match(shown, "BlastBallScene/money: \"([0-9]+)\"").Groups[1].Value);
+            player.Tap("BlastBallGameSucUI/next");
+            Steps.Sees(player, "BlastBallSliderUI/upgrade/money/count: \"49\"");
+            player.Tap("BlastBallSliderUI/upgrade/money");
+            shown = Steps.Sees(player, "upgrade/tabs/0/count: \"200%\"");
+            Assert.Contains("BlastBallScene/money: \"" + (money - 49) + "\"", shown);
+            player.Tap("pinlv");
+            Steps.Sees(player, "BlastBallSliderUI/upgrade/money/count: \"199\"");
         });
     }
 
