@@ -53,6 +53,7 @@ public class AchieveDetailUI : PopUIBase
             // and hides the rest; zero hides the whole row.
             if (item.Star != 0)
             {
+                transform.ExChild("starIcon_root").ExSetActive(true);
                 for (int i = 0; i < transform.ExChild("starIcon_root").childCount; i++)
                 {
                     transform.ExChild("starIcon_root").GetChild(i).ExSetActive(false);
