@@ -93,6 +93,7 @@ public class AchieveScene : SceneBase
                 // Starred achievements push the icon up to y=58 to make room for the star row;
                 // unstarred or locked ones sit at y=8.
                 trans.ExChild("icon").localPosition = new Vector3(0, 58);
+                trans.ExChild("starIcon_root").ExSetActive(true);
                 // Only the child at index Star-1 stays active, so Star=3 lights the third star
                 // icon alone. A Star above the child count leaves every star hidden.
                 for (int i=0;i< trans.ExChild("starIcon_root").childCount;i++)
@@ -111,6 +112,8 @@ public class AchieveScene : SceneBase
             }
             trans.ExChild("bg_gray").ExSetActive(false);
             trans.ExChild("name").ExChild("gray_bg").ExSetActive(false);
+            trans.ExChild("bg").ExSetActive(true);
+            trans.ExChild("name").ExChild("bg").ExSetActive(true);
         }
         else
         {
@@ -119,6 +122,8 @@ public class AchieveScene : SceneBase
             trans.ExChild("starIcon_root").ExSetActive(false);
             trans.ExChild("bg").ExSetActive(false);
             trans.ExChild("name").ExChild("bg").ExSetActive(false);
+            trans.ExChild("bg_gray").ExSetActive(true);
+            trans.ExChild("name").ExChild("gray_bg").ExSetActive(true);
             trans.ExChild("icon").localPosition = new Vector3(0, 8);
         }
     }
