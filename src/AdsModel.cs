@@ -28,7 +28,7 @@ public class AdsModel
 
     public static void DoPlayAds(Action<AdsRlt> callback)
     {
-        // This is paired with CloseOtherActivityReq, which FinishLookAdsReq sends.
+        // This is paired with CloseOtherActivityReq, which FinishLookAdsReq or an unfinished ad sends.
         OtherActiveModel.OpenOtherActivityReq();
 
         m_adsCallback = callback;
@@ -42,6 +42,7 @@ public class AdsModel
              }
              else
              {
+                 OtherActiveModel.CloseOtherActivityReq();
                  if (m_adsCallback != null)
                  {
                      m_adsCallback(rlt);
