@@ -96,14 +96,26 @@ public class AppSettingModel
     /// </summary>
     public static int CompareVerision(String v1, String v2)
     {
-        // This is plain string ordering, not a comparison of numeric parts. The sign of the result
-        // gives the order.
-        return v1.CompareTo(v2);
+        // Dot-separated parts are compared as numbers where both are numeric, otherwise as strings.
+        // The sign of the result gives the order.
+        string[] p1 = v1.Split('.');
+        string[] p2 = v2.Split('.');
+        int n = Math.Min(p1.Length, p2.Length);
+        for (int i = 0; i < n; i++)
+        {
+            long a, b;
+            int c = (long.TryParse(p1[i], out a) && long.TryParse(p2[i], out b)) ? a.CompareTo(b) : p1[i].CompareTo(p2[i]);
+            if (c != 0)
+            {
+                return c;
+            }
+        }
+        return p1.Length.CompareTo(p2.Length);
     }
 
 	public static bool LessThan(String v1, String v2)
     {        
-        return v1.CompareTo(v2) == -1;
+        return CompareVerision(v1, v2) < 0;
     }
 
 	
