@@ -113,7 +113,7 @@ public class BallControler : MonoBehaviour
         landEffect.ExComponet<ParticleSystem>().Play();
 
         // The land effect returns to its pool after 0.5 s.
-        StartCoroutine(LandEffectWait(landEffect));
+        MonoSingleton<BlastBallGameManager>.Instance.StartCoroutine(LandEffectWait(landEffect));
     }
 
     IEnumerator LandEffectWait(Transform effect)
@@ -225,7 +225,7 @@ public class BallControler : MonoBehaviour
             bombEffect.localPosition = this.transform.localPosition;
             bombEffect.ExComponet<ParticleSystem>().Play();
 
-            StartCoroutine(BombEffectWait(bombEffect));
+            MonoSingleton<BlastBallGameManager>.Instance.StartCoroutine(BombEffectWait(bombEffect));
 
             //procoude coin
             var coin = MonoSingleton<BlastBallGameManager>.Instance.ProduceCoin();
