@@ -106,7 +106,7 @@ public class CoinController : MonoBehaviour
                 {
                     // Every later landing halves the bounce speed. xSpeed stays at 200 in size, so
                     // the stop is in practice set by ySpeed dropping under 5.
-                    ySpeed *= desRate;
+                    ySpeed = Mathf.Abs(ySpeed) * desRate;
                     if (Mathf.Abs(xSpeed) < 5 || Mathf.Abs(ySpeed) < 5)
                     {
                         xSpeed = 0;
