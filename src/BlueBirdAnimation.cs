@@ -26,6 +26,7 @@ public class BlueBirdAnimation : MonoBehaviour
     {
         m_tab.SetTab("fly_in");
         bStart = false;
+        bClick2 = false;
         m_tab.transform.ExChild("fly_in").ExComponet<TabGroup>().SetTab(0);
     }
 
@@ -153,7 +154,7 @@ public class BlueBirdAnimation : MonoBehaviour
             bClick1 = true;
             Jump();
         }
-        else
+        else if (!bClick2)
         {
             bClick2 = true;
             FlyOut();
