@@ -66,7 +66,9 @@ public class CaptrueCamera : GlobalMonoSingleton<CaptrueCamera>
     public byte[] CaptureScreenByUnity()
     {
         Texture2D Texture2D = UnityEngine.ScreenCapture.CaptureScreenshotAsTexture(1);
-        return UnityEngine.ImageConversion.EncodeToPNG(Texture2D);
+        byte[] bytes = UnityEngine.ImageConversion.EncodeToPNG(Texture2D);
+        Destroy(Texture2D);
+        return bytes;
     }
 
 	public void Clear()
