@@ -223,9 +223,9 @@ public class ConfigManager
                 }
                 else
                 {
-                    // Convert.ChangeType parses with the current culture, and enum fields are not
+                    // Convert.ChangeType parses with the invariant culture here, and enum fields are not
                     // supported by it. Any failure ends up in the catch below.
-                    object tempVal = Convert.ChangeType(number, fileds[i].FieldType);
+                    object tempVal = Convert.ChangeType(number, fileds[i].FieldType, System.Globalization.CultureInfo.InvariantCulture);
                     fileds[i].SetValue(result, tempVal);
                 }
             }
