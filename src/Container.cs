@@ -264,8 +264,9 @@ public class Container<T> : DataBlockBase, IContainer<T> where T : Item
     /// <param name="count">Count.</param>
     public virtual T SeparateItem(int gid, int count = 1, bool countZeroRemove = true)
     {
-        // Find returns null for an unknown or invalid gid, and the next line would then throw.
+        // Find returns null for an unknown or invalid gid; nothing is separated then.
         T t = Find(gid);
+        if (t == null) return null;
         T result = t.Separate(count) as T;
         // The source entry is removed once emptied, unless countZeroRemove is false, which keeps
         // zero-count entries in the list.
