@@ -274,7 +274,7 @@ public class DragMono : MonoBehaviour
     {
         Steady();
         m_targetPos = new Vector3(target.x * this.transform.localScale.x, target.y * this.transform.localScale.y, 0);
-        m_speed = (m_targetPos.x - this.transform.localPosition.x) / (timescale);
+        m_speed = (m_targetPos - this.transform.localPosition).magnitude / (timescale);
         Restrict();
     }
 
