@@ -281,12 +281,12 @@ public class DragMovePagePanel : MonoBehaviour
     {
         // A positive offset moves one page toward the start for horizontal layouts, because the
         // index is negated.
-        MovePage(OperationDrag);
+        MovePage(m_movementType == DragMovePageType.Horizon ? OperationDrag : -OperationDrag);
     }
 
     public virtual void NextPage()
     {
-        MovePage(-OperationDrag);
+        MovePage(m_movementType == DragMovePageType.Horizon ? -OperationDrag : OperationDrag);
     }
 
     public virtual void HidePreNextBtn()
