@@ -213,16 +213,17 @@ public class DragMovePagePanelDync : DragMovePagePanel
         int startPageIndex = pageItems.IndexOf(m_curPageTrans);
         Transform pageItem = null;
         int index = 0;
+        var step = m_movementType == DragMovePageType.Horizon ? m_pageOffset : -m_pageOffset;
         if ((!bNext) && startPageIndex == 0)
         {
             pageItem = pageItems[pageItems.Count - 1];
-            pageItem.localPosition = m_curPageTrans.localPosition - m_pageOffset;
+            pageItem.localPosition = m_curPageTrans.localPosition - step;
             index = m_currentPage - 1;
         }
         else if (bNext && startPageIndex == pageItems.Count - 1)
         {
             pageItem = pageItems[0];
-            pageItem.localPosition = m_curPageTrans.localPosition + m_pageOffset;
+            pageItem.localPosition = m_curPageTrans.localPosition + step;
             index = m_currentPage + 1;
         }
         else
