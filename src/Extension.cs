@@ -207,11 +207,11 @@ public static class Extension
         {
             UITweener val = list[i];
             val.enabled = true;
-            // Restart rewinds each tween and plays it forward. Play(false) plays in reverse from
-            // the current position.
+            // Restart rewinds each tween and plays it forward. Without restart each tween plays
+            // forward from the current position.
             if (bRestart)
                 val.ResetToBeginning();
-            val.Play(bRestart);
+            val.Play(true);
             float tempTime = val.delay + val.duration;
             if (tempTime > temp)
             {
