@@ -22,6 +22,7 @@ public class FetterChoosePhotoUI : PopUIBase
     public override void Open(object[] param)
     {
         base.Open(param);
+        choosedPhotoID = 0;
         // Grid child "icon4" is the preview slot, not a choosable portrait; its "tx" picture stays
         // hidden until a portrait is clicked.
         Extension.ExSetActive(transform.ExChild("Grid").ExChild("icon4").ExChild("tx"),false);
@@ -190,7 +191,7 @@ public class FetterChoosePhotoUI : PopUIBase
     IEnumerator OnClick_close_btn(Hashtable param)
     {/*不用删*/
         MusicManager.Instance.PlaySE("Common/click",true,false);
-        // Closing discards the pick; choosedPhotoID is reset to 0 in Init, and nothing is saved on
+        // Closing discards the pick; choosedPhotoID is reset to 0 in Open, and nothing is saved on
         // this path.
         Close();
         Debug.Log("Event : OnClick_close_btn");
