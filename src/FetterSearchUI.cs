@@ -15,6 +15,7 @@ public class FetterSearchUI : PopUIBase
     private FetterItem choosedItem;
     private int tabNow;
     private bool isStop;
+    private Coroutine changeCoroutine;
 
     public FetterSearchUI()
     {
@@ -90,10 +91,15 @@ public class FetterSearchUI : PopUIBase
     /// </summary>
     public void StartMatchingFriends(List<FetterItem> fetterItems)
     {
+        if (this.changeCoroutine != null)
+        {
+            base.StopCoroutine(this.changeCoroutine);
+            this.changeCoroutine = null;
+        }
         this.isStop = false;
         if (fetterItems != null && fetterItems.Count > 0)
         {
-            base.StartCoroutine(this.ChangeFriendUI(fetterItems));
+            this.changeCoroutine = base.StartCoroutine(this.ChangeFriendUI(fetterItems));
         }
     }
 
