@@ -213,9 +213,9 @@ public class FlowerBasketModel
     public static bool CanReduceFlower(int gid, int count)
     {
         PlantFlowerItem item = GetFlowerByGid(gid);
-        // Strictly greater: asking for exactly the held count returns false, e.g. 3 held and 3
-        // asked gives false.
-        if (item != null && item.count > count)
+        // Greater or equal: asking for exactly the held count returns true, e.g. 3 held and 3
+        // asked gives true.
+        if (item != null && item.count >= count)
         {
             return true;
         }
