@@ -89,13 +89,16 @@ public class FrameConfigAnimationAtlas : MonoBehaviour {
 		} else {	//如果没有  则查找以SpNamePrefix作为开头的图片上所有     排序
 			for (int i = 0; i < sl.Count; i++) {
 				// Any sprite whose name contains the prefix anywhere is taken, and its first digit
-				// run becomes the sort key; a name with no digits fails to parse, and two names
-				// with the same number throw on the duplicate key.
+				// run after the prefix becomes the sort key; a name with no digits there is skipped,
+				// and two names with the same number throw on the duplicate key.
 				if (sl [i].name.Contains (config.SpNamePrefix)) {
 					//去掉索引
 					var ret = new Regex("[0-9]\\d*|0$");
-					string numStr = ret.Match (sl [i].name).ToString ();
-					int index1 = int.Parse (numStr);
+					string numStr = ret.Match (sl [i].name.Substring (sl [i].name.IndexOf (config.SpNamePrefix) + config.SpNamePrefix.Length)).ToString ();
+					int index1;
+					if (!int.TryParse (numStr, out index1)) {
+						continue;
+					}
 					indexNameMap.Add (index1, sl [i].name);
 
 				}
