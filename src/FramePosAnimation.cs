@@ -47,8 +47,9 @@ public class FramePosAnimation : MonoBehaviour
             if (repeatPlay == true)
             {
                 // Hides the current frame before advancing; frameIndex starts at -1, so the first
-                // step would ask for child -1.
-                this.tabgroup.transform.GetChild(frameIndex).ExSetActive(false);
+                // step has no frame to hide.
+                if (frameIndex >= 0)
+                    this.tabgroup.transform.GetChild(frameIndex).ExSetActive(false);
                 frameIndex = ++frameIndex;
 
                 frameIndex = frameIndex % childCount;
