@@ -104,18 +104,19 @@ public class FriendDetailScene : SceneBase
     
             int curTitle_index = -1;
             // Looks for the first title whose minimum liking is above the current liking; the
-            // title before it is the current one. With minimums 0, 50, 100 and liking 70, it stops
-            // at i = 2, giving index 1. If liking reaches every minimum, the index becomes the
-            // title count.
+            // title before it is the current one, and at least title 1. With minimums 0, 50, 100
+            // for titles 1 to 3 and liking 70, it stops at i = 3, giving title 2. If liking
+            // reaches every minimum, the index becomes the last title.
             for (int i = 1; i < GameConfig.FriendRelationTitle_Index_Num(); i++) {
                 int minLiking = GameConfig.FriendRelationTitle (type_index, i).minlockLiking;
                 if (fItem.liking < minLiking) {
                     curTitle_index = i - 1;
+                    curTitle_index = curTitle_index < 1 ? 1 : curTitle_index;
                     break;
                 }
             }
             if (curTitle_index == -1) {
-                curTitle_index = GameConfig.FriendRelationTitle_Index_Num();
+                curTitle_index = GameConfig.FriendRelationTitle_Index_Num() - 1;
 
             }
             
