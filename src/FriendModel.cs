@@ -398,9 +398,9 @@ public class FriendModel
             if (curLiking < relationTitle.minlockLiking)
             {
                 rangeIndex = i - 1;
-                // The check i - 1 < 0 is never true because i starts at 1. When liking is below
-                // title 1's threshold, rangeIndex becomes 0 and title 0 is looked up.
-                rangeIndex = rangeIndex < 0 ? 1 : rangeIndex;
+                // Titles start at 1. When liking is below title 1's threshold, rangeIndex would
+                // be 0, so it is raised to 1 and title 1 is used.
+                rangeIndex = rangeIndex < 1 ? 1 : rangeIndex;
                 break;
             }
         }
