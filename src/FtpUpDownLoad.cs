@@ -55,8 +55,7 @@ public class FtpUpDownLoad
 		catch (Exception ex)
 		{
 			Debug.LogError(ex.Message + ex.StackTrace);
-			// Callers get null, not an empty array, on any failure; GetDirectoryList iterates the
-			// result without a null check.
+			// Callers get null, not an empty array, on any failure.
 			return null;
 		}
 	}
@@ -101,6 +100,8 @@ public class FtpUpDownLoad
 	public string[] GetDirectoryList(string path="")
 	{
 		var obj = GetFilesDetailList(path);
+		if (obj == null)
+			return new string[0];
 		string ss = string.Empty;
 		foreach (string s in obj)
 		{
@@ -115,10 +116,10 @@ public class FtpUpDownLoad
 			}
 			else if (s.Trim().Substring(0, 1).ToUpper() == "D")
 			{
-				// Unix-style lines starting with 'd' take the name from column 54 onward, so names
-				// are read correctly only when the listing has that fixed width.
-				string strName = s.Substring(54).Trim();
-				if (strName != "." && strName != "..")
+				// Unix-style lines starting with 'd' take the name from the ninth field onward.
+				string[] parts = s.Split(new char[] { ' ' }, 9, StringSplitOptions.RemoveEmptyEntries);
+				string strName = parts[parts.Length - 1].Trim();
+				if (parts.Length == 9 && strName != "." && strName != "..")
 				{
 					ss += strName + "\n";
 				}
