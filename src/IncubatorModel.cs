@@ -276,7 +276,7 @@ public class IncubatorModel
     {
         if (OnBreakIncubator!=null)
         {
-            OnBreakIncubator.Invoke(ret.bSucc, ret.ErrorMsg, ret.incubatorIndex);
+            OnBreakIncubator.Invoke(ret.bSucc, ret.ErrorMsg, ret.incubatorIndex - 1);
         }
     }
 
