@@ -189,6 +189,7 @@ public class IndoorScene : SceneBase {
         // copies in the same slot.
         if (parent.childCount > 0)
         {
+            parent.GetChild(0).ExComponet<FriendControl>().roleBeha = m_roleTrans.ExComponet<RoleBehavior>();
             return;
         }
 
