@@ -898,7 +898,7 @@ public partial class JsonObject
 
         // HasField is checked before the indexer because the indexer returns null for a missing
         // key. The property then casts directly.
-        return HasField(key) ? this[key].str : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].str : defaultValue;
     }
 
     [Hotfix]
@@ -908,7 +908,7 @@ public partial class JsonObject
         {
             return defaultValue;
         }
-        return HasField(key) ? this[key].i : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].i : defaultValue;
     }
 
     [Hotfix]
@@ -918,7 +918,7 @@ public partial class JsonObject
         {
             return defaultValue;
         }
-        return HasField(key) ? this[key].l : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].l : defaultValue;
     }
 
     [Hotfix]
@@ -928,7 +928,7 @@ public partial class JsonObject
         {
             return defaultValue;
         }
-        return HasField(key) ? this[key].f : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].f : defaultValue;
     }
 
     [Hotfix]
@@ -938,7 +938,7 @@ public partial class JsonObject
         {
             return defaultValue;
         }
-        return HasField(key) ? this[key].d : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].d : defaultValue;
     }
 
     [Hotfix]
@@ -949,7 +949,7 @@ public partial class JsonObject
             return defaultValue;
         }
 
-        return HasField(key) ? this[key].b : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].b : defaultValue;
     }
 
     [Hotfix]
@@ -961,6 +961,6 @@ public partial class JsonObject
         }
 
         // An unsigned value is read through AsUInt, since there is no lowercase property for it.
-        return HasField(key) ? this[key].AsUInt() : defaultValue;
+        return HasField(key) && this[key] != null ? this[key].AsUInt() : defaultValue;
     }
 }
