@@ -124,7 +124,7 @@ public class LoginScene : SceneBase
 
 		if (succ)
 		{
-			data.content = "err";
+			data.content = "重置密码成功";
 		}
 		else
 		{
