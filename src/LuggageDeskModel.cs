@@ -496,11 +496,11 @@ public class LuggageDeskModel
     private static void PackToLuggageDesk(int gid, int pos, bool bLuggage = false)
     {
         GoodsItem goods = null;
-        // If gid is not in the package, the slot is set to null rather than to an invalid item.
+        // If gid is not in the package, the slot is left as it is.
         GoodsItem wanted = Singleton<PlayerData>.Instance.package.Find(gid) as GoodsItem;
         if (wanted == null)
         {
-            goods = null;
+            return;
         }
         else if (wanted.permanent)
         {
@@ -622,8 +622,7 @@ public class LuggageDeskModel
     {
         List<FoodItem> vList = new List<FoodItem>();
 
-        // Slots can be null, for example after placing a gid not found in the package, so both
-        // null and gid validity are checked.
+        // Slots can be null, so both null and gid validity are checked.
         if (Singleton<PlayerData>.Instance.luggage.food1 != null && ItemModel.IsValidGid(Singleton<PlayerData>.Instance.luggage.food1.gid))
             vList.Add(Singleton<PlayerData>.Instance.luggage.food1);
 
