@@ -64,8 +64,14 @@ public class MDragScrollView : MonoBehaviour {
         curIndex = index < 0 ? 0 : index > (indexNumber - 1) ? indexNumber - 1 : index;
         if (m_dragType == DragMoveType.Horizontal) {
             m_targetPos = new Vector3(-m_itemSize.x * curIndex, 0, 0);
+            if (m_targetPos.x < -m_gridSize.x + m_itemSize.x * shownIndex) {
+                m_targetPos.x = -m_gridSize.x + m_itemSize.x * shownIndex;
+            }
         } else {
             m_targetPos = new Vector3(0, m_itemSize.y * curIndex, 0);
+            if (m_targetPos.y > m_gridSize.y - m_itemSize.y * shownIndex) {
+                m_targetPos.y = m_gridSize.y - m_itemSize.y * shownIndex;
+            }
         }
     }
 
