@@ -20,7 +20,7 @@ public class LongList
 /// <summary>
 /// 邮箱
 /// </summary>
-public class MailUI : PopUIBase
+public partial class MailUI : PopUIBase
 {
     #region ScrollView
     private UIScrollView m_sv_scroll_view;
