@@ -97,6 +97,11 @@ public class MysteryShopUI : PopUIBase
             m_nowSelect.ExChild("select_bg").ExSetActive(true);
             int idx = GetParamInt(m_nowSelect.name);
             MysteryShopItem goods = MysteryShopModel.GetGoodsByIndex(idx);
+            if (goods == null)
+            {
+                m_goodsDesRoot.transform.ExSetLabel(string.Empty);
+                return;
+            }
             // Sprite goods fill the description's two parameters with count and egg time from
             // SpriteModel.
             ItemType type = ItemModel.GetTypeByGid(goods.gid);
@@ -138,7 +143,7 @@ public class MysteryShopUI : PopUIBase
 
             MysteryShopItem goods = MysteryShopModel.GetGoodsByIndex(idx);
             //是否售罄
-            if (goods.bSoldOut)
+            if (goods == null || goods.bSoldOut)
                 return;
             BuyConfirm();
             GlobalMonoSingleton<MusicManager>.Instance.PlaySECommon("double_click");
