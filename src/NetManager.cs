@@ -339,8 +339,12 @@ public class NetManager : GlobalMonoSingleton<NetManager>
                     object data = ProtoHelper.Decode(type, pkg.body);
                     if (data == null)
                     {
-                        // Returning here also skips OnRcvPkg, so undecodable packets are not
-                        // counted.
+                        // Undecodable packets are still reported through OnRcvPkg before
+                        // returning.
+                        if (OnRcvPkg != null)
+                        {
+                            OnRcvPkg(cmd);
+                        }
                         return;
                     }
 
