@@ -79,6 +79,11 @@ public class NetTask : ILoadingTask
         {
             Debug.LogErrorFormat("[NetTask]RequestPublicNote 请求公告网关:{0}失败:{1}", MessageConfig.GetNoticeUrl(), www.error);
             www.Dispose();
+            string log = LanguageModel.GetLabel(457);
+            MessageBoxHelper.HandleLogDelay(log, null, () =>
+            {
+                GlobalMonoSingleton<GlobalCoroutine>.Instance.PlayCoroutine(RequestPublicNote(onComplete));
+            });
             yield break;
         }
         JsonObject json = new JsonObject(www.text);
