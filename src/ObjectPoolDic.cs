@@ -147,6 +147,7 @@ public class ObjectPoolDic<K, T>
                 // Removing shifts the next key into slot i, so i is decremented to look at that
                 // slot again.
                 i--;
+                dicCout--;
                 if (OnRemoveCallBack != null)
                 {
                     OnRemoveCallBack(removeKey, removeObject);
