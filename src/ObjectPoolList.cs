@@ -79,6 +79,13 @@ public class ObjectPoolList<T> where T : class
 	public void Trim()
 	{
 		m_used.TrimExcess ();
+		if( onDestoryCallback != null ) 
+		{
+			for( int i = 0 ; i < m_free.Count ; i ++ ) 
+			{
+				onDestoryCallback( m_free[i], false ) ;
+			}
+		}
 		m_free.Clear ();
 	}
 	/// <summary>
