@@ -382,13 +382,17 @@ public class OnEventHandle : MonoBehaviour
         // values are dropped.
         MatchCollection collection = regex.Matches(data);
         System.Text.StringBuilder builder = new System.Text.StringBuilder();
+        int last = 0;
         for (int i = 0; i < collection.Count; i++)
         {
+            Match m = collection[i];
+            builder.Append(data, last, m.Index - last);
             object val = i < param.Length ? param[i] : null;
             builder.Append(WrapParam(val));
+            last = m.Index + m.Length;
         }
-        // All brackets are moved to the front, so "Name[a][b]" with (1,2) becomes "[1][2]Name".
-        string surplus = regex.Replace(data, string.Empty);
+        // Brackets keep their positions, so "Name[a][b]" with (1,2) becomes "Name[1][2]".
+        string surplus = data.Substring(last);
         builder.Append(surplus);
         return builder.ToString();
     }
