@@ -92,11 +92,11 @@ namespace PP.ABHotUpdate
         public static void UnloadAllAsset()
         {
             // Passing true also destroys every asset taken from any bundle, including those still
-            // in use; tag lists are not cleared, so later tag unloads simply find nothing to
-            // release.
+            // in use; tag lists are cleared too, so later loads start counting tags afresh.
             AssetBundle.UnloadAllAssetBundles(true);
             m_assetLoadedDic.Clear();
             m_abLoadedDic.Clear();
+            m_abTagDic.Clear();
         }
 
         /// <summary>
@@ -489,8 +489,12 @@ namespace PP.ABHotUpdate
                 yield return ABMainThreadEventProxy.PlayCoroutine(LoadBundleFromFileAysnc(abInfo));
             }
 
-            // This assumes the bundle is now in the loaded table; if the file load produced no
-            // bundle, this lookup throws.
+            // If the file load produced no bundle, nothing is tagged and the load ends here.
+            if (!m_abLoadedDic.ContainsKey(abPath))
+            {
+                yield break;
+            }
+
             AssetBundleWrap assetBundleWrap = m_abLoadedDic[abPath];
 
             SetABTag(tag, assetBundleWrap);
