@@ -283,8 +283,7 @@ namespace PP.ABHotUpdate
                     }
                     else
                     {
-                        m_updateInfoQueue.Enqueue(abInfo);
-                        ProcessDown();
+                        DownNMAB(relativePath, onComplete);
                         Debug.LogErrorFormat("DownNMAB md5 verify failed!!!{0}", relativePath);
                     }
                 });
