@@ -65,9 +65,9 @@ namespace PP.ABHotUpdate
                 {
                     if (progress != null)
                     {
-                        // Each callback adds e.BytesReceived to a running total, so the reported
-                        // size is this sum and not the latest value WebClient gives.
-                        totalReadSize += e.BytesReceived;
+                        // e.BytesReceived is already cumulative, so the reported size is the
+                        // latest value WebClient gives.
+                        totalReadSize = e.BytesReceived;
                         // Whole 250 ms slots since the start, e.g. 900 ms gives slot 3; progress
                         // fires at most once per new slot, plus once when the total matches the
                         // expected size.
