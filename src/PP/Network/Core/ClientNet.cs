@@ -78,17 +78,17 @@ namespace PP.Network.Core
 			lock (m_socketLock) {
 				// Throws if Init has not been called, or Disconnect has since cleared the socket.
 				m_socketNet.Connect ();
-			}
 
-			// A send thread that is still alive is reused, so repeated Connect calls never start a
-			// second sender.
-			if (m_sendThread == null || !m_sendThread.IsAlive) {
-				m_sendThread = new Thread (AsyncSendThread);
-				m_isRunning = true;
-				m_sendThread.Start ();
-				// IsBackground is set after Start; until then the thread counts as a foreground
-				// thread.
-				m_sendThread.IsBackground = true;
+				// A send thread that is still alive is reused, so repeated Connect calls never start a
+				// second sender.
+				if (m_sendThread == null || !m_sendThread.IsAlive) {
+					m_sendThread = new Thread (AsyncSendThread);
+					m_isRunning = true;
+					m_sendThread.Start ();
+					// IsBackground is set after Start; until then the thread counts as a foreground
+					// thread.
+					m_sendThread.IsBackground = true;
+				}
 			}
 		}
 			
@@ -167,7 +167,7 @@ namespace PP.Network.Core
 			{
 				// The loop ends by itself once Disconnect clears the socket; no other code shown
 				// sets m_isRunning to false.
-				while (m_isRunning && m_socketNet != null)
+				while (KeepSending ())
 				{
 					NetWorkState state = m_socketNet.GetNetworkState ();
 					// While not connected, frames stay queued instead of being dropped.
@@ -203,8 +203,25 @@ namespace PP.Network.Core
 				}
 			}
 			// Clearing these lets the next Connect start a fresh sender.
-			m_isRunning = false;
-			m_sendThread = null;
+			lock (m_socketLock) {
+				if (m_sendThread == Thread.CurrentThread) {
+					m_isRunning = false;
+					m_sendThread = null;
+				}
+			}
+		}
+
+		private bool KeepSending()
+		{
+			lock (m_socketLock) {
+				if (m_isRunning && m_socketNet != null)
+					return true;
+				if (m_sendThread == Thread.CurrentThread) {
+					m_isRunning = false;
+					m_sendThread = null;
+				}
+				return false;
+			}
 		}
 
 		private void AddReceive(NetPackage pkg)
