@@ -20,6 +20,8 @@ public class PhotoScene : SceneBase
 
     private List<PostcardItem> m_curPostcardBuf;
 
+    private Dictionary<Transform, object> m_photoRequest = new Dictionary<Transform, object>();
+
     public Transform DeleteBtn;
 
     public Transform PageNumLabel;
@@ -318,8 +320,17 @@ public class PhotoScene : SceneBase
         // The item stays hidden until its photo loads; the callback then shows it and scales it
         // from 0.8 to 1 over 0.3 seconds with an overshoot ease.
         trans.ExSetActive(false);
+        object token = new object();
+        this.m_photoRequest[trans] = token;
         PhotoModel.GetPhotoObj(curPostcard, (Action<GameObject>)(go =>
        {
+           object cur;
+           if (!this.m_photoRequest.TryGetValue(trans, out cur) || cur != token)
+           {
+               if ((UnityEngine.Object)go != (UnityEngine.Object)null)
+                   UnityEngine.Object.DestroyImmediate((UnityEngine.Object)go);
+               return;
+           }
            trans.ExSetActive(true);
            trans.localScale = UnityEngine.Vector3.one * 0.8f;
            trans.DOScale(UnityEngine.Vector3.one, 0.3f).SetEase(Ease.OutBack);
