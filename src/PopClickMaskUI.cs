@@ -79,6 +79,8 @@ public class MaskUI : PopUIBase
             // 避免界面刷新关闭导致的快捷闪屏
             yield return new WaitForSeconds(0.5f);
         }
+        if (m_openCount > 0)
+            yield break;
         this.Close();
     }
 
