@@ -44,6 +44,8 @@ public class MessageBoxUI:PopUIBase
     public override void Open(params object[] param)
     {
         base.Open(param);
+        this.onOkEvent = null;
+        this.onCancleEvent = null;
         SetTab_btn_tab_root(0);
         if (IsParamValid(param))
         {
@@ -125,26 +127,28 @@ public class MessageBoxUI:PopUIBase
     public void OKBtn()
     {
         // Close runs before the callback, so a callback that opens a new box is not closed right
-        // away; both callbacks are then cleared so they cannot fire again.
+        // away; both callbacks are cleared before it runs so they cannot fire again.
         this.Close();
-        if (this.onOkEvent != null)
-        {
-            this.onOkEvent.Invoke();
-        }
+        Action okEvent = this.onOkEvent;
 		this.onOkEvent = null;
 		this.onCancleEvent = null;
+        if (okEvent != null)
+        {
+            okEvent.Invoke();
+        }
     }
 
     //点击Cancel确定按钮
     public void CancelBtn()
     {
         this.Close();
-        if (this.onCancleEvent != null)
-        {
-            this.onCancleEvent.Invoke();
-        }
+        Action cancelEvent = this.onCancleEvent;
 		this.onOkEvent = null;
 		this.onCancleEvent = null;
+        if (cancelEvent != null)
+        {
+            cancelEvent.Invoke();
+        }
 	}
 
     IEnumerator OnClick_big_bg(System.Collections.Hashtable param)
