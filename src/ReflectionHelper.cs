@@ -28,7 +28,7 @@ public class ReflectionHelper
         try
         {
             Type t = GetType(name);
-            MethodInfo method = t.GetMethod(methon, BindingFlags.Static | BindingFlags.NonPublic);
+            MethodInfo method = t.GetMethod(methon, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
             return method.Invoke(null, param);
         }
         catch (Exception e)
@@ -50,8 +50,12 @@ public class ReflectionHelper
         try
         {
             Type t = obj.GetType();
-            MethodInfo method = t.GetMethod(methon, BindingFlags.Instance | BindingFlags.NonPublic);
-            return method.MakeGenericMethod(t).Invoke(obj, param);
+            MethodInfo method = t.GetMethod(methon, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (method.IsGenericMethodDefinition)
+            {
+                method = method.MakeGenericMethod(t);
+            }
+            return method.Invoke(obj, param);
         }
         catch (Exception e)
         {
