@@ -9,6 +9,8 @@ public class RenameUI : PopUIBase
 
     public bool isFirstInGame = false;
 
+    string m_requestedName = null;
+
     public override void Init()
     {
         base.Init();
@@ -17,14 +19,17 @@ public class RenameUI : PopUIBase
     public override void UnInit()
     {
         base.UnInit();
+
+        RoleModel.RenameRoleOver -= new System.Action<bool, string>(OnRenameRole);
     }
 
     public override void Open(object[] param)
     {
         base.Open(param);
 
-        // Close removes this with -=; a new delegate for the same method on the same instance
+        // UnInit removes this with -=; a new delegate for the same method on the same instance
         // compares equal, so it takes off this subscription.
+        RoleModel.RenameRoleOver -= new System.Action<bool, string>(OnRenameRole);
         RoleModel.RenameRoleOver += new System.Action<bool, string>(OnRenameRole);
 
         // param[0] is parsed from its string form, so it must print as "True" or "False", or
@@ -51,8 +56,6 @@ public class RenameUI : PopUIBase
     public override void Close()
     {
         base.Close();
-
-        RoleModel.RenameRoleOver -= new System.Action<bool, string>(OnRenameRole);
     }
 
     void OnRenameRole(bool abSucc, string ErrorMsg)
@@ -60,7 +63,7 @@ public class RenameUI : PopUIBase
         Debug.Log("注册名字响应！！");
         if (abSucc == true)
         {
-            PlayerData.Instance.role.nickName = this.name;                        
+            PlayerData.Instance.role.nickName = m_requestedName;                        
         }
         else
         {            
@@ -94,7 +97,8 @@ public class RenameUI : PopUIBase
         // An unchanged name sends nothing, but the window still closes.
         if (PlayerData.Instance.role.nickName != _name)
         {
-            PlayerData.Instance.role.nickName = _name;
+            if (isFirstInGame)
+                PlayerData.Instance.role.nickName = _name;
             RenameImmediate();
         }
 
@@ -108,6 +112,7 @@ public class RenameUI : PopUIBase
         {
             var req = new C2S_Msg_RenameRole_Req();
             req.NewName = RoleModel.ClearName(m_nameInput.value);
+            m_requestedName = req.NewName;
             GlobalMonoSingleton<NetManager>.Instance.SendPkg(req);
         }
     }
