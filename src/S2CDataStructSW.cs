@@ -386,9 +386,9 @@ public static class S2CDataStructSW
             var itemTicket = ItemModel.CreateItem(2, item.Ticket);
             itemData.prizeList.Add(itemTicket);
         }
-        if (item.Goods != null)
+        if (item.Goods != null && item.Goods.Count > 0)
         {
-            // When Goods is present it replaces the money and ticket prizes added above, so they
+            // When Goods has entries it replaces the money and ticket prizes added above, so they
             // appear only if they are also listed in Goods.
             itemData.prizeList.Clear();
             foreach (var prize in item.Goods)
