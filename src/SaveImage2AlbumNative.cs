@@ -14,6 +14,7 @@ public class SaveImage2AlbumNative
     {
         Texture2D screentex = ScreenCapture.CaptureScreenshotAsTexture(2);
         DoSaveImage(screentex);
+        UnityEngine.Object.Destroy(screentex);
     }
 
     /// <summary>
