@@ -215,8 +215,9 @@ public class SceneManager : GlobalMonoSingleton<SceneManager>
 
         if (m_onLoadSceneComplete != null)
         {
-            m_onLoadSceneComplete();
+            System.Action onComplete = m_onLoadSceneComplete;
             m_onLoadSceneComplete = null;
+            onComplete();
         }
     }
 
