@@ -142,8 +142,15 @@ public class ShopScene : SceneBase
             int pageKey = GetParamInt(m_nowSelect.name, 0);
             int goodsKey = GetParamInt(m_nowSelect.name, 2);
             var data = ShopModel.GetGoodsByGid(goodsKey);
+            if (data == null)
+            {
+                m_nowSelect.ExChild("select_bg").ExSetActive(false);
+                m_goodsDes.ExSetLabel(string.Empty);
+                m_nowSelect = null;
+                return;
+            }
             SetItemValue_drag_panel(m_nowSelect, pageKey, data);
-            m_goodsDes.ExSetLocalLabel(ShopModel.GetGoodsByGid(goodsKey).shopDesLbid);
+            m_goodsDes.ExSetLocalLabel(data.shopDesLbid);
             m_nowSelect.ExChild("select_bg").ExSetActive(true);
         }
         else
