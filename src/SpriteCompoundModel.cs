@@ -228,11 +228,13 @@ public class SpriteCompoundModel
 
         
 
-        // The callback is skipped whenever spItem is null, which includes most failed replies, so
-        // listeners may not hear about a failed merge at all.
-        if (OnSpriteCompoundOver != null && ret.spItem != null)
+        // The callback fires even when spItem is null; listeners then receive uid -1 and the
+        // default status.
+        if (OnSpriteCompoundOver != null)
         {
-            OnSpriteCompoundOver(ret.bSucc, ret.ErrorMsg, ret.ReqSp1Uid, ret.ReqSp2Uid,(int)ret.spItem.UID,(SpriteSceneStatus)ret.spItem.Status);
+            int newUid = ret.spItem != null ? (int)ret.spItem.UID : -1;
+            SpriteSceneStatus newStatus = ret.spItem != null ? (SpriteSceneStatus)ret.spItem.Status : default(SpriteSceneStatus);
+            OnSpriteCompoundOver(ret.bSucc, ret.ErrorMsg, ret.ReqSp1Uid, ret.ReqSp2Uid, newUid, newStatus);
         }
     }
   
