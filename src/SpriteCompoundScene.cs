@@ -239,6 +239,10 @@ public class SpriteCompoundScene : SceneBase {
         this.m_clickSpUid = sc.uid;
 
         var item = SpriteCompoundModel.GetSpriteItemByUid(m_clickSpUid);
+        if (item == null) {
+            RefreshSpriteState();
+            return;
+        }
         var oldStatus = item.stateNow;
 
         RefreshSpriteState();
