@@ -57,6 +57,7 @@ public class SpriteStudyModel
             // The server's tool, times and requested energy gids overwrite local state only on
             // success; the event below still fires on failure.
             Singleton<PlayerData>.Instance.spriteStudyDate.studyToolLv = (int)ret.Tools;
+            Singleton<PlayerData>.Instance.spriteStudyDate.bResearching = true;
             Singleton<PlayerData>.Instance.spriteStudyDate.studyRemainTime = ret.LeftTime.ExToMilliseconds();
             Singleton<PlayerData>.Instance.spriteStudyDate.studyTotalTime = ret.TotalTime.ExToMilliseconds();
             Singleton<PlayerData>.Instance.spriteStudyDate.taskSpriteEnergyGid = ret.RequstSpEnergyGids;
