@@ -94,12 +94,13 @@ public class SpriteStudyUI : PopUIBase
             // whatever they last showed.
             if (!SpriteStudyModel.IsResearching())
             {
+                isAccomplish = false;
                 return;
             }
 
             // Once the remaining study time reaches zero, the finish request is sent a single
-            // time; isAccomplish stays true for the life of this instance, so a later research in
-            // the same window will not send another finish request from here.
+            // time; isAccomplish stays true until no research is running, so a later research in
+            // the same window sends its own finish request from here.
             if (!isAccomplish && SpriteStudyModel.GetStudyRemainTime() <= 0)//完成
             {
                 SendFinishSpriteReaserchReq();
