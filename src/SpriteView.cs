@@ -18,7 +18,14 @@ public class SpriteView : MonoBehaviour
         {
             tabGroup = GetComponent<TabGroup>();
         }
-        ChangeStatus(SpriteStatus.Idle);
+        if (curStatus == SpriteStatus.Idle)
+        {
+            tabGroup.SetTab(SpriteStatus.Idle.ToString().ToLower());
+        }
+        else
+        {
+            ChangeStatus(SpriteStatus.Idle);
+        }
     }
 
     void Update()
