@@ -26,8 +26,7 @@ public class StatisticsData : DataBlockBase
     [EncryptFlag] long m_homeTimeCount;
 
     /// <summary>
-    /// Assigns through the properties so zero is stored encoded; m_homeTimeCount is the exception
-    /// and is written raw.
+    /// Assigns through the properties so zero is stored encoded.
     /// </summary>
     public StatisticsData()
     {
@@ -37,7 +36,7 @@ public class StatisticsData : DataBlockBase
         lotteryCount = 0;
         friendVisitCount = 0;
         titleCount = 0;
-        m_homeTimeCount = 0;
+        homeTimeCount = 0;
     }
     
     public long pastTime
