@@ -109,8 +109,8 @@ public class StudyToolUI : PopUIBase
         // The id is parsed from the parent item's name parameter, the value SetItemValue stored; a
         // name that is not numeric throws here.
         int id = int.Parse(UtilTools.GetParam(pt.name, 0));
-        // The lookup is always made with type 1, whatever m_toolType is.
-        cfg_StudyTool studyTool = GameConfig.StudyTool(1, id);
+        // The lookup is made with the current m_toolType.
+        cfg_StudyTool studyTool = GameConfig.StudyTool(m_toolType, id);
         if (CurrencyModel.GetTicket() >= studyTool.Price)
         {
             // Runs only when tickets cover the price. The callback is used once, then cleared, and
