@@ -63,8 +63,8 @@ public class TimeLineEventWrapper
                 return true;
             }
         }
-        // Any other pair is unequal, even the same instance compared with itself.
-        return false;
+        // Any other pair is equal only when it is the same instance.
+        return base.Equals(obj);
     }
 
     public override int GetHashCode()
