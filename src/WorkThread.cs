@@ -62,7 +62,14 @@ public abstract class WorkThread
 				{
 					// An empty queue ends the loop and lets the thread exit; the next AddWork
 					// starts a new one.
-					Stop();
+					lock (m_lockObj)
+					{
+						if (m_queue.Count == 0)
+						{
+							Stop();
+							return;
+						}
+					}
 				}
 				Thread.Sleep(1);
 			}
