@@ -21,10 +21,10 @@ namespace XLua.CSObjectWrap
 			// step with the RegisterFunc calls below: four methods and no accessors.
 			Utils.BeginObjectRegister(type, L, translator, 0, 4, 0, 0);
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "OnDragOver", _m_OnDragOver);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Init", _m_Init);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "HaveFlower", _m_HaveFlower);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "HaveFlowerAnimation", _m_HaveFlowerAnimation);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "OnDragOver", _m_OnDragOver);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", _m_Init);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "HaveFlower", _m_HaveFlower);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "HaveFlowerAnimation", _m_HaveFlowerAnimation);
 			
 			
 			Utils.EndObjectRegister(type, L, translator, null, null, null, null, null);
