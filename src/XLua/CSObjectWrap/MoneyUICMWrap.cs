@@ -22,12 +22,12 @@ namespace XLua.CSObjectWrap
 			// script can read moneyNum through this binding but cannot assign it.
 			Utils.BeginObjectRegister(type, L, translator, 0, 6, 1, 0);
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Init", _m_Init);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "UnInit", _m_UnInit);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Open", _m_Open);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "RefreshPayBtn", _m_RefreshPayBtn);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "RefreshNum", _m_RefreshNum);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "Pay", _m_Pay);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Init", _m_Init);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "UnInit", _m_UnInit);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Open", _m_Open);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "RefreshPayBtn", _m_RefreshPayBtn);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "RefreshNum", _m_RefreshNum);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "Pay", _m_Pay);
 			
 			
 			Utils.RegisterFunc(L, Utils.GETTER_IDX, "moneyNum", _g_get_moneyNum);
