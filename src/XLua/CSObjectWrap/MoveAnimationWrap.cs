@@ -18,8 +18,8 @@ namespace XLua.CSObjectWrap
 			// below.
 			Utils.BeginObjectRegister(type, L, translator, 0, 2, 2, 2);
 			
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "MoveToDefault", _m_MoveToDefault);
-			Utils.RegisterFunc(L, Utils.OBJ_META_IDX, "MoveToTarget", _m_MoveToTarget);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "MoveToDefault", _m_MoveToDefault);
+			Utils.RegisterFunc(L, Utils.METHOD_IDX, "MoveToTarget", _m_MoveToTarget);
 			
 			
 			Utils.RegisterFunc(L, Utils.GETTER_IDX, "duration", _g_get_duration);
