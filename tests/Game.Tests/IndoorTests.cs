@@ -334,6 +334,9 @@ public class IndoorTests
             player.Tap("MenuUICM/menu_root");
             string shown = TapAndSee(player, "MenuUICM/animation_root/achieve_btn", "[1][1110002]item/name/lb: \"成就2\"");
             Assert.Contains("[0][1110001]item/name/lb: \"成就1\"", shown);
+            // The earned one, drawn locked before the reply, shows its colours and its star.
+            player.Find("[0][1110001]item/bg");
+            player.Find("[0][1110001]item/starIcon_root");
             shown = TapAndSee(player, "[0][1110001]item", "AchieveDetailUI/schedule: \"1/1\"");
             Assert.Contains("AchieveDetailUI/bg_down/lb: \"成就1\"", shown);
             player.Tap("AchieveDetailUI/close_btn");

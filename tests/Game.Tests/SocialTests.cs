@@ -324,6 +324,17 @@ public class SocialTests
             FillPenPalProfile(player);
             FetterItem mine = Singleton<PlayerData>.Instance.fetterData.myFetterItem;
             Assert.Equal(("Moon", 1, 103), (mine.Nick, mine.Sex, mine.PhotoID));
+            // A pick dropped by closing the photo window is not what its next OK confirms.
+            player.Tap("more_photo");
+            Steps.WaitFor(player, "FetterChoosePhotoUI/ok_btn");
+            player.Tap("icon1");
+            player.Tap("FetterChoosePhotoUI/close_btn");
+            player.Wait(0.25f);
+            player.Tap("more_photo");
+            Steps.WaitFor(player, "FetterChoosePhotoUI/ok_btn");
+            player.Tap("FetterChoosePhotoUI/ok_btn");
+            player.Wait(0.25f);
+            Assert.Equal(103, mine.PhotoID);
             player.Tap("animation_tab/close_btn");
             player.Tap("connect_root");
             Assert.Contains("connect_root/lb: \"匹配已开启\"", Steps.WaitFor(player, "main_tab/name_lb: \"Moon\""));
