@@ -227,9 +227,9 @@ public class IncubatorScene : SceneBase
 		}
 	}
 
-	public void GetIncubatorInfo(bool bscuu, string err, float ClickCount)
+	public void GetIncubatorInfo(bool bSucc, string err, float ClickCount)
 	{
-		if (bscuu)
+		if (bSucc)
 		{
 			// CheckEggData must run first, because m_maxRemainTime scales the remaining time. If
 			// the incubator is locked it keeps the previous page's value.
@@ -246,9 +246,9 @@ public class IncubatorScene : SceneBase
 		}
 	}
 
-	public void UnLockIncubator(bool bscuu, string err)
+	public void UnLockIncubator(bool bSucc, string err)
 	{
-		if (bscuu)
+		if (bSucc)
 		{
 			RefreshPage(m_incubatorIndex);
 		}
@@ -258,9 +258,9 @@ public class IncubatorScene : SceneBase
 		}
 	}
 
-	public void UpgradIncubator(bool sbcuu, string err)
+	public void UpgradIncubator(bool bSucc, string err)
 	{
-		if (sbcuu)
+		if (bSucc)
 		{
 			IncuLvUpSucc();
 		}
@@ -270,9 +270,9 @@ public class IncubatorScene : SceneBase
 		}
 	}
 
-	public void SetIncubatorSprite(bool sbcuu, string err)
+	public void SetIncubatorSprite(bool bSucc, string err)
 	{
-		if (sbcuu)
+		if (bSucc)
 		{
 			RefreshPage(m_incubatorIndex);
 		}
@@ -293,9 +293,9 @@ public class IncubatorScene : SceneBase
 		}
 	}
 
-	public void BreakIncubator(bool sbcuu, string err, int index)
+	public void BreakIncubator(bool bSucc, string err, int index)
 	{
-		if (sbcuu)
+		if (bSucc)
 		{
         }
 		else
@@ -304,9 +304,9 @@ public class IncubatorScene : SceneBase
 		}
 	}
 
-	public void UseHammerToEgg(bool sbcuu, string err)
+	public void UseHammerToEgg(bool bSucc, string err)
 	{
-		if (sbcuu)
+		if (bSucc)
 		{
 			RefreshHammerCount();
 			RefreshEggCount();

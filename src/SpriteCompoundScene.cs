@@ -498,8 +498,8 @@ public class SpriteCompoundScene : SceneBase {
         SpriteCompoundModel.GetSpriteSceneBaseInfoReq();
     }
 
-    public void GetSpriteSceneBaseInfo(bool sbcuu, string err) {
-        if (sbcuu) {
+    public void GetSpriteSceneBaseInfo(bool succ, string err) {
+        if (succ) {
             m_bBaseNetData = true;
             List<SpriteCompoundItem> allList = SpriteCompoundModel.GetSpriteList();
 
@@ -610,8 +610,8 @@ public class SpriteCompoundScene : SceneBase {
         }
     }
 
-    public void OnReapSpriteOver(bool sbcuu, string err, int uid, int exp, SpriteEnegyItem item) {
-        if (sbcuu) {
+    public void OnReapSpriteOver(bool succ, string err, int uid, int exp, SpriteEnegyItem item) {
+        if (succ) {
             if (SpriteCompoundSceneObjCollection.spriteDic.ContainsKey(uid)) {
                 var control = SpriteCompoundSceneObjCollection.spriteDic[uid];
                 control.RefreshSpriteStatus();

@@ -382,9 +382,9 @@ public class SpriteStudyUI : PopUIBase
         yield break;
     }
 
-    private void OnGetAllSpriteEnegyOver(bool sbucc, string err)
+    private void OnGetAllSpriteEnegyOver(bool bSucc, string err)
     {
-        if (sbucc)
+        if (bSucc)
         {
 
         }
