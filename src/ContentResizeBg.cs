@@ -17,45 +17,45 @@ public class ContentResizeBg : MonoBehaviour
 
 	public void Refresh()
 	{
-		UIWidget uIWidget = base.transform.GetComponent<UIWidget>();
-		if (uIWidget == null)
+		UIWidget widget = base.transform.GetComponent<UIWidget>();
+		if (widget == null)
 		{
 			return;
 		}
 		Bounds bounds = NGUIMath.CalculateAbsoluteWidgetBounds(content);
-		Vector3 vector = base.transform.parent.InverseTransformPoint(bounds.center + bounds.size / 2f);
-		Vector3 vector2 = base.transform.parent.InverseTransformPoint(bounds.center - bounds.size / 2f);
-		UIWidget uIWidget2 = content.ExComponet<UIWidget>();
+		Vector3 topRight = base.transform.parent.InverseTransformPoint(bounds.center + bounds.size / 2f);
+		Vector3 bottomLeft = base.transform.parent.InverseTransformPoint(bounds.center - bounds.size / 2f);
+		UIWidget contentWidget = content.ExComponet<UIWidget>();
 		// For a label, the printed text width replaces the widget width, so the background hugs
 		// the text, not the label box.
-		if (uIWidget2 is UILabel)
+		if (contentWidget is UILabel)
 		{
-			UILabel uILabel = uIWidget2 as UILabel;
-			if (uILabel.pivot == UIWidget.Pivot.TopLeft)
+			UILabel label = contentWidget as UILabel;
+			if (label.pivot == UIWidget.Pivot.TopLeft)
 			{
-				float num = vector2.x;
-				Vector2 printedSize = uILabel.printedSize;
-				vector.x = num + printedSize.x;
+				float num = bottomLeft.x;
+				Vector2 printedSize = label.printedSize;
+				topRight.x = num + printedSize.x;
 			}
-			else if (uILabel.pivot == UIWidget.Pivot.TopRight)
+			else if (label.pivot == UIWidget.Pivot.TopRight)
 			{
-				float x = vector.x;
-				Vector2 printedSize2 = uILabel.printedSize;
-				vector2.x = x - printedSize2.x;
+				float x = topRight.x;
+				Vector2 printedSize2 = label.printedSize;
+				bottomLeft.x = x - printedSize2.x;
 			}
 		}
-		UIWidget.Pivot pivot = uIWidget.pivot;
+		UIWidget.Pivot pivot = widget.pivot;
 		// Pivot is set to TopLeft while placing and sizing, so the position is the top-left
 		// corner; the original pivot is put back afterwards.
-		uIWidget.pivot = UIWidget.Pivot.TopLeft;
-		base.transform.localPosition = new Vector3(vector2.x - leftOffset, vector.y + topOffset, base.transform.localPosition.z);
+		widget.pivot = UIWidget.Pivot.TopLeft;
+		base.transform.localPosition = new Vector3(bottomLeft.x - leftOffset, topRight.y + topOffset, base.transform.localPosition.z);
 		// Width and height are truncated to whole units.
-		uIWidget.height = (int)(vector.y - vector2.y + bottomOffset + topOffset);
-		uIWidget.width = (int)(vector.x - vector2.x + leftOffset + rightOffset);
-		uIWidget.pivot = pivot;
-		if (uIWidget.hasBoxCollider && uIWidget.autoResizeBoxCollider)
+		widget.height = (int)(topRight.y - bottomLeft.y + bottomOffset + topOffset);
+		widget.width = (int)(topRight.x - bottomLeft.x + leftOffset + rightOffset);
+		widget.pivot = pivot;
+		if (widget.hasBoxCollider && widget.autoResizeBoxCollider)
 		{
-			uIWidget.ResizeCollider();
+			widget.ResizeCollider();
 		}
 	}
 }

@@ -77,8 +77,8 @@ public class FetterInputLbUI : PopUIBase
 		}
 		else if (value.Length > FetterHelper.GetIntroduceMaxLength())
 		{
-			FetterNoticeUI fetterNoticeUI2 = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow(WindowDef.FetterNoticeUI) as FetterNoticeUI;
-			fetterNoticeUI2.Refresh(545);
+			FetterNoticeUI fetterNoticeUI = GlobalMonoSingleton<WindowManager>.Instance.OpenWindow(WindowDef.FetterNoticeUI) as FetterNoticeUI;
+			fetterNoticeUI.Refresh(545);
 		}
 		else
 		{

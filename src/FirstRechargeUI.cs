@@ -40,21 +40,21 @@ public class FirstRechargeUI : PopUIBase
     {
         base.Refresh();
         FirstChargeItem firstChargeItem = FirstChargeModel.GetFirstChargeItem();
-        UILabel text = base.transform.ExChild("award/ticket/count").ExLabel();
-        string str = firstChargeItem.ticketCount.ToString();
-        text.text = str;
+        UILabel ticketCountLb = base.transform.ExChild("award/ticket/count").ExLabel();
+        string countText = firstChargeItem.ticketCount.ToString();
+        ticketCountLb.text = countText;
         // The VIP time is passed as a parameter to a localized label, while the other counts are
         // written as raw text.
         base.transform.ExChild("award/vip/count").ExSetLocalLabelParam(firstChargeItem.vipTime.ToString());
-        UILabel text2 = base.transform.ExChild("award/seed/count").ExLabel();
-        str = firstChargeItem.seedCount.ToString();
-        text2.text = str;
-        UILabel text3 = base.transform.ExChild("award/manure/count").ExLabel();
-        str = firstChargeItem.manureCount.ToString();
-        text3.text = str;
-        UILabel text4 = base.transform.ExChild("award/egg/count").ExLabel();
-        str = firstChargeItem.eggCount.ToString();
-        text4.text = str;
+        UILabel seedCountLb = base.transform.ExChild("award/seed/count").ExLabel();
+        countText = firstChargeItem.seedCount.ToString();
+        seedCountLb.text = countText;
+        UILabel manureCountLb = base.transform.ExChild("award/manure/count").ExLabel();
+        countText = firstChargeItem.manureCount.ToString();
+        manureCountLb.text = countText;
+        UILabel eggCountLb = base.transform.ExChild("award/egg/count").ExLabel();
+        countText = firstChargeItem.eggCount.ToString();
+        eggCountLb.text = countText;
     }
 
     [DebuggerHidden]

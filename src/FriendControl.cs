@@ -175,16 +175,16 @@ public class FriendControl : MonoBehaviour
 		{
 			return;
 		}
-		// Both values are filled in by RandomFrdRoleChat: num is the label id and num2 is the word
+		// Both values are filled in by RandomFrdRoleChat: frdLbid is the label id and roleLbid is the word
 		// passed to SayWord.
-		int num = 0;
-		int num2 = 0;
-		FriendModel.RandomFrdRoleChat(visitFriend.type, ref num, ref num2);
-		string label = LanguageModel.GetLabel(num);
+		int frdLbid = 0;
+		int roleLbid = 0;
+		FriendModel.RandomFrdRoleChat(visitFriend.type, ref frdLbid, ref roleLbid);
+		string label = LanguageModel.GetLabel(frdLbid);
 		this.ShowDialog(label);
 		if (this.roleBeha != null)
 		{
-			this.roleBeha.SayWord(num2, 1f);
+			this.roleBeha.SayWord(roleLbid, 1f);
 		}
 	}
 

@@ -17,8 +17,8 @@ public class FriendLoader
 	public static GameObject LoadFriend(Transform parent, FriendType type, FriendPos pos)
 	{
 		// Returns null when the asset is missing, and callers must check for it.
-		string text = string.Format("Prefab/Friend/friend{0}/friend{0}_{1}.prefab", (int)type, (int)pos);
-		GameObject result = ResourcesMgr.LoadAsset<GameObject>(text, null);
+		string path = string.Format("Prefab/Friend/friend{0}/friend{0}_{1}.prefab", (int)type, (int)pos);
+		GameObject result = ResourcesMgr.LoadAsset<GameObject>(path, null);
 		if (result != null)
 		{
 			GameObject gameObject = Object.Instantiate<GameObject>(result);
@@ -38,15 +38,15 @@ public class FriendLoader
 	/// </summary>
 	public static GameObject LoadFriendMood(Transform parent)
 	{
-		GameObject gameObject = ResourcesMgr.LoadAsset<GameObject>("Prefab/Friend/common/frd_mood_root.prefab", null);
-		if (gameObject != null)
+		GameObject result = ResourcesMgr.LoadAsset<GameObject>("Prefab/Friend/common/frd_mood_root.prefab", null);
+		if (result != null)
 		{
-			GameObject gameObject2 = Object.Instantiate<GameObject>(gameObject);
-			gameObject2.transform.parent = parent;
-			gameObject2.transform.name = gameObject.name;
-			gameObject2.transform.localPosition = Vector3.zero;
-			gameObject2.transform.localScale = Vector3.one;
-			return gameObject2;
+			GameObject gameObject = Object.Instantiate<GameObject>(result);
+			gameObject.transform.parent = parent;
+			gameObject.transform.name = result.name;
+			gameObject.transform.localPosition = Vector3.zero;
+			gameObject.transform.localScale = Vector3.one;
+			return gameObject;
 		}
 		return null;
 	}
@@ -57,15 +57,15 @@ public class FriendLoader
 	/// </summary>
 	public static GameObject LoadFriendDialog(Transform parent)
 	{
-		GameObject gameObject = ResourcesMgr.LoadAsset<GameObject>("Prefab/Friend/common/frd_dialog_root.prefab", null);
-		if (gameObject != null)
+		GameObject result = ResourcesMgr.LoadAsset<GameObject>("Prefab/Friend/common/frd_dialog_root.prefab", null);
+		if (result != null)
 		{
-			GameObject gameObject2 = Object.Instantiate<GameObject>(gameObject);
-			gameObject2.transform.parent = parent;
-			gameObject2.transform.name = gameObject.name;
-			gameObject2.transform.localPosition = Vector3.zero;
-			gameObject2.transform.localScale = Vector3.one;
-			return gameObject2;
+			GameObject gameObject = Object.Instantiate<GameObject>(result);
+			gameObject.transform.parent = parent;
+			gameObject.transform.name = result.name;
+			gameObject.transform.localPosition = Vector3.zero;
+			gameObject.transform.localScale = Vector3.one;
+			return gameObject;
 		}
 		return null;
 	}

@@ -243,28 +243,28 @@ public class PhotoScene : SceneBase
 
     public void RefreshPageNum()
     {
-        int num1 = 0;
-        int num2 = 0;
+        int page = 0;
+        int pageCount = 0;
         if (this.m_type == PostcardType.Normal || this.m_type == PostcardType.Area || this.m_type == PostcardType.Plot)
         {
-            num1 = this.m_dmpd_drag_panel.curPage + 1;
-            num2 = this.m_dmpd_drag_panel.pageCount;
+            page = this.m_dmpd_drag_panel.curPage + 1;
+            pageCount = this.m_dmpd_drag_panel.pageCount;
         }
         else if (this.m_type == PostcardType.Plant || this.m_type == PostcardType.Sprite)
         {
-            num1 = this.m_dmpd_drag_panel_vertical.curPage + 1;
-            num2 = this.m_dmpd_drag_panel_vertical.pageCount;
+            page = this.m_dmpd_drag_panel_vertical.curPage + 1;
+            pageCount = this.m_dmpd_drag_panel_vertical.pageCount;
         }
         else if (this.m_type == PostcardType.MapTT)
         {
-            num1 = this.m_dmpd_drag_panel_horized.curPage + 1;
-            num2 = this.m_dmpd_drag_panel_horized.pageCount;
+            page = this.m_dmpd_drag_panel_horized.curPage + 1;
+            pageCount = this.m_dmpd_drag_panel_horized.pageCount;
         }
         // An empty list can report 0 pages; both numbers are clamped to at least 1, so an empty
         // tab reads "1  /  1".
-        int num3 = num1 <= 0 ? 1 : num1;
-        int num4 = num2 <= 0 ? 1 : num2;
-        this.PageNumLabel.GetComponent<UILabel>().text = num3.ToString() + "  /  " + num4.ToString();
+        int shownPage = page <= 0 ? 1 : page;
+        int shownPageCount = pageCount <= 0 ? 1 : pageCount;
+        this.PageNumLabel.GetComponent<UILabel>().text = shownPage.ToString() + "  /  " + shownPageCount.ToString();
     }
 
     private void RefreshPostcardBuf()

@@ -128,11 +128,11 @@ public class SpritePackageUICM : CommonUIBase
 	public void RefreshSprite()
 	{
 		List<SpriteCompoundItem> spritePackList = SpriteCompoundModel.GetSpritePackList();
-		int num = GameConfig.SpriteEgg_Num(1);
-		int num2 = 4;
+		int kindCount = GameConfig.SpriteEgg_Num(1);
+		int lvCount = 4;
 		// Counts are bucketed [level, kind] so equal creatures collapse into one entry with a
-		// count; e.g. three level-2 entries of gid 800005 give array[1,4] == 3.
-		int[,] array = new int[num2, num];
+		// count; e.g. three level-2 entries of gid 800005 give counts[1,4] == 3.
+		int[,] counts = new int[lvCount, kindCount];
 		int j;
 		int count;
 		for (j = 0, count = spritePackList.Count; j < count; j++)
@@ -140,38 +140,38 @@ public class SpritePackageUICM : CommonUIBase
 			// gid is offset by 800000 and both gid and lv are 1-based; a gid outside
 			// 800001..800000+SpriteEgg_Num(1) or a lv outside 1..4 throws IndexOutOfRangeException
 			// here.
-			int num3 = spritePackList[j].gid - 800000;
+			int kind = spritePackList[j].gid - 800000;
 			int lv = spritePackList[j].lv;
-			array[lv - 1, num3 - 1]++;
+			counts[lv - 1, kind - 1]++;
 		}
 		// First pass only counts non-empty buckets so exactly that many items are instantiated
 		// before filling them.
-		int num4 = 0;
-		for (int i = 0; i < num2; i++)
+		int itemCount = 0;
+		for (int i = 0; i < lvCount; i++)
 		{
-			for (int k = 0; k < num; k++)
+			for (int k = 0; k < kindCount; k++)
 			{
-				if (array[i, k] > 0)
+				if (counts[i, k] > 0)
 				{
-					num4++;
+					itemCount++;
 				}
 			}
 		}
-		this.m_objIns_sprite.Instantiate(num4, ref this.m_items_sprite);
-		int num5 = 0;
-		// This loop must visit buckets in the same order as the counting loop so num5 stays within
+		this.m_objIns_sprite.Instantiate(itemCount, ref this.m_items_sprite);
+		int itemIndex = 0;
+		// This loop must visit buckets in the same order as the counting loop so itemIndex stays within
 		// m_items_sprite.
-		for (int i = 0; i < num2; i++)
+		for (int i = 0; i < lvCount; i++)
 		{
-			for (int k = 0; k < num; k++)
+			for (int k = 0; k < kindCount; k++)
 			{
-				int num6 = array[i, k];
-				if (num6 > 0)
+				int spriteCount = counts[i, k];
+				if (spriteCount > 0)
 				{
-					Transform transform = this.m_items_sprite[num5];
-					this.SetItemValue_sprite(transform, num5++, k + 1 + 800000, i + 1, num6);
+					Transform transform = this.m_items_sprite[itemIndex];
+					this.SetItemValue_sprite(transform, itemIndex++, k + 1 + 800000, i + 1, spriteCount);
 					// Hidden items keep their grid slot and index; the filter only toggles
-					// visibility, so num5 still advances for them.
+					// visibility, so itemIndex still advances for them.
 					if (i == 0)
 					{
 						if ((SpritePackageUICM.m_select & 1) != 0)

@@ -64,21 +64,21 @@ public class TipsUI : PopUIBase
 		// together.
 		if (ticket == 0)
 		{
-			Transform transform2 = transform.ExChild("tab_root").ExSetTab(0);
-			transform2.ExChild("flower_root").ExSetLabel(money.ToString());
+			Transform tab = transform.ExChild("tab_root").ExSetTab(0);
+			tab.ExChild("flower_root").ExSetLabel(money.ToString());
 		}
 		else
 		{
-			Transform transform3 = transform.ExChild("tab_root").ExSetTab(1);
-			transform3.ExChild("flower_root").ExSetLabel(money.ToString());
-			transform3.ExChild("ticket_root").ExSetLabel(ticket.ToString());
+			Transform tab = transform.ExChild("tab_root").ExSetTab(1);
+			tab.ExChild("flower_root").ExSetLabel(money.ToString());
+			tab.ExChild("ticket_root").ExSetLabel(ticket.ToString());
 		}
 	}
 
 	public void RefreshFreiend(FriendType type, bool bComing)
 	{
-		int str = (!bComing) ? FriendModel.GetFriendLeaveLbid(type) : FriendModel.GetFriendComingLbid(type);
-		this.m_tabGroup.curTabTransform.ExSetLocalLabel(str);
+		int lbid = (!bComing) ? FriendModel.GetFriendLeaveLbid(type) : FriendModel.GetFriendComingLbid(type);
+		this.m_tabGroup.curTabTransform.ExSetLocalLabel(lbid);
 		// Suffix _1 is the arriving icon and _2 the leaving icon of the same friend.
 		string name = FriendHelper.GetFriendBodyIcon(type) + ((!bComing) ? "_2" : "_1");
 		this.m_tabGroup.curTabTransform.ExChild("frnend_icon").ExSetIconPrefect(name);
@@ -102,22 +102,22 @@ public class TipsUI : PopUIBase
 
 	public void RefreshMeetFriend(FriendType type, int addLiking, int curLiking, bool bLuckAdd)
 	{
-		string text = RoleModel.GetName();
+		string roleName = RoleModel.GetName();
 		string friendName = FriendModel.GetFriendName(type);
 		Transform transform = this.m_tabGroup.curTabTransform.ExChild("friend_tab");
 		transform.ExSetTab((int)type);
-		Transform transform2 = this.m_tabGroup.curTabTransform.ExChild("content_lb_root");
-		Transform transform3 = transform2.ExChild("lb_1");
+		Transform contentRoot = this.m_tabGroup.curTabTransform.ExChild("content_lb_root");
+		Transform nameLb = contentRoot.ExChild("lb_1");
 		string[] param = new string[]
 		{
-			text,
+			roleName,
 			friendName
 		};
-		transform3.ExSetLocalLabelParam(param);
-		transform2.ExChild("lb_3").ExSetLabel("+" + addLiking);
-		transform2.ExChild("lb_4").ExSetActive(bLuckAdd);
-		Transform transform4 = transform2.ExChild("relation_lb");
-		transform4.ExSetLocalLabel(FriendModel.GetFriendRelation(type, curLiking));
+		nameLb.ExSetLocalLabelParam(param);
+		contentRoot.ExChild("lb_3").ExSetLabel("+" + addLiking);
+		contentRoot.ExChild("lb_4").ExSetActive(bLuckAdd);
+		Transform relationLb = contentRoot.ExChild("relation_lb");
+		relationLb.ExSetLocalLabel(FriendModel.GetFriendRelation(type, curLiking));
 	}
 
 	public void RefreshLetter(bool bFrdOrNpc, int letterType = 0)

@@ -380,14 +380,14 @@ public class UtilTools
 	/// </summary>
 	public static void SetWidgetUpDown(Transform up, Transform down, float offset = 10f)
 	{
-		Bounds bounds = NGUIMath.CalculateAbsoluteWidgetBounds(up);
-		Bounds bounds2 = NGUIMath.CalculateAbsoluteWidgetBounds(down);
+		Bounds upBounds = NGUIMath.CalculateAbsoluteWidgetBounds(up);
+		Bounds downBounds = NGUIMath.CalculateAbsoluteWidgetBounds(down);
 		// The bounds are world-space, so they are converted into down's parent space before their
 		// y values are compared.
-		Vector3 vector = down.parent.InverseTransformPoint(bounds.center - bounds.size / 2f);
-		Vector3 vector2 = down.parent.InverseTransformPoint(bounds2.center + bounds2.size / 2f);
-		float num = vector.y - offset - vector2.y;
-		down.localPosition += new Vector3(0f, num, 0f);
+		Vector3 upBottom = down.parent.InverseTransformPoint(upBounds.center - upBounds.size / 2f);
+		Vector3 downTop = down.parent.InverseTransformPoint(downBounds.center + downBounds.size / 2f);
+		float dy = upBottom.y - offset - downTop.y;
+		down.localPosition += new Vector3(0f, dy, 0f);
 	}
 
 	public static Vector2 GetWidgetSizeRelative(Transform trans)
@@ -488,16 +488,16 @@ public class UtilTools
 	/// </summary>
 	public static List<int> ParseIntToBitPos(int num)
 	{
-		int num2 = 32;
-		int num3 = num;
+		int bitCount = 32;
+		int rest = num;
 		List<int> list = new List<int>();
-		for (int i = 0; i < num2; i++)
+		for (int i = 0; i < bitCount; i++)
 		{
-			if (num3 % 2 != 0)
+			if (rest % 2 != 0)
 			{
 				list.Add(i + 1);
 			}
-			num3 /= 2;
+			rest /= 2;
 		}
 		return list;
 	}
