@@ -33,15 +33,11 @@ public class ContentResizeBg : MonoBehaviour
 			UILabel label = contentWidget as UILabel;
 			if (label.pivot == UIWidget.Pivot.TopLeft)
 			{
-				float num = bottomLeft.x;
-				Vector2 printedSize = label.printedSize;
-				topRight.x = num + printedSize.x;
+				topRight.x = bottomLeft.x + label.printedSize.x;
 			}
 			else if (label.pivot == UIWidget.Pivot.TopRight)
 			{
-				float x = topRight.x;
-				Vector2 printedSize2 = label.printedSize;
-				bottomLeft.x = x - printedSize2.x;
+				bottomLeft.x = topRight.x - label.printedSize.x;
 			}
 		}
 		UIWidget.Pivot pivot = widget.pivot;

@@ -187,7 +187,7 @@ public class PhotoScene : SceneBase
     {
         // The selected transform may now show a different card or none, so the selection is
         // cleared before the buffer is reloaded.
-        this.m_nowSelect = (Transform)null;
+        this.m_nowSelect = null;
         this.RefreshPostcardBuf();
         // The item count is set and the current page is refilled in place, rather than calling
         // Refresh, so the view keeps its current page after a card disappears.
@@ -199,7 +199,7 @@ public class PhotoScene : SceneBase
 
     private void RefreshBtnActive()
     {
-        this.SetBtnActive(this.DeleteBtn.transform, this.m_nowSelect != (UnityEngine.Object)null);
+        this.SetBtnActive(this.DeleteBtn.transform, this.m_nowSelect != null);
     }
 
     /// <summary>
@@ -237,7 +237,7 @@ public class PhotoScene : SceneBase
             return;
         this.m_tabBtnGroup.SetTab((int)type);
         this.m_type = type;
-        this.m_nowSelect = (Transform)null;
+        this.m_nowSelect = null;
         this.RefreshPhotoTabGroup();
     }
 
@@ -322,20 +322,20 @@ public class PhotoScene : SceneBase
         trans.ExSetActive(false);
         object token = new object();
         this.m_photoRequest[trans] = token;
-        PhotoModel.GetPhotoObj(curPostcard, (Action<GameObject>)(go =>
+        PhotoModel.GetPhotoObj(curPostcard, go =>
        {
            object cur;
            if (!this.m_photoRequest.TryGetValue(trans, out cur) || cur != token)
            {
-               if ((UnityEngine.Object)go != (UnityEngine.Object)null)
-                   UnityEngine.Object.DestroyImmediate((UnityEngine.Object)go);
+               if (go != null)
+                   UnityEngine.Object.DestroyImmediate(go);
                return;
            }
            trans.ExSetActive(true);
            trans.localScale = UnityEngine.Vector3.one * 0.8f;
            trans.DOScale(UnityEngine.Vector3.one, 0.3f).SetEase(Ease.OutBack);
            this.CreatePhotoCallback(trans, go);
-       }));
+       });
     }
 
     /// <summary>
@@ -344,7 +344,7 @@ public class PhotoScene : SceneBase
     /// </summary>
     public void OnPageChange_drag_panel(int page)
     {
-        if ((UnityEngine.Object)this.m_nowSelect != (UnityEngine.Object)null)
+        if (this.m_nowSelect != null)
         {
             UtilTools.GetFirstTransByName(this.m_nowSelect, "select_bg").gameObject.SetActive(false);
             this.m_nowSelect = null;
@@ -360,9 +360,9 @@ public class PhotoScene : SceneBase
     /// </summary>
     private void CreatePhotoCallback(Transform trans, GameObject go)
     {
-        if ((UnityEngine.Object)this == (UnityEngine.Object)null || (UnityEngine.Object)trans == (UnityEngine.Object)null || (UnityEngine.Object)go == (UnityEngine.Object)null)
+        if (this == null || trans == null || go == null)
         {
-            UnityEngine.Object.DestroyImmediate((UnityEngine.Object)go);
+            UnityEngine.Object.DestroyImmediate(go);
         }
         else
         {
@@ -427,9 +427,9 @@ public class PhotoScene : SceneBase
     private IEnumerator OnClick__p__p_photo_item(Hashtable param)
     {
             Transform trans = param["transform"] as Transform;
-            if (this.m_nowSelect == (UnityEngine.Object)null || (UnityEngine.Object)this.m_nowSelect != (UnityEngine.Object)trans)
+            if (this.m_nowSelect == null || this.m_nowSelect != trans)
             {
-                if ((UnityEngine.Object)this.m_nowSelect != (UnityEngine.Object)null)
+                if (this.m_nowSelect != null)
                     UtilTools.GetFirstTransByName(this.m_nowSelect, "select_bg").gameObject.SetActive(false);
                 this.m_nowSelect = trans;
                 UtilTools.GetFirstTransByName(this.m_nowSelect, "select_bg").gameObject.SetActive(true);

@@ -178,20 +178,18 @@ public class PlantObj : MonoBehaviour
 		// Depth 50 puts the icon above the plot's sprites.
 		gameObject.transform.ExComponet<UITexture>().depth = 50;
 		gameObject.transform.localScale = new Vector3(0.8f, 0.8f);
-		Transform transform1 = gameObject.transform;
 		Vector3 localPosition = gameObject.transform.localPosition;
-		transform1.DOLocalMoveY(localPosition.y + 20f, 0.5f, false);
+		gameObject.transform.DOLocalMoveY(localPosition.y + 20f, 0.5f, false);
 		TweenAlpha alpha = NGUITools.AddMissingComponent<TweenAlpha>(gameObject);
 		alpha.@from = 1f;
 		alpha.to = 0f;
 		alpha.duration = 0.25f;
 		alpha.delay = 0.5f;
 		alpha.PlayForward();
-		Transform transform2 = gameObject.transform;
 		// Read again because the first tween has not moved the object yet, so both tweens start
 		// from the same y.
 		localPosition = gameObject.transform.localPosition;
-		transform2.DOLocalMoveY(localPosition.y + 60f, 0.25f, false).SetDelay(0.5f).OnComplete(delegate
+		gameObject.transform.DOLocalMoveY(localPosition.y + 60f, 0.25f, false).SetDelay(0.5f).OnComplete(delegate
 		{
 			// The callback fires only after the temporary icon is destroyed, when the second tween
 			// ends.

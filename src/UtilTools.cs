@@ -355,7 +355,7 @@ public class UtilTools
 	/// </summary>
 	public static int TextLine(UILabel lb)
 	{
-		return (int)(lb.printedSize.y / (float)lb.fontSize);
+		return (int)(lb.printedSize.y / lb.fontSize);
 	}
 
 	public static void SetParent(Transform parent, Transform child)
@@ -419,12 +419,12 @@ public class UtilTools
 	{
 		char[] array = hex.ToCharArray();
 		float a = 1f;
-		float newRed = (float)(HexToDec(array[0]) * 16 + HexToDec(array[1])) / 255f;
-		float newGreen = (float)(HexToDec(array[2]) * 16 + HexToDec(array[3])) / 255f;
-		float newBlue = (float)(HexToDec(array[4]) * 16 + HexToDec(array[5])) / 255f;
+		float newRed = (HexToDec(array[0]) * 16 + HexToDec(array[1])) / 255f;
+		float newGreen = (HexToDec(array[2]) * 16 + HexToDec(array[3])) / 255f;
+		float newBlue = (HexToDec(array[4]) * 16 + HexToDec(array[5])) / 255f;
 		if (array.Length == 8)
 		{
-			a = (float)(HexToDec(array[6]) * 16 + HexToDec(array[7])) / 255f;
+			a = (HexToDec(array[6]) * 16 + HexToDec(array[7])) / 255f;
 		}
 		Color result = new Color(newRed, newGreen, newBlue, a);
 		return result;
