@@ -92,9 +92,9 @@ public class FeedbackUI : PopUIBase
 
     void RefreshInputMax()
     {
-        GetNode("theme_root").GetComponetInChild<UIInput>().characterLimit = 10;
-        GetNode("content_root").GetComponetInChild<UIInput>().characterLimit = 150;
-        GetNode("cantact_root").GetComponetInChild<UIInput>().characterLimit = 20;
+        GetNode("theme_root").GetComponetInChild<UIInput>().characterLimit = FeedbackModel.ThemeMaxChar;
+        GetNode("content_root").GetComponetInChild<UIInput>().characterLimit = FeedbackModel.ContentMaxChar;
+        GetNode("cantact_root").GetComponetInChild<UIInput>().characterLimit = FeedbackModel.ContactMaxChar;
     }
 
     void RefreshThemeInputMaxLb()

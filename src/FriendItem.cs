@@ -56,7 +56,7 @@ public class FriendItem :EncryptData
         {
             // Values above 100 are clamped to 100 before encoding; negative values are not
             // clamped. Example: 130 is stored as the encoding of 100.
-            this.m_liking = ((value <= 100) ? value : 100).ExXor();
+            this.m_liking = ((value <= MaxLiking) ? value : MaxLiking).ExXor();
         }
     }
 

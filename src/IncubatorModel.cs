@@ -773,7 +773,7 @@ public class IncubatorModel
     {
         // Hammer stock has three slots, 0 to 2; anything outside reads as none instead of
         // throwing.
-        if(index < 0 || index >= 3)
+        if(index < 0 || index >= IncubatorData.HammerTypeCount)
         {
             return 0;
         }
@@ -787,7 +787,7 @@ public class IncubatorModel
     /// <returns></returns>
     public static bool CanUseHammer(int index)
     {
-        if (index < 0 || index >= 3)
+        if (index < 0 || index >= IncubatorData.HammerTypeCount)
         {
             return false;
         }

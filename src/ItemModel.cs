@@ -36,7 +36,7 @@ public class ItemModel{
     public static void GetCfgIndex(int gid, ref int index, ref int id){
         ItemType type = GetTypeByGid(gid);
         index = 1;
-        id = gid - (int)type * 100000;
+        id = gid - (int)type * Item.ItemIndexLp;
         if(type == ItemType.Title && id > 10000){
             index = 2;
             id = id - 10000;
@@ -65,7 +65,7 @@ public class ItemModel{
 
 
     public static ItemType GetTypeByGid(int gid){
-        return (ItemType)(gid / 100000);
+        return (ItemType)(gid / Item.ItemIndexLp);
     }
 
 	public static void AddItem(int gid, int count = 1)

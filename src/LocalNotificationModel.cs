@@ -43,9 +43,9 @@ public class LocalNotificationModel
     //草料满推送
     private static void FullOfMoney()
     {
-        if (Singleton<PlayerData>.Instance.grass.count < 30)
+        if (Singleton<PlayerData>.Instance.grass.count < GrassData.MaxGrass)
         {
-            int min = (30 - Singleton<PlayerData>.Instance.grass.count) * GameConfig.Time(1, 1).GrassRefreshTime;
+            int min = (GrassData.MaxGrass - Singleton<PlayerData>.Instance.grass.count) * GameConfig.Time(1, 1).GrassRefreshTime;
             long time = TimeUtil.Min2Ms(min);
             LocalNotification.SendNotification(2, time, LanguageModel.GetLabel(356), LanguageModel.GetLabel(GameConfig.LocalNotifications(2, 1).message),
                                                new Color32(255, 68, 68, 255), true, true, true, "app_icon", null, "default");

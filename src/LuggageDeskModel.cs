@@ -14,11 +14,11 @@ public class LuggageDeskModel
     /// <summary>
     /// 背包格子上限
     /// </summary>
-    public static int luggageCount { get { return 4; } }
+    public static int luggageCount { get { return LuggageData.MaxCapacity; } }
     /// <summary>
     /// 桌子格子上限
     /// </summary>
-    public static int tableCount { get { return 8; } }
+    public static int tableCount { get { return TableData.MaxCapacity; } }
 
     #endregion
 

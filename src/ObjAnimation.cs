@@ -143,11 +143,11 @@ public class ObjAnimation : MonoBehaviour {
             // Uses Atan instead of Atan2, so the x sign picks the half-plane: for x>0 the sprite
             // is flipped 180° about X and y is negated. For example, v=(1,1) gives x=180 and
             // y=-45, so z=135.
-            y = -Mathf.Atan(v3.y / v3.x) * 180 / 3.1415927f;
+            y = -Mathf.Atan(v3.y / v3.x) * 180 / Mathf.PI;
         }
         else
         {
-            y = 180 + Mathf.Atan(v3.y / v3.x) * 180 / 3.1415927f;
+            y = 180 + Mathf.Atan(v3.y / v3.x) * 180 / Mathf.PI;
         }
         // Shifts the result by 180 and wraps it into [0,360), for example y=225 gives z=45.
         return new Vector3(x, 0, (y + 180) % 360);

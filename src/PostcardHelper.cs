@@ -157,9 +157,7 @@ public class PostcardHelper
         {
             if (tex != null)
             {
-                // This uses a literal 1000 rather than DefaultDepth, so changing DefaultDepth
-                // leaves plot postcards unchanged.
-                tex.depth = 1000;
+                tex.depth = DefaultDepth;
             }
         });
 

@@ -172,7 +172,7 @@ namespace PP.Network.Core
 			}
 
 			head.bodyLength = BytesHelper.ReadUShort (0, bytes);
-			head.cmd = BytesHelper.ReadUShort (2, bytes);
+			head.cmd = BytesHelper.ReadUShort (NetPackageHead.BODY_LENGTH_SIZE, bytes);
 			// A body length of zero gives an empty array, not null.
 			body = new byte[head.bodyLength];
 		}
@@ -189,7 +189,7 @@ namespace PP.Network.Core
 			var bytes = new byte[NetPackageHead.HEAD_LENGTH + head.bodyLength];
 
 			BytesHelper.WriteUShort(0, head.bodyLength, bytes);
-			BytesHelper.WriteUShort(2, head.cmd, bytes);
+			BytesHelper.WriteUShort(NetPackageHead.BODY_LENGTH_SIZE, head.cmd, bytes);
 			// Copying body.Length bytes throws if the body is longer than the length stored in the
 			// head.
 			BytesHelper.WriteBytes(body, 0, bytes, NetPackageHead.HEAD_LENGTH, body.Length);

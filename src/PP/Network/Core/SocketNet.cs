@@ -172,7 +172,7 @@ namespace PP.Network.Core
             {
                 m_recvObj = new RecvObject();
                 m_recvObj.socket = socket;
-                socket.BeginReceive(m_recvObj.pkgHeadBuffer, 0, 4, SocketFlags.None, new AsyncCallback(ReceiveCallback), m_recvObj);
+                socket.BeginReceive(m_recvObj.pkgHeadBuffer, 0, NetPackageHead.HEAD_LENGTH, SocketFlags.None, new AsyncCallback(ReceiveCallback), m_recvObj);
             }
             catch (SocketException err)
             {
@@ -195,13 +195,13 @@ namespace PP.Network.Core
                     if (readLen > 0)
                     {
                         recvObj.pkgBufferSize += readLen;
-                        if (recvObj.pkgBufferSize == 4)
+                        if (recvObj.pkgBufferSize == NetPackageHead.HEAD_LENGTH)
                         {
                             recvObj.status = SessionStatus.RECV_BODY;
                             recvObj.netPkg = new NetPackage();
                             recvObj.netPkg.InitHead(recvObj.pkgHeadBuffer);
                         }
-                        if (recvObj.netPkg != null && recvObj.pkgBufferSize == 4 + recvObj.netPkg.body.Length)
+                        if (recvObj.netPkg != null && recvObj.pkgBufferSize == NetPackageHead.HEAD_LENGTH + recvObj.netPkg.body.Length)
                         {
                             m_processCallback?.Invoke(recvObj.netPkg);
                             recvObj.Reset();
@@ -229,11 +229,11 @@ namespace PP.Network.Core
         {
             if (recvObj.status == SessionStatus.RECV_HEAD)
             {
-                socket.BeginReceive(recvObj.pkgHeadBuffer, recvObj.pkgBufferSize, 4 - recvObj.pkgBufferSize, 0, new AsyncCallback(ReceiveCallback), recvObj);
+                socket.BeginReceive(recvObj.pkgHeadBuffer, recvObj.pkgBufferSize, NetPackageHead.HEAD_LENGTH - recvObj.pkgBufferSize, 0, new AsyncCallback(ReceiveCallback), recvObj);
             }
             else if (recvObj.status == SessionStatus.RECV_BODY)
             {
-                socket.BeginReceive(recvObj.netPkg.body, recvObj.pkgBufferSize - 4, recvObj.netPkg.body.Length + 4 - recvObj.pkgBufferSize, 0, new AsyncCallback(ReceiveCallback), recvObj);
+                socket.BeginReceive(recvObj.netPkg.body, recvObj.pkgBufferSize - NetPackageHead.HEAD_LENGTH, recvObj.netPkg.body.Length + NetPackageHead.HEAD_LENGTH - recvObj.pkgBufferSize, 0, new AsyncCallback(ReceiveCallback), recvObj);
             }
         }
 
@@ -247,7 +247,7 @@ namespace PP.Network.Core
         {
             public Socket socket;
             public SessionStatus status;
-            public byte[] pkgHeadBuffer = new byte[4];
+            public byte[] pkgHeadBuffer = new byte[NetPackageHead.HEAD_LENGTH];
             public int pkgBufferSize;
             public NetPackage netPkg;
 
