@@ -65,9 +65,7 @@ public class ABUpdateTask : ILoadingTask
             {
                 try
                 {
-                    var resJson2 = new JsonObject(www.text);
-
-                    json = resJson2 as JsonObject;
+                    json = new JsonObject(www.text);
                     md5 = json != null ? json.GetString(resVersion) : string.Empty;
                 }
                 catch (System.Exception e)

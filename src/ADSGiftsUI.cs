@@ -29,7 +29,7 @@ public class ADSGiftsUI:PopUIBase
         // child for the extra entries.
         for (int i = 0; i < itemList.Count; i++)
         {
-            int gid = (int)itemList[i].Gid;
+            int gid = itemList[i].Gid;
             ItemType itemType = ItemModel.GetTypeByGid(gid);
             if (itemType == ItemType.Sprite)
             {

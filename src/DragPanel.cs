@@ -187,11 +187,11 @@ public class DragPanel : MonoBehaviour
             // Turns the drag position into a page number. From rest at -640 with a 640 offset,
             // dragging 400 left gives -1040/640+1 = -0.625, which rounds to -1, and the horizontal
             // sign flip makes that index +1, the next page.
-            page = m_targetPos.x / (float)m_offset.x + (hasDefaultPage ? 0 : 1);
+            page = m_targetPos.x / m_offset.x + (hasDefaultPage ? 0 : 1);
         }
         else
         {
-            page = m_targetPos.y / (float)m_offset.y + (hasDefaultPage ? 0 : 1);
+            page = m_targetPos.y / m_offset.y + (hasDefaultPage ? 0 : 1);
         }
 
         //四舍五入

@@ -44,7 +44,7 @@ public class FetterChooseSexUI : PopUIBase
 	private IEnumerator OnClick_ok_btn(Hashtable param)
 	{
 		GlobalMonoSingleton<MusicManager>.Instance.PlaySE("Common/click");
-		Debug.Log((object)"Event : OnClick_ok_btn");
+		Debug.Log("Event : OnClick_ok_btn");
 		// Nothing is saved or sent unless a button was tapped after the dialog opened.
 		if (chooseSex < 0)
 		{
@@ -63,7 +63,7 @@ public class FetterChooseSexUI : PopUIBase
 		Extension.ExChild(Extension.ExChild(base.transform, "boy_btn"), "select_bg").ExSetActive(false);
 		// Girl is stored as 1 and boy as 0, the values written to Sex.
 		chooseSex = 1;
-		Debug.Log((object)"Event : OnClick_girl_btn");
+		Debug.Log("Event : OnClick_girl_btn");
 		yield break;
 	}
 
@@ -73,7 +73,7 @@ public class FetterChooseSexUI : PopUIBase
 		Extension.ExChild(Extension.ExChild(base.transform, "girl_btn"), "select_bg").ExSetActive(false);
 		Extension.ExChild(Extension.ExChild(base.transform, "boy_btn"), "select_bg").ExSetActive(true);
 		chooseSex = 0;
-		Debug.Log((object)"Event : OnClick_boy_btn");
+		Debug.Log("Event : OnClick_boy_btn");
 		yield break;
 	}
 }

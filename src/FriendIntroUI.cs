@@ -18,7 +18,7 @@ public class FriendIntroUI : PopUIBase
     {
         base.Open(param);
 
-        friendType = (FriendType)GetParam<FriendType>(0, param);
+        friendType = GetParam<FriendType>(0, param);
 
         Refresh();
     }

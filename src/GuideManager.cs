@@ -14,7 +14,7 @@ public class GuideManager : GlobalMonoSingleton<GuideManager>
     private GuideBase curGuide { get; set; }
 
 
-    public GuideType curGuideType { get { return curGuide == null ? GuideType.None : (GuideType)curGuide.GetGuideType(); } }
+    public GuideType curGuideType { get { return curGuide == null ? GuideType.None : curGuide.GetGuideType(); } }
 
     protected override void Init()
     {

@@ -40,7 +40,7 @@ public class IconManager
         string path = ICON_PATH + name;
         {
             string strPath = path + ".png";
-            result = ResourcesMgr.LoadAsset<Texture>(strPath) as Texture;
+            result = ResourcesMgr.LoadAsset<Texture>(strPath);
             if (result != null)
             {
                 SetTexPrefect(name, result);
@@ -50,7 +50,7 @@ public class IconManager
 
         {
             string strPath = path + ".jpg";
-            result = ResourcesMgr.LoadAsset<Texture>(strPath) as Texture;
+            result = ResourcesMgr.LoadAsset<Texture>(strPath);
             if (result != null)
             {
                 SetTexPrefect(name, result);
@@ -60,7 +60,7 @@ public class IconManager
 
         // The size is recorded under the requested name even for the default icon. That texture
         // therefore takes the size configured for whichever name last fell back to it.
-        result = ResourcesMgr.LoadAsset<Texture>(ICON_PATH + DEFAULT_ICON) as Texture;
+        result = ResourcesMgr.LoadAsset<Texture>(ICON_PATH + DEFAULT_ICON);
         Debug.LogErrorFormat("[IconManager]LoadIcon {0} path is not found!", path);
         SetTexPrefect(name, result);
         return result;
@@ -102,7 +102,7 @@ public class IconManager
                             {
                                 // The default icon is only loaded when there is a callback to
                                 // receive it. Unlike LoadIcon, no size is recorded here.
-                                Texture temp = ResourcesMgr.LoadAsset<Texture>(ICON_PATH + DEFAULT_ICON) as Texture;
+                                Texture temp = ResourcesMgr.LoadAsset<Texture>(ICON_PATH + DEFAULT_ICON);
                                 callback(temp);
                             }
                         });
@@ -112,7 +112,7 @@ public class IconManager
         }
         // The loading image is returned at once as a placeholder. The real icon arrives later
         // through the callback.
-        return ResourcesMgr.LoadAsset<Texture>(ICON_PATH + LOADING_ICON) as Texture;
+        return ResourcesMgr.LoadAsset<Texture>(ICON_PATH + LOADING_ICON);
     }
 
     private static void SetTexPrefect(string name, Texture texture)

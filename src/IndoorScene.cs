@@ -139,7 +139,7 @@ public class IndoorScene : SceneBase {
         var prefab = ResourcesMgr.LoadAsset<GameObject>(path);
         if (prefab != null)
         {
-            var role = Object.Instantiate(prefab) as GameObject;
+            var role = Object.Instantiate(prefab);
             role.transform.parent = parent;
             role.transform.name = prefab.name;
             role.transform.localPosition = Vector3.zero;

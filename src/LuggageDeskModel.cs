@@ -481,11 +481,11 @@ public class LuggageDeskModel
         {
             // pos is 0-based and must be 0 to 3 for luggage or 0 to 7 for table, matching
             // luggageCount and tableCount.
-            goods = (GoodsItem)Singleton<PlayerData>.Instance.luggage[pos];
+            goods = Singleton<PlayerData>.Instance.luggage[pos];
         }
         else
         {
-            goods = (GoodsItem)Singleton<PlayerData>.Instance.table[pos];
+            goods = Singleton<PlayerData>.Instance.table[pos];
         }
         return goods;
     }

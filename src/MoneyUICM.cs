@@ -14,7 +14,7 @@ public class MoneyUICM : CommonUIBase
     {
         get
         {
-            return (int)CurrencyModel.GetMoney();
+            return CurrencyModel.GetMoney();
         }
     }
     UILabel m_numLb;

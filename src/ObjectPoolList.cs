@@ -164,7 +164,7 @@ public class TransObjPool
 	}
 	private Transform OnCreat()
 	{
-		var trans = GameObject.Instantiate(m_temp) as Transform;
+		var trans = GameObject.Instantiate(m_temp);
 		trans.name = m_temp.name ;
 		trans.ExSetParent(m_temp.parent) ;
 		trans.ExSetActive(true) ;

@@ -139,7 +139,7 @@ public class PackageUI : PopUIBase
                     for (int i = 0, n = m_items.Count; i < n; i++)
                     {
                         Transform trans = m_items[i];
-                        SetItemValue(trans, foodList[i] as GoodsItem);
+                        SetItemValue(trans, foodList[i]);
                     }
                     break;
                 }
@@ -150,7 +150,7 @@ public class PackageUI : PopUIBase
                     for (int i = 0, n = m_items.Count; i < n; i++)
                     {
                         Transform trans = m_items[i];
-                        SetItemValue(trans, luckList[i] as GoodsItem);
+                        SetItemValue(trans, luckList[i]);
                     }
                     break;
                 }
@@ -161,7 +161,7 @@ public class PackageUI : PopUIBase
                     for (int i = 0, n = m_items.Count; i < n; i++)
                     {
                         Transform trans = m_items[i];
-                        SetItemValue(trans, toolList[i] as GoodsItem);
+                        SetItemValue(trans, toolList[i]);
                     }
                     break;
                 }
@@ -411,7 +411,7 @@ public class PackageUI : PopUIBase
                 // the rows were built by SetTab from the same list.
                 for (int i = 0, n = foodData.count; i < n; i++)
                 {
-                    FoodItem foodItem = foodData[i] as FoodItem;
+                    FoodItem foodItem = foodData[i];
                     if (foodItem.gid == gid)
                     {
                         SetItemTagValue(m_items[i], true, select);
@@ -432,7 +432,7 @@ public class PackageUI : PopUIBase
                 LuckData luckData = PackageModel.GetLuckList();
                 for (int i = 0, n = luckData.count; i < n; i++)
                 {
-                    LuckItem foodItem = luckData[i] as LuckItem;
+                    LuckItem foodItem = luckData[i];
                     if (foodItem.gid == gid)
                     {
                         SetItemTagValue(m_items[i], true, select);
@@ -451,7 +451,7 @@ public class PackageUI : PopUIBase
                 ToolsData toolsData = PackageModel.GetToolList();
                 for (int i = 0, n = toolsData.count; i < n; i++)
                 {
-                    ToolsItem toolsItem = toolsData[i] as ToolsItem;
+                    ToolsItem toolsItem = toolsData[i];
                     if (toolsItem.gid == gid)
                     {
                         SetItemTagValue(m_items[i], true, select);

@@ -56,7 +56,7 @@ public class PostcardFullScreenUI : PopUIBase
         var texture = m_postcard.GetComponent<UITexture>();
         if(texture != null)
         {
-            texture.SetAnchor((GameObject)null, 0, 0, 0, 0);
+            texture.SetAnchor(null, 0, 0, 0, 0);
             texture.pivot = UIWidget.Pivot.Center;
             texture.ExMakePixelPrefect();
         }

@@ -313,7 +313,7 @@ public class ShopScene : SceneBase
         // Each group is padded to a multiple of four so pages never mix groups. With 5 food goods,
         // foodPageCount = (5+3)/4 = 2 and three empty GoodsItem entries are appended. With 0 goods
         // the count is 0 and nothing is added.
-        foodPageCount = ((int)foodList.Count + 3) / 4;
+        foodPageCount = (foodList.Count + 3) / 4;
         if (foodList.Count%4!=0)
         {
             //数量不足添加默认数据
@@ -327,7 +327,7 @@ public class ShopScene : SceneBase
         tmpitems.AddRange(foodList);
 
         var luckList = ShopModel.GetShopLuckList();
-        luckPageCount = ((int)luckList.Count + 3) / 4;
+        luckPageCount = (luckList.Count + 3) / 4;
         if (luckList.Count%4!=0)
         {
             //数量不足添加默认数据
@@ -339,7 +339,7 @@ public class ShopScene : SceneBase
         tmpitems.AddRange(luckList);
 
         var toolList = ShopModel.GetShopToolList();
-        toolPageCount = ((int)toolList.Count + 3) / 4;
+        toolPageCount = (toolList.Count + 3) / 4;
         if (toolList.Count%4!=0)
         {
             //数量不足添加默认数据

@@ -76,7 +76,7 @@ public class SpriteScene : SceneBase
 
     IEnumerator OnClick_sprite_illu_btn()
     {
-        SceneManager.Instance.LoadScene(SceneType.SpriteCompoundScene, (Action)null);
+        SceneManager.Instance.LoadScene(SceneType.SpriteCompoundScene, null);
         yield break;
     }
 

@@ -61,7 +61,7 @@ public partial class UIRootMgr
 		UIRoot root = GetUIRoot ();
 
 		// The clone keeps the prefab's name so lookups by name do not see the "(Clone)" suffix.
-		GameObject gameObject = (GameObject)(UnityEngine.Object.Instantiate (go));
+		GameObject gameObject = UnityEngine.Object.Instantiate (go);
 		gameObject.name = go.name;
 
 		gameObject.transform.parent = root.transform;
@@ -80,7 +80,7 @@ public partial class UIRootMgr
 		// object was destroyed.
 		if (m_uiRoot == null) {
 			GameObject prefab = ResourcesMgr.LoadAsset<GameObject> (UI_ROOT_PATH);
-			GameObject uiGO = (GameObject)(UnityEngine.Object.Instantiate (prefab));
+			GameObject uiGO = UnityEngine.Object.Instantiate (prefab);
 			uiGO.name = prefab.name;
 			m_uiRoot = uiGO.GetComponent<UIRoot>();
 		}
