@@ -204,10 +204,7 @@ namespace PP.Network.Core
 			}
 			// Clearing these lets the next Connect start a fresh sender.
 			lock (m_socketLock) {
-				if (m_sendThread == Thread.CurrentThread) {
-					m_isRunning = false;
-					m_sendThread = null;
-				}
+				ReleaseSender ();
 			}
 		}
 
@@ -216,11 +213,17 @@ namespace PP.Network.Core
 			lock (m_socketLock) {
 				if (m_isRunning && m_socketNet != null)
 					return true;
-				if (m_sendThread == Thread.CurrentThread) {
-					m_isRunning = false;
-					m_sendThread = null;
-				}
+				ReleaseSender ();
 				return false;
+			}
+		}
+
+		// Called under m_socketLock; only the current sender clears the fields.
+		private void ReleaseSender()
+		{
+			if (m_sendThread == Thread.CurrentThread) {
+				m_isRunning = false;
+				m_sendThread = null;
 			}
 		}
 
