@@ -80,6 +80,7 @@ public class FetterScene : SceneBase
                 this.transform.ExChild("main_tab").ExChild("connect_root").ExChild("lb").ExSetLocalLabel((int)TableID.TABLEID_FETTER_5_5);
             }
 
+            this.transform.ExChild("main_tab").ExChild("sex_root").ExSetActive(true);
             switch (fetterItem.Sex)
             {
                 case 0:
@@ -91,8 +92,7 @@ public class FetterScene : SceneBase
                     this.transform.ExChild("main_tab").ExChild("sex_root").ExChild("boy_sp").ExSetActive(false);
                     break;
                 default:
-                    // An unknown sex value hides the whole sex icon group, and nothing here shows
-                    // it again for 0 or 1.
+                    // An unknown sex value hides the whole sex icon group; 0 or 1 shows it again.
                     this.transform.ExChild("main_tab").ExChild("sex_root").ExSetActive(false);
                     break;
             }
@@ -122,6 +122,7 @@ public class FetterScene : SceneBase
             this.transform.ExChild("animation_tab").ExChild("bg2").ExChild("name").ExSetLabel(fetterItem.Nick);
             this.transform.ExChild("animation_tab").ExChild("bg4").ExChild("intruduce_lb").ExSetLabel(fetterItem.Introduce);
 
+            this.transform.ExChild("animation_tab").ExChild("sex_root").ExSetActive(true);
             switch (fetterItem.Sex)
             {
                 case 0:

@@ -266,10 +266,8 @@ public class FtpUpDownLoad
 	{
 		try
 		{
-			FileInfo fileInf = new FileInfo(fileName);
-			// Only the file name is kept, so the delete always targets the server root regardless
-			// of any folders in fileName.
-			string uri = "ftp://" + m_ftpServerIP + "/" + fileInf.Name;
+			// fileName is the remote path, folders included, as Upload's targetPath.
+			string uri = "ftp://" + m_ftpServerIP + "/" + fileName;
 
 			Connect(uri);
 			// 默认为true，连接不会被关闭
@@ -384,9 +382,8 @@ public class FtpUpDownLoad
 		long result = 0;
 		try
 		{
-			FileInfo fileInf = new FileInfo(filename);
-			// Like DeleteFileName, this queries a file of the same name in the server root.
-			string uri = "ftp://" + m_ftpServerIP + "/" + fileInf.Name;
+			// Like DeleteFileName, filename is the remote path.
+			string uri = "ftp://" + m_ftpServerIP + "/" + filename;
 
 			Connect(uri);// 连接
 			m_reqFTP.Method = WebRequestMethods.Ftp.GetFileSize;

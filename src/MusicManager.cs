@@ -84,15 +84,15 @@ using System;
         public bool PlayBG(string name)
         {
             
-            // The "Common/" prefix also makes LoadClip choose the "Common" load path, and it
-            // becomes part of the name compared against the current clip.
+            // The "Common/" prefix also makes LoadClip choose the "Common" load path; the clip
+            // itself is named by its file alone.
             name = "Common/" + name;
             if (m_bgm == null)
             {
                 m_bgm = PlayAudio(name, BGMVolume, true);
             }
             else if (m_bgm.clip == null
-             || m_bgm.clip.name != name)   
+             || m_bgm.clip.name != System.IO.Path.GetFileName(name))   
             {
                 m_bgm.clip = LoadClip(name);
             }
@@ -130,8 +130,7 @@ using System;
         public AudioSource PlaySECommon(string name, bool multi = true, bool loop = false)
         {
             name = "Common/" + name;
-            // The multi and loop arguments are not forwarded; this always passes true and false.
-            return PlaySE(name, true, false);
+            return PlaySE(name, multi, loop);
         }
 
         public AudioSource PlaySE(string name, bool multi = true, bool loop = false)
@@ -142,7 +141,7 @@ using System;
             {
                 for (int i = 0, iMax = m_seList.Count; i < iMax; i++)
                 {
-                    if (m_seList[i].clip.name == name)
+                    if (m_seList[i].clip.name == System.IO.Path.GetFileName(name))
                     {
                         return m_seList[i];
                     }

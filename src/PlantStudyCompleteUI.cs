@@ -214,8 +214,9 @@ public class PlantStudyCompleteUI : PopUIBase
         }
 
 
-        // These are the items left for the last row; a count of 1 up to lineCount lands here.
-        int residue = itemList.Count - lineCount * (num - 1);
+        // These are the items left for the last row; a count of 1 up to lineCount lands here, and 0
+        // when there are no rewards.
+        int residue = itemList.Count - lineCount * Mathf.Max(num - 1, 0);
         if (residue % 2 == 0)
         {
             for (int i = 0; i < residue; i++)

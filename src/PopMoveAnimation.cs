@@ -74,9 +74,6 @@ public class PopMoveAnimation : MonoBehaviour
 
 	public void ToDefaultImmediate()
 	{
-		// Re-captures the current position first, so this call leaves the object where it already
-		// is.
-		ResetPosition();
 		base.transform.localPosition = defaultLocalPos;
 	}
 

@@ -197,9 +197,8 @@ public class SpriteEnegyModel
 
         //2.判断参加训练的精元中是否有删除项
         List<int> taskGids = Singleton<PlayerData>.Instance.spriteStudyDate.taskSpriteEnergyGid;
-        // Without the fake flag this is the live list, so the decrements below change the real
-        // stored counts.
-        var spriteEnegyList = SpriteEnegyModel.GetAllSpriteEengy();
+        // A copy of the stored list, so the decrements below leave the real counts as they are.
+        var spriteEnegyList = DeepCopyUtil.DeepCopy_S(SpriteEnegyModel.GetAllSpriteEengy()) as List<SpriteEnegyItem>;
         // Each task gid consumes one unit per matching entry; with gids [7,7] and one entry of gid
         // 7 holding 1, only one match counts and the check fails.
         for (int taskIndex = taskGids.Count - 1; taskIndex >= 0; taskIndex--)

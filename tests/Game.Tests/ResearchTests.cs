@@ -93,8 +93,11 @@ public class ResearchTests
             player.Tap("[1]item/commit_btn");
             player.Tap("startstudy_btn");
             Steps.Sees(player, "schedule/timerLb");
+            int energies = SpriteEnegyModel.GetSpriteEnegyByGid(1600001).count;
             player.Tap("speedUp_btn");
             Steps.Sees(player, "StudyTaskUI/goods/goods1/name: \"精灵能量\"");
+            // Checking whether the task's energies are at hand leaves them in the box.
+            Assert.Equal(energies, SpriteEnegyModel.GetSpriteEnegyByGid(1600001).count);
             player.Tap("StudyTaskUI/accept_btn");
             Steps.Sees(player, "windows: SpriteStudyUI, PlantStudyCompleteUI");
             player.Wait(1);

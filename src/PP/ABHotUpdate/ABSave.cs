@@ -58,9 +58,10 @@ namespace PP.ABHotUpdate
 
         private static void SaveProcess()
         {
-            try
+            // A failed save is logged and the loop goes on to the next one.
+            while (m_running)
             {
-                while (m_running)
+                try
                 {
                     SaveInfo saveInfo = null;
                     if (m_saveQueue.Count > 0)
@@ -88,20 +89,20 @@ namespace PP.ABHotUpdate
                             saveInfo.onComplete();
                         }
                     }
+                }
+                catch (Exception err)
+                {
+                    if (err is ThreadAbortException)
+                    {
+                        Debug.Log("[ABSave]存储线程正常关闭");
+                    }
+                    else
+                    {
+                        Debug.LogError(err);
+                    }
+                }
 
-                    Thread.Sleep(10);
-                }
-            }
-            catch (Exception err)
-            {
-                if (err is ThreadAbortException)
-                {
-                    Debug.Log("[ABSave]存储线程正常关闭");
-                }
-                else
-                {
-                    Debug.LogError(err);
-                }
+                Thread.Sleep(10);
             }
         }
     }

@@ -86,11 +86,20 @@ namespace PP.Network.Core
 
         private void OnConnectCallback(IAsyncResult ar)
         {
-            // EndConnect throws if the connect failed, so the steps below run only on success.
-            this.clientSocket.EndConnect(ar);
-            // Posts the first read of up to HEAD_LENGTH bytes into recvHead before the state
-            // handlers run.
-            this.clientSocket.BeginReceive(this.recvHead, 0, NetPackageHead.HEAD_LENGTH, 0, this.OnReceive, null);
+            try
+            {
+                // EndConnect throws if the connect failed, so the steps below run only on success.
+                this.clientSocket.EndConnect(ar);
+                // Posts the first read of up to HEAD_LENGTH bytes into recvHead before the state
+                // handlers run.
+                this.clientSocket.BeginReceive(this.recvHead, 0, NetPackageHead.HEAD_LENGTH, 0, this.OnReceive, null);
+            }
+            catch (System.Exception e)
+            {
+                this.ChangeNetworkState(NetWorkState.Disconnected);
+                DebugUtil.LogError(e);
+                return;
+            }
             this.ChangeNetworkState(NetWorkState.Connected);
             HeartTick.Instance.Start();
             PublicFun.HideTipUIPanel();
@@ -98,7 +107,17 @@ namespace PP.Network.Core
 
         private void OnReceive(IAsyncResult ar)
         {
-            int length = this.clientSocket.EndReceive(ar);
+            int length;
+            try
+            {
+                length = this.clientSocket.EndReceive(ar);
+            }
+            catch (System.Exception e)
+            {
+                this.ChangeNetworkState(NetWorkState.Disconnected);
+                DebugUtil.LogError(e);
+                return;
+            }
             // Zero bytes means the peer closed the connection. Disconnected also closes the
             // socket.
             if (length <= 0)
@@ -248,8 +267,17 @@ namespace PP.Network.Core
 
         private void OnSendCallback(IAsyncResult ar)
         {
-            // Send errors surface here, after Send has already reported Connected.
-            this.clientSocket.EndSend(ar);
+            // Send errors surface here, after Send has already reported Connected, and report
+            // Disconnected.
+            try
+            {
+                this.clientSocket.EndSend(ar);
+            }
+            catch (System.Exception e)
+            {
+                this.ChangeNetworkState(NetWorkState.Disconnected);
+                DebugUtil.LogError(e);
+            }
         }
 
         public NetWorkState GetNetworkState()
